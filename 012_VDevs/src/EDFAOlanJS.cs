@@ -1,0 +1,31 @@
+using System.Drawing;
+
+using wl.BaseLog;
+using quarania.solviza.devBase;
+
+namespace VDevs
+{
+	/// <summary>
+	/// Uses the revised TX/RX power IDs; only the icon and display name change.
+	/// </summary>
+	class EDFAOlanJS : EDFAOcom08TypeRev
+	{
+		#region UI
+
+		public override Bitmap IconRadiusFlag
+		{
+			get
+			{
+				return VDevs.Model.Properties.Resources.EDFAOcom;
+			}
+		}
+
+		public override string DeviceTypeName
+		{
+			get { return "遥享鉴师1550nm掺饵光纤中继放大器"; }
+		}
+
+		#endregion
+	}
+
+}

@@ -1,0 +1,5 @@
+using adventnet.snmp.snmp2;
+
+namespace quarania.solviza.common
+{
+}

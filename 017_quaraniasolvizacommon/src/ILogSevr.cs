@@ -1,0 +1,12 @@
+using NLogType = NlogType;
+
+namespace quarania.solviza.common
+{
+    public interface ILogSevr
+    {
+        /// <summary>
+        /// Writes one operation log entry of the given type.
+        /// </summary>
+        void insertLog(OperLogTypes type, string content);
+    }
+}

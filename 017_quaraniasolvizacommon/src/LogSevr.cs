@@ -1,0 +1,10 @@
+namespace quarania.solviza.common
+{
+    public interface LogSevr
+    {
+        /// <summary>
+        /// Records one operation log entry of the given type.
+        /// </summary>
+        void insertLog(OperLogTypes type, string content);
+    }
+}

@@ -1,0 +1,4 @@
+using NLog = NlogType;
+namespace quarania.solviza.common
+{
+}

@@ -1,0 +1,6 @@
+using adventnet.snmp.snmp2;
+using System.Xml.Serialization;
+
+namespace quarania.solviza.common
+{
+}
