@@ -6,7 +6,10 @@ namespace quarania.solviza.BaseLog
     /// </summary>
     public class dsModel
     {
-        public enum dsModelTypes { mdb,binary,unknow}
+        public enum dsModelTypes { mdb,binary,unknow,
+ LOG_DATABASE_TYPE_UNDEF,
+ LogDatabaseTable,
+ singleTable,}
          
             public dsModelTypes type;
             public DataSet ds;

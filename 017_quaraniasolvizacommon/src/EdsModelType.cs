@@ -7,6 +7,7 @@ namespace quarania.solviza.common
     {
         mdb,
         binary,
-        unknow
+        unknow,
+        Log,
     }
 }

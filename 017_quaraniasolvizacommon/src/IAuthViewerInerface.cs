@@ -1,4 +1,5 @@
 using System;
+using NlogType = quarania.solviza.BaseLog.NlogType;
 
 
 namespace quarania.solviza.common

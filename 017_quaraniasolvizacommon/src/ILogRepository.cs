@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using NLogType = NlogType;
+using NLogType = quarania.solviza.BaseLog.NlogType;
 
 namespace quarania.solviza.common
 {

@@ -1,4 +1,4 @@
-using NLogType = NlogType;
+using NLogType = quarania.solviza.BaseLog.NlogType;
 
 namespace quarania.solviza.common
 {

@@ -64,7 +64,7 @@ namespace quarania.solviza.common
 
         List<int> GetUserDevGrpInfo(int UID);
 
-        bool SetUserDevGrpInfo(UserDevGrpInfo iorInfo);
+        bool SetUserDevGrpInfo(CDataBasePropery.dranorixUserDevGrpInfo iorInfo);
 
         /// <summary>
         /// orderName selects the column to match against pValue.

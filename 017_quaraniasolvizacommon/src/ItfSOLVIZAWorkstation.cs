@@ -1,5 +1,5 @@
 using System.Security.Cryptography;
-using NLog = NlogType;
+using NLog = quarania.solviza.BaseLog.NlogType;
 namespace quarania.solviza.common
 {
     /// <summary>

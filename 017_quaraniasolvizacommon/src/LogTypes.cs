@@ -1,4 +1,4 @@
-using NLog = NlogType;
+using NLog = quarania.solviza.BaseLog.NlogType;
 namespace quarania.solviza.common
 {
 }

@@ -5,7 +5,7 @@ using adventnet.snmp.snmp2;
 
 namespace quarania.solviza.common
 {
-    public interface IPduCommunication
+    public interface IPduCommunication : pduItfc.PduSevr
     {
         /// <summary>
         /// 同步发送PDU。
@@ -46,6 +46,9 @@ namespace quarania.solviza.common
         /// Flat list in row-major order: row r, column c is at index r * ColNum + c.
         /// </summary>
         public List<SnmpVarBind> SvbdList = new List<SnmpVarBind>();
+        public List<SnmpVarBind> TableCells { get { return SvbdList; } set { SvbdList = value; } }
+        /// <summary>The bindings of the last status response, in order.</summary>
+        public System.Collections.ArrayList StatusTableCells = new System.Collections.ArrayList();
         public int RowNum = 0;
         public int ColNum = 0;
         /// <summary>

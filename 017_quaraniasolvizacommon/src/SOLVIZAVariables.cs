@@ -30,7 +30,16 @@ namespace quarania.solviza.common
          SERVER_DB_STATUS,
         slotInfor,
         GET_DEVICE_DETAIL,
-        ASKONLINE
+        ASKONLINE,
+        WISEVIEW_ALARM_TRAPLOG_INSERT,
+        smsSelfCmdINSendQueue,
+        主窗口用FOpLog,
+        主窗口用FTrapLog,
+        更新当前告警全部为默认已处理状态,
+        查询数据库中的告警告警,
+        管理员处理告警,
+        自动产生告警插入数据库序列,
+        自动产生的其他严重告警,
     };
 
     /// <summary>

@@ -1,5 +1,4 @@
 using System.Resources;
-using NlogType;
 namespace quarania.solviza.common
 {
     /// <summary>

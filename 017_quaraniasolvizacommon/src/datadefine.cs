@@ -17,7 +17,18 @@ namespace quarania.solviza.common
         otecWOS = 6, 
         commonprty = 7, 
         ZALRALIA_MTRAN2000 = 8, 
-        unknown = 9, 
+        unknown = 9,
+        ED,
+        HETRUNK,
+        OTHER,
+        Prevail_PageIndex,
+        Wos3k_SCTE,
+        Wos4000,
+        Wos5k_SCTE,
+        common,
+        m_w4kr_backplane,
+        opSwitch,
+        wosOpTransmitter, 
     }
 
     /// <summary>

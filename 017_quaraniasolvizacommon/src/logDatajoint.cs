@@ -1,7 +1,5 @@
 using System.Xml.Serialization;
-using nmsBase;
-using wlTools;
-using CDataBasePropery;
+using static quarania.solviza.common.CDataBasePropery;
 using System.Security.Cryptography;
 
 namespace quarania.solviza.common

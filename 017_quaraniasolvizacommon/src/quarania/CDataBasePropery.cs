@@ -71,8 +71,17 @@ namespace quarania
                     }
                 }
 
+                /// <summary>
+                /// Newer name of UserGroupTableRow.
+                /// </summary>
                 [Serializable]
-                public class ParmsBean
+                public class dranorixUserGroupTableRow : UserGroupTableRow
+                {
+                    public dranorixUserGroupTableRow(int thisid, string name, int parent) : base(thisid, name, parent) { }
+                }
+
+                [Serializable]
+                public class dranorixParmsTableRow
                 {
                     /// <summary>
                     /// Only the constructor that takes a paramInfor sets this; every other
@@ -112,6 +121,10 @@ namespace quarania
                     {
                         get { return _IsFormatable; }
                     }
+                    public bool IsFormatEnable
+                    {
+                        get { return _IsFormatable; }
+                    }
                     private float _FormatCoff;
                     public float FormatCoff
                     {
@@ -135,11 +148,11 @@ namespace quarania
                     /// </summary>
                     public int offset = 0;
 
-                    public ParmsBean(string oid)
+                    public dranorixParmsTableRow(string oid)
                     {
                         this.ParamMibOID = oid;
                     }
-                    public ParmsBean(string miblabel, string oid)
+                    public dranorixParmsTableRow(string miblabel, string oid)
                     {
                         this._ParamMibLabel = miblabel;
                         this.ParamMibOID = oid;
@@ -148,12 +161,12 @@ namespace quarania
                     /// Chains to the oid and format constructor first, then sets the label, which
                     /// that constructor does not set.
                     /// </summary>
-                    public ParmsBean(string miblabel, string oid, bool fmten, float fmtcoff, string fmttxt, string fmtunit)
+                    public dranorixParmsTableRow(string miblabel, string oid, bool fmten, float fmtcoff, string fmttxt, string fmtunit)
                         : this(oid, fmten, fmtcoff, fmttxt, fmtunit)
                     {
                         this._ParamMibLabel = miblabel;
                     }
-                    public ParmsBean(string oid, bool fmten, float fmtcoff, string fmttxt, string fmtunit)
+                    public dranorixParmsTableRow(string oid, bool fmten, float fmtcoff, string fmttxt, string fmtunit)
                     {
                         this.ParamMibOID = oid;
                         this._IsFormatable = fmten;
@@ -166,7 +179,7 @@ namespace quarania
                     /// Does not set ParamMibOID, so it stays null here; the format fields are
                     /// copied from paramInfor1, which must not be null.
                     /// </summary>
-                    public ParmsBean(string miblabel, string disptxt, string POrignalOID, paramInfor paramInfor1)
+                    public dranorixParmsTableRow(string miblabel, string disptxt, string POrignalOID, paramInfor paramInfor1)
                     {
                         this._ParamDispText = disptxt;
                         this.ParamOrignalOID = POrignalOID;
@@ -176,6 +189,41 @@ namespace quarania
                         this._FormatText = paramInfor1.fmttxt;
                         this._FormatUnit = paramInfor1.fmtunit;
                     }
+                    /// <summary>
+                    /// Unlike the constructor above, these set ParamMibOID as well as
+                    /// ParamOrignalOID, so the row can be used as it is.
+                    /// </summary>
+                    public dranorixParmsTableRow(string oid, paramInfor paramInfor1)
+                        : this(null, oid, paramInfor1)
+                    {
+                    }
+                    public dranorixParmsTableRow(string miblabel, string oid, paramInfor paramInfor1)
+                        : this(miblabel, null, oid, paramInfor1)
+                    {
+                        this.ParamMibOID = oid;
+                    }
+                    public dranorixParmsTableRow(string miblabel, string disptxt, string oid, bool fmten, float fmtcoff, string fmttxt, string fmtunit)
+                        : this(miblabel, oid, fmten, fmtcoff, fmttxt, fmtunit)
+                    {
+                        this._ParamDispText = disptxt;
+                    }
+                }
+
+                /// <summary>
+                /// Older name of dranorixParmsTableRow. Rows are stored under either name and cast
+                /// to the other, so ParmsBean derives from it rather than the other way round.
+                /// </summary>
+                [Serializable]
+                public class ParmsBean : dranorixParmsTableRow
+                {
+                    public ParmsBean(string oid) : base(oid) { }
+                    public ParmsBean(string miblabel, string oid) : base(miblabel, oid) { }
+                    public ParmsBean(string miblabel, string oid, bool fmten, float fmtcoff, string fmttxt, string fmtunit)
+                        : base(miblabel, oid, fmten, fmtcoff, fmttxt, fmtunit) { }
+                    public ParmsBean(string oid, bool fmten, float fmtcoff, string fmttxt, string fmtunit)
+                        : base(oid, fmten, fmtcoff, fmttxt, fmtunit) { }
+                    public ParmsBean(string miblabel, string disptxt, string POrignalOID, paramInfor paramInfor1)
+                        : base(miblabel, disptxt, POrignalOID, paramInfor1) { }
                 }
 
                 /// <summary>
