@@ -17,7 +17,7 @@ namespace pduItfc
     /// <summary>
     /// 2.1 PDU的日志服务, 面向测试代码的接口
     /// </summary>
-    public interface LogSevr
+    public interface LogSevr : ILogSevr
     {
         void insertLog(OperLogTypes type, string content);
     }

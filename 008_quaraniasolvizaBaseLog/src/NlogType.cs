@@ -224,7 +224,7 @@ namespace quarania.solviza.BaseLog
 
             public string TrapDevAddress;
 
-            public string TrapLogContent;
+            public string content;
 
             public DateTime TrapLogTime;
 
@@ -242,6 +242,18 @@ namespace quarania.solviza.BaseLog
 
             public string parmName = string.Empty;
 
+            public string paramValue = string.Empty;
+
+            /// <summary>
+            /// Set once the SMS round has looked at this alarm, so it is not summed up again.
+            /// </summary>
+            public bool isPassSMSsendLogic;
+
+            /// <summary>
+            /// A trap decoder clears it for a trap it cannot read; such rows are not logged.
+            /// </summary>
+            public bool isValid = true;
+
             /// <summary>
             /// TrapLogID starts at 0 until storage assigns one; the level is passed in as given and
             /// is not derived from the type.
@@ -252,7 +264,7 @@ namespace quarania.solviza.BaseLog
                 this.level = level;
                 this.TrapLogType = type;
                 this.TrapDevAddress = addr;
-                this.TrapLogContent = content;
+                this.content = content;
                 this.TrapLogTime = time;
                 this.neName = neName;
             }
@@ -262,6 +274,16 @@ namespace quarania.solviza.BaseLog
             {
                 this.TrapTreatMent = tMent;
                 this.isTreated = isTreatMent;
+            }
+
+            /// <summary>
+            /// The row as the log engines and trap decoders build it: the level follows the type.
+            /// </summary>
+            public dranorixTrapLogTableRow(TrapLogTypes type, string addr, string neName, string content, DateTime time, string paramName, string pValue)
+                : this(getAlarmLevel(type), type, addr, neName, content, time)
+            {
+                this.parmName = paramName;
+                this.paramValue = pValue;
             }
 
             /// <summary>

@@ -594,7 +594,7 @@ namespace WiseviewDatabase
             return ulist;
            }
 
-        public bool SetUserDevGrpInfo(CDatabaseEngine.UserDevGrpInfo iorInfo)
+        public bool SetUserDevGrpInfo(CDataBasePropery.dranorixUserDevGrpInfo iorInfo)
         {
             try
             {

@@ -21,7 +21,7 @@ namespace quarania.solviza.common
     }
     public interface IisNewTypeDev
     {
-        bool isNewTp();
+        DevGroupTabPage isNewTp();
     }
     public interface IalarmLogEngine
     {

@@ -28,4 +28,11 @@ namespace quarania.solviza.common
 
         
     }
+
+    /// <summary>
+    /// The same box under its older, lower-case name.
+    /// </summary>
+    public class intBackInfo : IntBackInfo
+    {
+    }
 }

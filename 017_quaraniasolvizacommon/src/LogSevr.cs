@@ -1,6 +1,6 @@
 namespace quarania.solviza.common
 {
-    public interface LogSevr
+    public interface LogSevr : ILogSevr
     {
         /// <summary>
         /// Records one operation log entry of the given type.

@@ -10,9 +10,9 @@ namespace quarania.solviza.common
     {
         private SnmpTableInfo TableViewDCPowerPDUTable;
         private SnmpTableInfo TableViewPumpTable;
-        public VarSnmpVar[] cmParamInfo;
-        public VarSnmpVar[] majorParamInfo;
-        public VarSnmpVar[] majorParamInfo22;
+        public VariableSnmpVar[] cmParamInfo;
+        public VariableSnmpVar[] majorParamInfo;
+        public VariableSnmpVar[] majorParamInfo22;
         private SnmpTableInfo TableViewTrapAddrsTable;
         public SnmpTableInfo table0
         {
@@ -35,7 +35,7 @@ namespace quarania.solviza.common
         /// </summary>
         public SnmpTableInfo table11 { get; set; }
 
-        public ValtaRiaaram(VarSnmpVar[] majorParamInfo, SnmpTableInfo table1, SnmpTableInfo table2, SnmpTableInfo table3)
+        public ValtaRiaaram(VariableSnmpVar[] majorParamInfo, SnmpTableInfo table1, SnmpTableInfo table2, SnmpTableInfo table3)
         {
             this.majorParamInfo = majorParamInfo;
             this.TableViewDCPowerPDUTable = table1;
@@ -48,7 +48,7 @@ namespace quarania.solviza.common
         /// Chains to the four-argument constructor, so Type and the three tables are set before the
         /// second parameter array is stored.
         /// </summary>
-        public ValtaRiaaram(VarSnmpVar[] majorParamInfo, VarSnmpVar[] majorParamInfo2, SnmpTableInfo table1, SnmpTableInfo table2, SnmpTableInfo table3):this(majorParamInfo,table1,table2,table3)
+        public ValtaRiaaram(VariableSnmpVar[] majorParamInfo, VariableSnmpVar[] majorParamInfo2, SnmpTableInfo table1, SnmpTableInfo table2, SnmpTableInfo table3):this(majorParamInfo,table1,table2,table3)
         {
             this.majorParamInfo22 = majorParamInfo2;
         }
@@ -64,7 +64,7 @@ namespace quarania.solviza.common
         /// Repeats the four-argument constructor's assignments instead of chaining, so both must be
         /// kept in step when fields change.
         /// </summary>
-        public ValtaRiaaram(VarSnmpVar[] majorParamInfo, SnmpTableInfo table1, SnmpTableInfo table2, SnmpTableInfo table3, SnmpTableInfo table11)
+        public ValtaRiaaram(VariableSnmpVar[] majorParamInfo, SnmpTableInfo table1, SnmpTableInfo table2, SnmpTableInfo table3, SnmpTableInfo table11)
         {
             this.majorParamInfo = majorParamInfo;
             this.TableViewDCPowerPDUTable = table1;

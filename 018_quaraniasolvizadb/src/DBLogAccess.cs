@@ -6,8 +6,8 @@ using System.Security.Cryptography;
 using System.IO;
 using quarania.solviza.common;
 using log4net;
-using dranorixTrapLogTableRow = quarania.solviza.common.NlogType.dranorixTrapLogTableRow;
-using dranorixOperLogTableRow = quarania.solviza.common.NlogType.dranorixOperLogTableRow;
+using dranorixTrapLogTableRow = quarania.solviza.BaseLog.NlogType.dranorixTrapLogTableRow;
+using dranorixOperLogTableRow = quarania.solviza.BaseLog.NlogType.dranorixOperLogTableRow;
 
 namespace quarania.solviza.db
 {

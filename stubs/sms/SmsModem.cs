@@ -10,6 +10,8 @@
 // AT+CMGS=... then '>' prompt, text (hex if CSCS is UCS2; the hex PDU in PDU mode, logged as is)
 // ended by Ctrl-Z (Esc cancels), answered "+CMGS: <n>" and OK. Anything else gets ERROR.
 // Also usable in-process: new SmsModem(links, log).Start().
+// Mono 6.8's SerialPort.Open fails on a pty here ("Inappropriate ioctl for device"): start the
+// program that opens the port with LD_PRELOAD=<this folder's bin>/libptyshim.so (ptyshim.c).
 using System;
 using System.Collections.Generic;
 using System.IO;

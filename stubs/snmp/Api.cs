@@ -277,9 +277,11 @@ namespace adventnet.snmp.snmp2
 }
 
 namespace adventnet.snmp.mibs { }
-namespace adventnet.snmp.beans { }
-namespace adventnet.snmp.syntax { }
-namespace adventnet.snmp.snmp2.usm { }
-namespace AdventNet.Mibs { }
-namespace AdventNet.Snmp.Beans { }
-namespace AdventNetSnmp.Agent { }
+// The code imports these namespaces without using a type from them. A namespace with no type
+// does not reach the compiled assembly, so each holds one internal marker that makes the using work.
+namespace adventnet.snmp.beans { internal class NamespaceMarker { } }
+namespace adventnet.snmp.syntax { internal class NamespaceMarker { } }
+namespace adventnet.snmp.snmp2.usm { internal class NamespaceMarker { } }
+namespace AdventNet.Mibs { internal class NamespaceMarker { } }
+namespace AdventNet.Snmp.Beans { internal class NamespaceMarker { } }
+namespace AdventNetSnmp.Agent { internal class NamespaceMarker { } }

@@ -98,6 +98,13 @@ namespace quarania
                     {
                         get { return _ParamMibLabel; }
                     }
+                    /// <summary>
+                    /// The label under its other name; the trap tables use it as the hash key.
+                    /// </summary>
+                    public string nameEN
+                    {
+                        get { return _ParamMibLabel; }
+                    }
                     private string _ParamDispText;
                     public string ParamDispText
                     {
