@@ -11,7 +11,7 @@ namespace Tests
     public class PduServerTests
     {
         // The server binds a fixed local port, so one instance serves every test here.
-        static readonly PDUServerForOneDev server = new PDUServerForOneDev(SnmpAPI.SNMP_VERSION_2);
+        internal static readonly PDUServerForOneDev server = new PDUServerForOneDev(SnmpAPI.SNMP_VERSION_2);
 
         static SnmpPDU Request(string ip, byte command, params string[] oids)
         {

@@ -215,6 +215,9 @@ namespace quarania.commonComponent
             // The search engine and the IP engine share one PDU server, so searching and setting
             // go through the same SNMP sender.
             DeviceSearchEngine.searcher = ipSetEngne.pduSevr;
+            // The window's set-IP and restart buttons run these for the selected address.
+            CDialogSearchDev.setIPHandler = setIP;
+            CDialogSearchDev.resetHandler = resetNmsCell;
 
             try
             {

@@ -58,7 +58,6 @@ namespace quarania.alarm.mmsg
         {
             client = new SmtpClient();
 
-            client.UseDefaultCredentials = true;
             client.DeliveryMethod = SmtpDeliveryMethod.Network;
             // Settings must load before connectDTU so the port number read from SMTPconfig.xml is
             // the one opened; if the file is missing the default port 1 is used.
@@ -170,9 +169,6 @@ namespace quarania.alarm.mmsg
 
                 client.Host = host;
 
-                // Setting Credentials afterwards turns UseDefaultCredentials off again, so the
-                // configured user and password are what gets sent.
-                client.UseDefaultCredentials = true;
                 client.DeliveryMethod = SmtpDeliveryMethod.Network;
 
                 client.Credentials = new NetworkCredential(userName, password);
@@ -487,9 +483,9 @@ namespace quarania.alarm.mmsg
                         devName = (string)cmd.Property2;
                         
                         //##首次发送代表手机短信；第二次发送邮件
-                        foundDestinationFlag = true;
+                        foundDestinationFlag = false;
                         // SMTPDestUser alternates phone and mail entries: even indexes are phones,
-                        // odd indexes mail addresses. Mail goes only to the even indexes here.
+                        // odd indexes mail addresses. Mail goes only to the odd indexes here.
                         foreach (String dest in SMTPDestUser)
                         {
                             if (foundDestinationFlag)
@@ -521,10 +517,9 @@ namespace quarania.alarm.mmsg
                 }
 
                
-                // When more than ten texts are pending, the worker thread exits, and no mail or
-                // SMS is processed after that.
+                // When more than ten texts are pending, this batch is dropped and the loop goes on.
                 if(ocmd.Count>10)
-                    return;
+                    continue;
 
                 //##对待发送短信取队列数据
                 while (ocmd.Count > 0)
@@ -538,8 +533,8 @@ namespace quarania.alarm.mmsg
                         devName = (string)cmd.Property2;
 
                         //##首次发送代表手机短信；第二次发送邮件
-                        foundDestinationFlag = true;
-                        // The SMS pass reads the same SMTPDestUser list and sends only to the odd
+                        foundDestinationFlag = false;
+                        // The SMS pass reads the same SMTPDestUser list and sends only to the even
                         // indexes.
                         foreach (String dest in SMTPDestUser)
                         {
@@ -554,19 +549,21 @@ namespace quarania.alarm.mmsg
                                     lock (SMSrepeatShieldCache)
                                     {
                                         // A device already in the cache is skipped for every
-                                        // recipient. Because the entry is added after the first
-                                        // send, only the first listed recipient receives a text
-                                        // for that device.
+                                        // recipient; it is added once all of them have had the text.
                                         if (!SMSrepeatShieldCache.ContainsKey(devName))
                                         {
                                             System.Console.WriteLine(" SMTPandSMSEngine.sendSMSg->-> " + msgText);
                                             sendSMSg(msgText, dest);
-                                            SMSrepeatShieldCache.Add(devName, new SMSrepeatShieldEelement(smsMsgIntervalTime));
                                         }
                                     }
                                 }
                             }
                             foundDestinationFlag = !foundDestinationFlag;
+                        }
+                        lock (SMSrepeatShieldCache)
+                        {
+                            if (!devName.Equals(String.Empty) && !SMSrepeatShieldCache.ContainsKey(devName))
+                                SMSrepeatShieldCache.Add(devName, new SMSrepeatShieldEelement(smsMsgIntervalTime));
                         }
                     }
                     catch (Exception)

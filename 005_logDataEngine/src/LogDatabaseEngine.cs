@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using JRO;
 using quarania.solviza.common;
 using quarania.solviza.BaseLog;
-using quarania.solviza.BaseLog.NlogType;
+using static quarania.solviza.BaseLog.NlogType;
 using log4net;
 
 namespace logDataEngine
@@ -525,7 +525,7 @@ namespace logDataEngine
                 foreach (DataRow dr in foundRows)
                 {
                     //0 未知 /1紧急 2不重要 3重要
-                    aRow = new dranorixOperLogTableRow((int)dr[1], (OperLogTypes)dr[1], (String)dr[3], (DateTime)dr[4], (string)dr[5]);
+                    aRow = new dranorixOperLogTableRow((int)dr[1], (OperLogTypes)Enum.Parse(typeof(OperLogTypes), (string)dr[2]), (String)dr[3], (DateTime)dr[4], (string)dr[5]);
                     aRow.OperLogID = (int)dr[0];
                     rows.Add(aRow);
                 }

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using log4net; // Import log4net classes.
 using quarania.solviza.BaseLog;
-using quarania.solviza.BaseLog.NlogType;
+using static quarania.solviza.BaseLog.NlogType;
 using MySql.Data.MySqlClient;
 using quarania.solviza.common;
 using System.Windows.Forms;
@@ -137,7 +137,7 @@ namespace logDataEngine
             {
                 try
                 {
-                    string sql = "SELECT count( * ) FROM information_schema.tables WHERE TABLE_SCHEMA = 'hfNlogType.dranorixTrapLogTableRow logs'";
+                    string sql = "SELECT count( * ) FROM information_schema.tables WHERE TABLE_SCHEMA = 'hfctraplogs'";
                     MySqlCommand comd4 = new MySqlCommand(sql, conn);
                     // Only checks that the server still answers; the result of the count is
                     // ignored. On any failure the connection is closed and listeners are told it
@@ -185,7 +185,7 @@ namespace logDataEngine
             // and delete commands from the adapter's select.
             trapAdapter.UpdateBatchSize = 1;
             MySqlCommandBuilder t = new MySqlCommandBuilder(trapAdapter);
-            t.ReturnGeneratedIdentifiers = false;
+            // (MySql.Data 8 has no ReturnGeneratedIdentifiers; its builder returns no generated identifiers, as set here before.)
             try
             {
                 trapAdapter.Update(logDataModel, "TrapLogTable");
@@ -452,7 +452,7 @@ namespace logDataEngine
                             while (rd.Read())
                             {
                                 dranorixOperLogTableRow row = new dranorixOperLogTableRow(
-                                    (int)rd[1], (OperLogTypes)rd[1], (string)rd[3], (System.DateTime)rd[4], (string)rd[5]);
+                                    (int)rd[1], (OperLogTypes)Enum.Parse(typeof(OperLogTypes), (string)rd[2]), (string)rd[3], (System.DateTime)rd[4], (string)rd[5]);
                                 row.OperLogID = (int)rd[0];
                                 operLogRows.Add(row);
                             }
@@ -650,7 +650,7 @@ namespace logDataEngine
                         while (rd.Read())
                         {
                             dranorixOperLogTableRow row = new dranorixOperLogTableRow(
-                                (int)rd[1], (OperLogTypes)rd[1], (string)rd[3], (System.DateTime)rd[4], (string)rd[5]);
+                                (int)rd[1], (OperLogTypes)Enum.Parse(typeof(OperLogTypes), (string)rd[2]), (string)rd[3], (System.DateTime)rd[4], (string)rd[5]);
                             row.OperLogID = (int)rd[0];
                             operLogRows.Add(row);
                         }

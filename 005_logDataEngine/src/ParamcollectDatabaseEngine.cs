@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.OleDb;
-using quarania.solviza.BaseLog.NlogType;
+using static quarania.solviza.BaseLog.NlogType;
 using quarania.solviza.BaseLog;
 using System.Data;
 using log4net;
@@ -492,8 +492,8 @@ namespace logDataEngine
                 foundRows = getOperRowsWithDayIteval(beginTime, endTime);
                 foreach (DataRow rowx in foundRows)
                 {
-                    // Column 1 is used twice: as the integer level and cast to OperLogTypes.
-                    dranorixOperLogTableRow newOper = new dranorixOperLogTableRow((int)rowx[1], (OperLogTypes)rowx[1], (string)rowx[3], (DateTime)rowx[4], (string)rowx[5]);
+                    // Column 1 is the integer level; the type is read back from its name in column 2.
+                    dranorixOperLogTableRow newOper = new dranorixOperLogTableRow((int)rowx[1], (OperLogTypes)Enum.Parse(typeof(OperLogTypes), (string)rowx[2]), (string)rowx[3], (DateTime)rowx[4], (string)rowx[5]);
                     newOper.OperLogID = (int)rowx[0];
                     ret.Add(newOper);
                 }

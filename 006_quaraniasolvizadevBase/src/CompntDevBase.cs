@@ -13,8 +13,12 @@ namespace quarania.solviza.devBase
 {
     public class CompntDevBase : UserControl,IisNewTypeDev
     {
-        DevGroupTabPage devGroupTabPage = null;
-        public LogSevr logSvr =null;
+        DevGroupTabPage devGroupTabPage;
+        public ILogSevr logSvr =null;
+        /// <summary>
+        /// The logo the chassis tools brand their panels with (set by the 022 Main).
+        /// </summary>
+        public static quarania.solviza.common.EnumLogoVersion myEnumLogoVersion;
         static public devremakrITFC devremakr = null;
         public String TopdPath = null;
         public delegate void runTimeParamTask(CDeviceParam pm, int tabIndex);
@@ -51,11 +55,25 @@ namespace quarania.solviza.devBase
         {
             this.devGroupTabPage = PdevGroupTabPage;
         }
-        public CompntDevBase(WosBaseSnmp pWosBaseSnmp, LogSevr pLogSevr, DevGroupTabPage PdevGroupTabPage)
+        public CompntDevBase(WosBaseSnmp pWosBaseSnmp, ILogSevr pLogSevr, DevGroupTabPage PdevGroupTabPage)
             : this(PdevGroupTabPage)
         {
             this.basicSnmp = pWosBaseSnmp;
             this.logSvr = pLogSevr;
+        }
+        /// <summary>
+        /// The slot panels of the 023 chassis tool name no tab page.
+        /// </summary>
+        public CompntDevBase(WosBaseSnmp pWosBaseSnmp, ILogSevr pLogSevr)
+            : this(pWosBaseSnmp, pLogSevr, DevGroupTabPage.NewTypeDev)
+        {
+        }
+        /// <summary>
+        /// The 022 panels name their device type instead of a tab page; nothing reads it.
+        /// </summary>
+        public CompntDevBase(WosBaseSnmp pWosBaseSnmp, ILogSevr pLogSevr, SOLVIZATypes pDevType)
+            : this(pWosBaseSnmp, pLogSevr)
+        {
         }
         public DevGroupTabPage isNewTp()
         {
@@ -84,10 +102,22 @@ namespace quarania.solviza.devBase
         public void achieveRuntimeParam(CDeviceParam pm)
         {
         }
+        /// <summary>
+        /// The panels override one of the two forms: the CDeviceParam form hands on to the BaseParam
+        /// form, so a refresh with any parameter object (all are CDeviceParam) reaches either.
+        /// </summary>
         virtual protected void fillView(CDeviceParam pm, int tabIndex)
+        {
+            fillView((BaseParam)pm, tabIndex);
+        }
+        virtual protected void fillView(BaseParam pm, int tabIndex)
         {
         }
         virtual public void paraMReflash(CDeviceParam pm, int tabIndex)
+        {
+            paraMReflash((BaseParam)pm, tabIndex);
+        }
+        virtual public void paraMReflash(BaseParam pm, int tabIndex)
         {
         }
         /// <summary>
@@ -173,7 +203,7 @@ namespace quarania.solviza.devBase
 
                     // Only SnmpInt cells are coloured. Any other variable type leaves that
                     // subitem's colour as it was.
-                    if (iTmpVarBind.Variable.GetType() == typeof(SnmpInt))
+                    if (iTmpVarBind.Variable.GetType() == SnmpAPI.INTEGER)
                     {
                         Int32 iTmpValue = (Int32)iTmpVarBind.Variable.ToValue();
                         // Status columns start at pcolumsBegain in the view, so data column iCol
@@ -846,6 +876,74 @@ namespace quarania.solviza.devBase
             Thread thread0 = new Thread(ts0);
             thread0.Start(SnmpEngine.cutTableVaribaleWithShold(lW, tmpTagInfo, (row + 1)));
         }
-        
+
+        /// <summary>
+        /// As setONOFFValue, but the first choice is sent as beginOffset (022 panels whose codes do
+        /// not start at 1).
+        /// </summary>
+        public void setONOFFValue(String txtValue, VariableSnmpVar tmpTagInfo, Object[] items, int beginOffset)
+        {
+            intBackInfo lbackParam = new intBackInfo();
+            int oChoiceID = Array.IndexOf(items, txtValue) + 1;
+            using (FVarValueOnOff flab = new FVarValueOnOff(lbackParam, oChoiceID > 0 ? oChoiceID : 1, this.isAdmin, items))
+            {
+                flab.ShowDialog(this);
+            }
+            if (FVarValueOnOff.isOked == 1)
+            {
+                Thread thread0 = new Thread(new ParameterizedThreadStart(this.basicSnmp.setParam));
+                thread0.Start(SnmpEngine.cutMajorVaribaleSingle(new int[] { lbackParam.ch1 + beginOffset }, tmpTagInfo));
+            }
+        }
+        /// <summary>
+        /// Offers the allowed values of a table cell as a list (the current one chosen); the chosen
+        /// value is scaled like setDBTableValue and written to the row.
+        /// </summary>
+        public void setListStepValueTable(String txtValue, VariableSnmpVar tmpTagInfo, Object[] items, int row)
+        {
+            intBackInfo lbackParam = new intBackInfo();
+            int oChoiceID = 1;
+            float cur;
+            for (int i = 0; i < items.Length; i++)
+            {
+                float v;
+                if (float.TryParse(txtValue, out cur) && float.TryParse(items[i].ToString(), out v) && v == cur)
+                    oChoiceID = i + 1;
+            }
+            using (FVarValueOnOff flab = new FVarValueOnOff(lbackParam, oChoiceID, this.isAdmin, items))
+            {
+                flab.ShowDialog(this);
+            }
+            if (FVarValueOnOff.isOked == 1)
+            {
+                int[] oi = new int[] { Convert.ToInt32(float.Parse(items[lbackParam.ch1].ToString()) / tmpTagInfo.VarInfo.FormatCoff) };
+                Thread thread0 = new Thread(new ParameterizedThreadStart(this.basicSnmp.setParam));
+                thread0.Start(SnmpEngine.cutTableVaribaleSingle(oi, tmpTagInfo, row + 1));
+            }
+        }
+        /// <summary>
+        /// setIntValue for a table cell: the entered whole number is written unscaled to the row;
+        /// title is shown in the dialog as in setDBTableValue.
+        /// </summary>
+        public void setTableIntValue(String txtValue, VariableSnmpVar tmpTagInfo, int row, String title)
+        {
+            intBackInfo lbackParam = new intBackInfo();
+            lbackParam.rString1 = title;
+            using (FVarValue flab = new FVarValue(lbackParam, txtValue, this.isAdmin))
+            {
+                flab.ShowDialog(this);
+            }
+            if (FVarValue.isOked == 1)
+            {
+                int[] oi = new int[1];
+                if (!int.TryParse(lbackParam.rString, out oi[0]))
+                {
+                    MessageBox.Show(ClsLanguageExmp.commonGet("请输入有效的参数值"), "Error");
+                    return;
+                }
+                Thread thread0 = new Thread(new ParameterizedThreadStart(this.basicSnmp.setParam));
+                thread0.Start(SnmpEngine.cutTableVaribaleSingle(oi, tmpTagInfo, row + 1));
+            }
+        }
     }
 }

@@ -16,15 +16,23 @@ namespace quarania.solviza.devBase
         public int slotIndex { get; set; }
         public bool isAdmin { get; set; }
         public static string entPhysicalSerialNum = ".1.3.6.1.2.1.47.1.1.1.1.11";
+        public static string entPhysicalName = ".1.3.6.1.2.1.47.1.1.1.1.7";
         public string entPhysicalDescrIndex { get; set; }
         private bool _isInParamSetting = false;
         public string physicalIndex1 { get; set; }
         public string physicalIndex2 { get; set; }
         public Hashtable paramHashTable { get; set; }
+        // The older names of the three above, used by the 022 Snmp classes.
+        public string phyIndex_Mdule { get { return physicalIndex1; } set { physicalIndex1 = value; } }
+        public string oidEndChar { get { return physicalIndex2; } set { physicalIndex2 = value; } }
+        public Hashtable pmsHashTb { get { return paramHashTable; } set { paramHashTable = value; } }
         public PduSevr sver { get; set; }
         public object getMJPmLocker = new object();
         public object getTBLocker = new object();
-        public CDevice thisDev { get; set; }
+        /// <summary>
+        /// A CDevice (or, in the 022 tool, the CDevForCMD it derives from).
+        /// </summary>
+        public CDevForCMD thisDev { get; set; }
         #endregion
 
         #region 构造函数
@@ -41,6 +49,16 @@ namespace quarania.solviza.devBase
         public bool isInParamSetting
         {
             get { return _isInParamSetting; }
+        }
+
+        /// <summary>
+        /// Reads the parameter group tabIndex and returns it (also kept in thisDev.Pm). The 022
+        /// classes override this; the others implement Dsnmp, whose method is called here.
+        /// </summary>
+        public virtual BaseParam getPmWithTabIndex(int tabIndex)
+        {
+            Dsnmp pmReader = this as Dsnmp;
+            return pmReader == null ? null : pmReader.getPmWithTabIndex(tabIndex);
         }
 
         public void setParam(Object state)

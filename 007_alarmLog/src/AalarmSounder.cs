@@ -40,7 +40,7 @@ namespace alarmLog
                         break;
                     case 1:
                         {
-                            if (tpe == TrapLogTypes.Acn_Donot_Touch)
+                            if (tpe == TrapLogTypes.TestOffline)
                             {
                                 if (isLoop)
                                     SoundPlayeroffLine.PlayLooping();

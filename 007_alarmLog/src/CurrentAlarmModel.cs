@@ -8,6 +8,7 @@ using WiseviewDatabase;
 using log4net;
 using System.Linq;
 using quarania.solviza.common;
+using quarania.solviza.log;
 
 namespace alarmLog
 {
@@ -20,8 +21,8 @@ namespace alarmLog
     {
         public quarania.solviza.BaseLog.ILogDatabaseEngine logEngine;
         public FAreaTraps fTrapLogRt = null;
-        public CViewTrapLog cviewTrapLog = null;
-        public quarania.alarm.mmsg.SMTPandSMSEngine smtpEngine = null;
+        public CViewTrapLog cViewTrapLog = null;
+        public quarania.alarm.mmsg.SMTPandSMSEngine smtpEngine = new quarania.alarm.mmsg.SMTPandSMSEngine();
         public quarania.solviza.BaseLog.ItrapNotify view3 = null;
         public quarania.solviza.common.IEnqueueCmd viewDevGrpModel = null;
         private quarania.solviza.BaseLog.ImsgSender imsgSender = null;
@@ -111,7 +112,7 @@ namespace alarmLog
             foreach (NlogType.dranorixTrapLogTableRow row in this.allRows)
             {
                 //----相同地址里面的offline and exit
-                if (row.TrapDevAddress.Equals(aCurrentrow.TrapDevAddress) && row.TrapLogType == TrapLogTypes.连接状态OFFLine)
+                if (row.TrapDevAddress.Equals(aCurrentrow.TrapDevAddress) && row.TrapLogType == TrapLogTypes.TestOffline)
                 {
                     currentrowid = row.TrapLogID;
                     break;
@@ -155,7 +156,7 @@ namespace alarmLog
             foreach (NlogType.dranorixTrapLogTableRow row in this.allRows)
             {
                 //----相同地址里面的offline 
-                if (row.TrapDevAddress.Equals(aCurrentrow.TrapDevAddress) && row.TrapLogType == TrapLogTypes.连接状态OFFLine)
+                if (row.TrapDevAddress.Equals(aCurrentrow.TrapDevAddress) && row.TrapLogType == TrapLogTypes.TestOffline)
                 {
                     currentrowid = row.TrapLogID;
                     break;
@@ -196,7 +197,7 @@ namespace alarmLog
         /// <summary>
         /// 当EMU-DLL.dll收到事件的时候，调用这个函数写入当前事件
         /// </summary>
-        public void insertTrapLog(TrapLogTypes type, String addr, String neName, String content, DateTime time, String paramName, String pValue, int pSlotIndex)
+        public NlogType.dranorixTrapLogTableRow insertTrapLog(TrapLogTypes type, String addr, String neName, String content, DateTime time, String paramName, String pValue, int pSlotIndex)
         {
             NlogType.dranorixTrapLogTableRow aCurrentrow = new NlogType.dranorixTrapLogTableRow(type, addr, neName, content, time, paramName, pValue);
             aCurrentrow.slotIndex = pSlotIndex;
@@ -208,7 +209,7 @@ namespace alarmLog
                 aCurrentrow.isTreated = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
 
                 //0924 很多事件需要踢出
-                if (aCurrentrow.TrapLogType == TrapLogTypes.连接状态ONLine)
+                if (aCurrentrow.TrapLogType == TrapLogTypes.TestOnline)
                 {
                     this.kickOffLineTrap(aCurrentrow);
                 }
@@ -217,13 +218,13 @@ namespace alarmLog
                     this.kickParamTrap(aCurrentrow);
                 }
 
-                if (this.cviewTrapLog != null)
+                if (this.cViewTrapLog != null)
                 {
                     // These IDs count down from -1, so the first event gets -2 and the next -3.
                     // They identify the row only in the view.
                     commonLogIns--;
                     aCurrentrow.TrapLogID = commonLogIns; //临时确定了一个ID号，不对应数据库
-                    this.cviewTrapLog.appendnewTrapLogRow(aCurrentrow);
+                    this.cViewTrapLog.appendRow(aCurrentrow);
                 }
             }
             else if (NlogType.getAlarmLevel(type) == 1 || NlogType.getAlarmLevel(type) == 2)//--严重事件和普通事件
@@ -242,13 +243,13 @@ namespace alarmLog
 
                     logger.Warn(ex);
                     logger.Info("Insert trap row to database failed ");
-                    return;
+                    return null;
                 }
 
                 #region  //当收到OFFLine Trap的时候，将这个设备之前的离线事件写成过时失效
                 // Covering runs before the new row joins allRows, so the search finds only older
                 // rows and never closes the alarm just inserted.
-                if (aCurrentrow.TrapLogType == TrapLogTypes.连接状态OFFLine)
+                if (aCurrentrow.TrapLogType == TrapLogTypes.TestOffline)
                 {
                     this.coverOnlineTrap(aCurrentrow);
                 }
@@ -288,9 +289,9 @@ namespace alarmLog
                 {
                     this.fTrapLogRt.appendnewTrapLogRow(aCurrentrow);
                 }
-                if (this.cviewTrapLog != null)
+                if (this.cViewTrapLog != null)
                 {
-                    this.cviewTrapLog.appendnewTrapLogRow(aCurrentrow);
+                    this.cViewTrapLog.appendRow(aCurrentrow);
                 }
                 if (this.view3 != null)
                 {
@@ -311,8 +312,38 @@ namespace alarmLog
                     this.smtpEngine.EnqueueCmd(cmd3);
                 }
             }
+            return aCurrentrow;
+        }
 
-            
+        public void addTrap(TrapLogTypes type, string addr, string neName, string content, DateTime time, string paramName, string pValue, int slotIndex)
+        {
+            insertTrapLog(type, addr, neName, content, time, paramName, pValue, slotIndex);
+        }
+
+        public NlogType.dranorixTrapLogTableRow insertTrapLog(TrapLogTypes type, string addr, string neName, string content, DateTime time)
+        {
+            return insertTrapLog(type, addr, neName, content, time, string.Empty, string.Empty, 0);
+        }
+
+        public NlogType.dranorixTrapLogTableRow insertTrapLog(TrapLogTypes type, string addr, string neName, string content, DateTime time, string paramName, int slotIndex)
+        {
+            return insertTrapLog(type, addr, neName, content, time, paramName, string.Empty, slotIndex);
+        }
+
+        /// <summary>
+        /// True while the alarm sound is switched off.
+        /// </summary>
+        public bool getIsNoWarns()
+        {
+            return !AalarmSounder.isAlarmSoundEnabled;
+        }
+
+        /// <summary>
+        /// The open (untreated) alarms, for a view that starts later.
+        /// </summary>
+        public List<NlogType.dranorixTrapLogTableRow> withUndoTrapsDevs()
+        {
+            lock (this.allrowsLocker) return new List<NlogType.dranorixTrapLogTableRow>(this.allRows);
         }
 
         public void editTreatMent(int TrapLogID, String content)
@@ -598,7 +629,7 @@ namespace alarmLog
                             case CMDType.查询数据库中的告警告警:
                                 {
                                     WiseviewDatabase.TrapInDataBaseCmd inDataBaseCmd = (WiseviewDatabase.TrapInDataBaseCmd)aCmd;
-                                    DataTable table1 = this.logEngine.getTrapRowsWithTime(inDataBaseCmd.beginTime, inDataBaseCmd.endTime, inDataBaseCmd.ip, inDataBaseCmd.level, inDataBaseCmd.type222, inDataBaseCmd.status, inDataBaseCmd.neName);
+                                    List<NlogType.dranorixTrapLogTableRow> table1 = this.logEngine.getTrapRowsWithTime(inDataBaseCmd.beginTime, inDataBaseCmd.endTime, inDataBaseCmd.ip, inDataBaseCmd.level, inDataBaseCmd.type222, inDataBaseCmd.status, inDataBaseCmd.neName);
 
                                     inDataBaseCmd.Property1 = table1;   //存放当前表格
                                     if (this.view3 != null)
@@ -650,6 +681,7 @@ namespace alarmLog
                 if (timespan1 > this.wavetimes)
                 {
                     timespan1 = 0;
+                    SMSsendLogic();
                 }
 
                 timespan1++;
@@ -678,7 +710,7 @@ namespace alarmLog
                        
                         if (span.TotalSeconds >= smtpEngine.smsMsgDelayTime)
                         {//--达到了需要发送的时间
-                            if (row.TrapLogType == TrapLogTypes.连接状态OFFLine)
+                            if (row.TrapLogType == TrapLogTypes.TestOffline)
                             {//--离线告警
                                 offLinedevlist.Add(row);
                             }

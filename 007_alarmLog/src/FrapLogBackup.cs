@@ -3,8 +3,7 @@ using System.Windows.Forms;
 
 using quarania.solviza.common;
 using System.IO;
-using quarania.solviza.BaseLog.Dev;
-using wlhfc.utility;
+using quarania.solviza.log;
 using quarania.solviza.BaseLog;
 using log4net;
 using log4net.Config;
@@ -96,7 +95,7 @@ namespace alarmLog
                     string fname = fileDialog.SelectedPath;
                     IFormatter formatters = new BinaryFormatter();
                     Stream stream = new FileStream(fname + "\\" + this.Text + ".wplog", FileMode.Create, FileAccess.Write, FileShare.None);
-                    formatters.Serialize(stream, uLogView.rowlIst);
+                    formatters.Serialize(stream, uLogView.rowList);
                     stream.Close();
                     MessageBox.Show(fname + "\\" + this.Text + ".wplog", "OK");
                 }
@@ -130,7 +129,7 @@ namespace alarmLog
 
                     fname = fname + "\\" + this.Text + ".xls";
 
-                    ExcelEngine.WriteExcel(fname, uLogView.getListview(),uLogView.rowlIst);
+                    ExcelEngine.WriteExcel(fname, uLogView.getListview(),uLogView.rowList);
                     MessageBox.Show(fname, "OK");
                 }
                 catch (Exception ec)

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Runtime.Remoting.Contexts;
 
-using quarania.solviza.BaseLog.Constant;
 using quarania.solviza.BaseLog;
 using logDataEngine;
 
@@ -39,9 +38,9 @@ namespace alarmLog
 
              
                 DateTime t = DateTime.Now;
-                string firstaddrss = addrls[ran.Next(0, addrls.Length - 1)];
+                string firstaddrss = addrls[ran.Next(0, addrls.Length)];
 
-                string tag = guancao[ran.Next(0, guancao.Length - 1)];
+                string tag = guancao[ran.Next(0, guancao.Length)];
 
 
                 NlogType.dranorixTrapLogTableRow rw = new NlogType.dranorixTrapLogTableRow(tp, devip, firstaddrss, dtest, t, tag, string.Empty);

@@ -33,5 +33,7 @@ namespace quarania.solviza.BaseLog
         SolvizaOptSwitch,
 
         TestOnline,
+        IFE,
+        Param,
     }
 }

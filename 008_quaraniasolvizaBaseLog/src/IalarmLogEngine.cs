@@ -62,6 +62,16 @@ namespace quarania.solviza.BaseLog
        NlogType.dranorixTrapLogTableRow insertTrapLog(TrapLogTypes type, string addr, string neName, string content, DateTime time, string paramName, int slotIndex);
 
        /// <summary>
+       /// A trap with its parameter value, as a device's online state (012 CDevNode) gives it.
+       /// </summary>
+       NlogType.dranorixTrapLogTableRow insertTrapLog(TrapLogTypes type, string addr, string neName, string content, DateTime time, string paramName, string pValue, int slotIndex);
+
+       /// <summary>
+       /// A decoded trap, as the kernel (016 CAppKernel) gives it.
+       /// </summary>
+       void addTrap(TrapLogTypes type, string addr, string neName, string content, DateTime time, string paramName, string pValue, int slotIndex);
+
+       /// <summary>
        /// IalarmLogEngine
        /// </summary>
        void setMsgSender(ImsgSender imsgSender);

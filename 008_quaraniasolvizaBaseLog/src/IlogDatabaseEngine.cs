@@ -14,9 +14,9 @@ namespace quarania.solviza.BaseLog
         DataSet getLogDataSet();
 
         /// <summary>
-        /// Sets the treatment text of the trap with the given ID and returns the changed row.
+        /// Sets the treatment text of the trap with the given ID; true when the row was changed.
         /// </summary>
-        DataRow trapLogEditRow(int TrapLogID, string treatment);
+        bool trapLogEditRow(int TrapLogID, string treatment);
 
         int trapLogInsertRow(NlogType.dranorixTrapLogTableRow row);
 
@@ -27,8 +27,13 @@ namespace quarania.solviza.BaseLog
         /// </summary>
         /// <param name="beginTime">开始时间</param>
         /// <param name="endTime">结束时间</param>
+        /// <param name="ip">设备地址, empty for all</param>
+        /// <param name="level">告警级别, 99 for all</param>
+        /// <param name="type">0 all, 1 and 2 the engine's two kinds</param>
+        /// <param name="status">0 all, 1 handled, 2 open</param>
+        /// <param name="neName">part of the device name, empty for all</param>
         /// <returns>报警日志列表</returns>
-        List<NlogType.dranorixTrapLogTableRow> getTrapRowsWithTime(DateTime beginTime, DateTime endTime);
+        List<NlogType.dranorixTrapLogTableRow> getTrapRowsWithTime(DateTime beginTime, DateTime endTime, string ip, int level, int type, int status, string neName);
 
         /// <summary>
         /// 获取时间段的内的操作日志

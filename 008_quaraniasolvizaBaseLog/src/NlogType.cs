@@ -233,12 +233,12 @@ namespace quarania.solviza.BaseLog
             public int slotIndex { get; set; }
 
             /// <summary>
-            /// TrapTreatMent and isTreated are stored as localized text, not as a flag, so any test
-            /// on them must match these exact strings.
+            /// TrapTreatMent is the treatment text; isTreated stays empty while the alarm is open and
+            /// holds the time it was handled after (the engines, filters and views test it so).
             /// </summary>
             public string TrapTreatMent = "未处理";
 
-            public string isTreated = "否";
+            public string isTreated = string.Empty;
 
             public string parmName = string.Empty;
 

@@ -7,6 +7,7 @@ using System.Collections;
 using System.Net.Mail;
 using System.Xml;
 using quarania.solviza.common;
+using quarania.alarm.mmsg;
 using System.Windows.Forms;
 namespace quarania.solviza.mmsg
 {
@@ -57,7 +58,6 @@ namespace quarania.solviza.mmsg
         public MsgCenter()
         {
             client = new SmtpClient();
-            client.UseDefaultCredentials = true;
             client.DeliveryMethod = SmtpDeliveryMethod.Network;
             // Must run before connectDTU so the port number read from the file is the one that
             // gets opened.
@@ -168,9 +168,6 @@ namespace quarania.solviza.mmsg
             try
             {
                 client.Host = host;
-                // Setting UseDefaultCredentials to true clears Credentials, so the explicit
-                // credentials are assigned afterwards to take effect.
-                client.UseDefaultCredentials = true;
                 client.DeliveryMethod = SmtpDeliveryMethod.Network;
 
                 client.Credentials = new System.Net.NetworkCredential(this.userName, this.password);
@@ -470,9 +467,9 @@ namespace quarania.solviza.mmsg
                     {
                         String title = (String)currMsg.Property1;
                         String content = (String)currMsg.Property2;
-                        isPair = true;
-                        // isPair alternates per entry, so mail goes only to the 1st, 3rd, 5th ...
-                        // entries of targets.
+                        isPair = false;
+                        // isPair alternates per entry, so mail goes only to the 2nd, 4th, 6th ...
+                        // entries of targets (phone and mail entries alternate, phone first).
                         foreach (String destination in targets)
                         {
                             if (isPair)
@@ -498,11 +495,10 @@ namespace quarania.solviza.mmsg
                         smsQue.Enqueue(allSMSMsgs.Dequeue());
                     }
                 }
-                // More than ten pending SMS alarms ends the worker thread for good, and the alarms
-                // it has just taken are lost.
+                // More than ten pending SMS alarms are dropped, and the loop goes on.
                 if (smsQue.Count > 10)
                 {
-                    return;
+                    continue;
                 }
 
                 while (smsQue.Count > 0)
@@ -512,7 +508,7 @@ namespace quarania.solviza.mmsg
                     {
                         String title = (String)currMsg.Property1;//for sms is content
                         String content = (String)currMsg.Property2;//for sms is mark
-                        isPair = true;
+                        isPair = false;
                         // An alarm with an empty mark never sends an SMS.
                         if (!content.Equals(string.Empty))
                         {
@@ -520,8 +516,8 @@ namespace quarania.solviza.mmsg
                             {
                                 if (!myHashtable.ContainsKey(content))
                                 {
-                                    // Starts with isPair true and sends only when it is false, so
-                                    // SMS goes to the 2nd, 4th, ... entries of targets, the
+                                    // Starts with isPair false and sends only when it is false, so
+                                    // SMS goes to the 1st, 3rd, ... entries of targets, the
                                     // complement of the mail recipients.
                                     foreach (String destination in targets)
                                     {
@@ -533,8 +529,8 @@ namespace quarania.solviza.mmsg
                                         }
                                         isPair = !isPair;
                                     }
-                                    // Recorded even if every send failed; no entry is ever removed
-                                    // here, so a given mark sends an SMS only once.
+                                    // Recorded even if every send failed; the MsgFilter takes the
+                                    // entry out again after smsMsgInterval minutes.
                                     myHashtable.Add(content, new MsgFilter(smsMsgInterval));
                                 }
                             }

@@ -4,7 +4,7 @@ using adventnet.snmp.snmp2;
 using adventnet.snmp.mibs;
 using quarania.solviza.common;
 
-namespace trapPrcss
+namespace quarania.solviza.trap
 {
     /// <summary>
     /// Holds the shared MIB trees and the OID strings that change with the vendor enterprise
@@ -17,7 +17,7 @@ namespace trapPrcss
         public static readonly string prevailEnterpris = "36186";//增加 _支持v09 产品     
         public static readonly string ascentEnterpris = "40146";
         /// <summary>
-        /// These OIDs are static and mutable; fowordEterprise and backEterprise rewrite them in
+        /// These OIDs are static and mutable; fowordEterprise and backET rewrite them in
         /// place, so every reader sees whichever enterprise was set last.
         /// </summary>
         public static string heOpRxOutputAgcCtrlEn = ".1.3.6.1.4.1.5591.1.11.1.2.1.1.1.1.101";
@@ -61,7 +61,7 @@ namespace trapPrcss
         /// <summary>
         /// 将相关以40146开头字符串转换回5591或36186开头字符串
         /// </summary> 
-        public static void backEterprise()
+        public static void backET()
         {
             heOpRxOutputAgcCtrlEn = heOpRxOutputAgcCtrlEn.Replace(ascentEnterpris, scteEnterprise);
             heOpTxUnitChannelNo = heOpTxUnitChannelNo.Replace(ascentEnterpris, scteEnterprise);

@@ -1,7 +1,7 @@
 using adventnet.snmp.snmp2;
 using quarania.solviza.common;
 
-namespace trapPrcss
+namespace quarania.solviza.trap
 {
     public class PDUFactory
     {

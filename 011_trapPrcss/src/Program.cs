@@ -1,7 +1,7 @@
 using quarania.solviza.common;
 using System;
 using System.Windows.Forms;
-using trapPrcss;
+using quarania.solviza.trap;
 using adventnet.snmp.snmp2;
 
 
@@ -21,6 +21,7 @@ namespace trapPrcss
             ClsLanguageExmp.init(false, false);
             ClsLanguageExmp.istrapEn = false;
             
+            MibProcess.initMibOperObj(Application.StartupPath);
             new TrapPduServer(); 
             new trapData();
 

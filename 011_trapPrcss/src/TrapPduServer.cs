@@ -3,11 +3,12 @@ using System.Collections.Generic;
 using adventnet.snmp.snmp2;
 using System.Net;
 using log4net;
-using quarania.solviza.BaseLog.NlogType;
+using static quarania.solviza.BaseLog.NlogType;
 using quarania.solviza.BaseLog;
 using quarania.solviza.common;
-using quarania.solviza.common.CDataBasePropery;
-using MiridexDatabase;
+using static quarania.solviza.common.CDataBasePropery;
+using quarania.solviza.db;
+using quarania.solviza.trap;
 
 namespace trapPrcss
 {
@@ -19,11 +20,11 @@ namespace trapPrcss
         {
             get { return _AsyncClientID; }
         }
-        private TrapProCenter tpPrcss;
+        private TrapDecoder tpPrcss;
         public static bool isTransimit = false;
         public TrapPduServer() : base(new SnmpAPI(false))
         {
-            tpPrcss  =  new TrapProCenter(true);
+            tpPrcss  =  new TrapDecoder();
             initSnmpAPI();
 
             CParamRows pr = new CParamRows();

@@ -9,6 +9,7 @@ namespace trapPrcss
     using adventnet.snmp.snmp2;
     using quarania.solviza.BaseLog;
     using System.Net;
+    using quarania.solviza.trap;
 
     public class TrapTransmitEngine
     {
@@ -16,7 +17,7 @@ namespace trapPrcss
         
         public static string fullpath = string.Empty;
         public static string onlinefullpath = string.Empty;
-        public TrapProCenter tpPrcss = null;
+        public TrapDecoder tpPrcss = null;
         public IPduCommunication pdusvr = null;
         public string company = "examplevendor";
 
@@ -25,7 +26,7 @@ namespace trapPrcss
         public bool isEnable = false;
 
 
-        public TrapTransmitEngine(TrapProCenter ptpPrcss, IPduCommunication ppdusvr)
+        public TrapTransmitEngine(TrapDecoder ptpPrcss, IPduCommunication ppdusvr)
         {
             this.tpPrcss = ptpPrcss;
             this.pdusvr = ppdusvr;

@@ -1,7 +1,7 @@
 using System.Collections;
 using adventnet.snmp.mibs;
-using quarania.solviza.common.CDataBasePropery;
-using MiridexDatabase;
+using static quarania.solviza.common.CDataBasePropery;
+using quarania.solviza.trap;
 
 namespace trapPrcss
 {

@@ -31,9 +31,12 @@ namespace quarania.solviza.common
             set { SOLVIZAType = value; }
         }
 
-        private BaseParam pm;
+        private CDeviceParam pm;
 
-        public BaseParam Pm
+        /// <summary>
+        /// A CDeviceParam, which both generations of parameter classes are (ValtaRiaaram and DevParams).
+        /// </summary>
+        public CDeviceParam Pm
         {
             get { return pm; }
             set { pm = value; }

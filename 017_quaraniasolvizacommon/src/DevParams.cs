@@ -7,7 +7,7 @@ namespace quarania.solviza.common
     /// breaks stored or transmitted copies.
     /// </summary>
     [Serializable]
-    public class DevParams : BaseParam
+    public class DevParams : CDeviceParam
     {
         public VarSnmpVar[] cmParamInfo;
         public VarSnmpVar[] majorVars;

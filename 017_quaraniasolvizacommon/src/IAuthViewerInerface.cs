@@ -13,7 +13,7 @@ namespace quarania.solviza.common
         /// 监视连接状态
         /// </summary>
         /// <param name="isConect">是否连接正常</param>
-        void isConnect(bool isConect);
+        void notifyConStatus(bool isConect);
     }
     public interface IhasBeenLogin
     {
@@ -22,19 +22,6 @@ namespace quarania.solviza.common
     public interface IisNewTypeDev
     {
         DevGroupTabPage isNewTp();
-    }
-    public interface IalarmLogEngine
-    {
-        /// <summary>
-        /// slotIndex identifies the module slot for chassis devices; paramName and pValue record
-        /// the parameter that raised the trap.
-        /// </summary>
-        void addTrap(TrapLogTypes type, string addr, string neName, string content, DateTime time, string paramName, string pValue, int slotIndex);
-        /// <summary>
-        /// The sender is set after construction; SMS notices depend on it being assigned.
-        /// </summary>
-        void setMsgSender(ImsgSender imsgSender);
-        void EnqueueCmd(object cmd);
     }
     /// <summary>
     /// Moves the view to the device or position of the given trap row.
@@ -53,24 +40,6 @@ namespace quarania.solviza.common
         /// </summary>
         void setHfctype(SOLVIZATypes hftype, string DEVICEID, string MD, string StartupPath);
 
-    }
-    /// <summary>
-    /// The view side gets trap, invalid trap and operation log rows one at a time.
-    /// </summary>
-    public interface ItrapNotify
-    {
-        void TreatedTrap(NlogType.dranorixTrapLogTableRow deledTrap);
-        void appendOneTrap(NlogType.dranorixTrapLogTableRow newTrap);
-        void appendOneInvalidTrap(NlogType.dranorixTrapLogTableRow iinvalidTrap);
-        void appendOneOperLog(NlogType.dranorixOperLogTableRow newTrap);
-        void EnqueueCmd(object cmd);
-    }
-    public interface ImsgSender
-    {
-        /// <summary>
-        /// Sends a short message for one trap type on one device address.
-        /// </summary>
-        void SendShortMessage(string addr, TrapLogTypes type, string paramName);
     }
     public interface InodeType
     {

@@ -8,6 +8,7 @@ using quarania.solviza.common;
 using log4net;
 using dranorixTrapLogTableRow = quarania.solviza.BaseLog.NlogType.dranorixTrapLogTableRow;
 using dranorixOperLogTableRow = quarania.solviza.BaseLog.NlogType.dranorixOperLogTableRow;
+using TrapLogTypes = quarania.solviza.BaseLog.TrapLogTypes;
 
 namespace quarania.solviza.db
 {
@@ -448,7 +449,7 @@ namespace quarania.solviza.db
 				DataRow[] foundRows = getOperRowsWithDayIteval(beginTime, endTime);
 				foreach (DataRow row in foundRows)
 				{
-					oper = new dranorixOperLogTableRow((int)row[1], (OperLogTypes)row[1], (String)row[3], (DateTime)row[4], (String)row[5]);
+					oper = new dranorixOperLogTableRow((int)row[1], (OperLogTypes)Enum.Parse(typeof(OperLogTypes), (String)row[2]), (String)row[3], (DateTime)row[4], (String)row[5]);
 
 					oper.OperLogID = (int)row[0];
 					rowsresult.Add(oper);

@@ -156,6 +156,9 @@ namespace quarania.solviza.find
             // the port.
             ipSetEngne.iPduCommunication = new SearchClient();
             Searcher.iPduCommunication = ipSetEngne.iPduCommunication;
+            // The window's set-IP and restart buttons run these for the selected address.
+            FSearchView.setIPHandler = setIP;
+            FSearchView.resetHandler = resetNmsCell;
 
             try
             {

@@ -8,7 +8,7 @@ namespace quarania.solviza.find
     /// One SNMP session that does both the discovery callbacks and the synchronous get and set
     /// calls. Its own Callback accepts everything; responses go to the nested TestOnlineClient.
     /// </summary>
-    internal class SearchClient : SnmpClient, IPduCommunication
+    public class SearchClient : SnmpClient, IPduCommunication
     {
         private SnmpSession session;
         private readonly int TestOnlineClientID;

@@ -93,7 +93,7 @@ namespace quarania.solviza.find
                     msg1.SN = string.Empty;
                     msg1.RWCommunity = "private";
                 }
-                else if (pdu.VariableBindings.Count >= 3)
+                else if (pdu.VariableBindings.Count >= 4)
                 {
                     msg1.ID = pdu.GetVariable(1).ToString();
                     msg1.MD = pdu.GetVariable(2).ToString();

@@ -7,6 +7,7 @@ using System.Collections;
 
 
 using quarania.solviza.common;
+using quarania.solviza.BaseLog;
 
 
 namespace quarania.solviza.log {

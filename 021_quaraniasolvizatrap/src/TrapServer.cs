@@ -8,6 +8,7 @@ using System.Collections;
 using quarania.solviza.trap;
 using quarania.solviza.common;
 using quarania.solviza.db;
+using quarania.solviza.BaseLog;
 
 namespace quarania.solviza.trap
 {

@@ -34,7 +34,12 @@ namespace adventnet.snmp.snmp2
         public void AddSnmpClient(SnmpClient c) { AddSnmpClientWithID(c); }
         public int AddSnmpClientWithID(SnmpClient c)
         {
-            lock (clients) { clients.Add(new KeyValuePair<int, SnmpClient>(++lastClientId, c)); return lastClientId; }
+            lock (clients)
+            {
+                // A client registered again keeps its id and is called back once.
+                foreach (KeyValuePair<int, SnmpClient> k in clients) if (k.Value == c) return k.Key;
+                clients.Add(new KeyValuePair<int, SnmpClient>(++lastClientId, c)); return lastClientId;
+            }
         }
         public void RemoveAllSnmpClients() { lock (clients) clients.Clear(); }
 

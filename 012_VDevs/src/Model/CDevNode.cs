@@ -314,12 +314,12 @@ namespace VDevs.Model
                 if (IsRegister)
                 {
                     //为上下线声音做处理
-                    alarmLog.AalarmSounder.PlayAlarmSound(isonline ? TrapLogTypes.device_online : TrapLogTypes.device_offline);
+                    alarmLog.AalarmSounder.PlayAlarmSound(isonline ? TrapLogTypes.TestOnline : TrapLogTypes.TestOffline);
                     if (isonline)
                     {
                         // alarmLogEngine is static and must be assigned before any registered
                         // device changes state.
-                        NlogType.dranorixTrapLogTableRow row = new NlogType.dranorixTrapLogTableRow(TrapLogTypes.device_online, this.NetAddress, this.FullPath, (ClsLanguageExmp.isEn ? "Device online,type: " : "设备上线,类型：") + OidToSOLVIZAType.GetSOLVIZATypeString(this.SOLVIZAType), System.DateTime.Now, string.Empty, string.Empty);
+                        NlogType.dranorixTrapLogTableRow row = new NlogType.dranorixTrapLogTableRow(TrapLogTypes.TestOnline, this.NetAddress, this.FullPath, (ClsLanguageExmp.isEn ? "Device online,type: " : "设备上线,类型：") + OidToSOLVIZAType.GetSOLVIZATypeString(this.SOLVIZAType), System.DateTime.Now, string.Empty, string.Empty);
                         row.parmName = ClsLanguageExmp.isEn ? "Device online" : "设备上线";
                         WiseCommand cmd = new WiseCommand(row, CMDType.WISEVIEW_ALARM_TRAPLOG_INSERT);
                         alarmLogEngine.EnqueueCmd(cmd);
@@ -328,7 +328,7 @@ namespace VDevs.Model
                     }
                     else
                     {
-                        alarmLogEngine.insertTrapLog(TrapLogTypes.device_offline, this.NetAddress, FullPath,
+                        alarmLogEngine.insertTrapLog(TrapLogTypes.TestOffline, this.NetAddress, FullPath,
                             (ClsLanguageExmp.isEn ? "Device offline,type: " : "设备下线,类型：") + OidToSOLVIZAType.GetSOLVIZATypeString(this.SOLVIZAType), System.DateTime.Now, 
                             ClsLanguageExmp.isEn ? "Online/Offline" : "在线状态",string.Empty,99);
                         Console.WriteLine( System.DateTime.Now.ToString("h:mm:ss    ")+"offline  event: "+this.NetAddress );
@@ -370,6 +370,26 @@ namespace VDevs.Model
             }
             // Keeps the selected icon the same as the normal one.
             this.SelectedImageKey = this.ImageKey;
+        }
+        /// <summary>
+        /// The online icon: the picture of the device family in its alarm colour (1 yellow, 2 red),
+        /// as the tree's image list names them.
+        /// </summary>
+        private void getPicImadex(NetTypes nettype, int alarmLevel)
+        {
+            string[] keys;
+            switch (nettype)
+            {
+                case NetTypes.EDFA: keys = new string[] { "treeEDFA", "treeEDFAYellow", "treeEDFAred" }; break;
+                case NetTypes.Trans: keys = new string[] { "treeTrans", "treeTransYellow", "treeTransred" }; break;
+                case NetTypes.rece_workstation: keys = new string[] { "treeRece", "treeReceYellow", "treeRecered" }; break;
+                case NetTypes.OSW:
+                case NetTypes.RFSW: keys = new string[] { "swicher", "swicherYellow", "swicherRed" }; break;
+                case NetTypes.wos: keys = new string[] { "wos", "wosYellow", "wosRed" }; break;
+                case NetTypes.slotMoudle: keys = new string[] { "slotMoudle", "slotMoudle", "slotMoudle" }; break;
+                default: keys = new string[] { "pc_online", "pc_onlineYellow", "pc_onlineRed" }; break;
+            }
+            this.ImageKey = keys[alarmLevel == 1 || alarmLevel == 2 ? alarmLevel : 0] + ".png";
         }
         #endregion
         

@@ -1,5 +1,6 @@
 using WiseviewDatabase;
 using quarania.solviza.common;
+using UserGroupTableRow = quarania.solviza.common.CDataBasePropery.UserGroupTableRow;
 namespace VDevs.Model
 {
     /// <summary>

@@ -144,7 +144,7 @@ namespace VDevs.Model
             this.cTableViewTrapAddrs.GridCellDoubleClick += new CTableView.GridCellDoubleClickHandler(this.cTableViewTrapAddrs_GridCellDoubleClick);
             this.cTableViewDCPower.GridCellDoubleClick += new CTableView.GridCellDoubleClickHandler(this.cTableViewDCPower_GridCellDoubleClick);
 
-            VarSnmpVar vsvar;
+            VariableSnmpVar vsvar;
 
             vsvar = this.cTableViewDCPower.SetColumnHeaderVariableSnmpVar(0, new VarSnmpVar(tpPrcss.GetParamInfo("fnDCPowerName")));
             vsvar.ToValueMode = VarSnmpVar.ToValueModes.OriginalString;
@@ -1470,7 +1470,7 @@ namespace VDevs.Model
 
         try
         {
-            VarSnmpVar varref;
+            VariableSnmpVar varref;
 
            
             for (int i = 0; i < this.txtboxs.Length; i++)
@@ -1495,7 +1495,7 @@ namespace VDevs.Model
         }
 
         // Column 0 holds the port name and has no bound variable.
-        VarSnmpVar varref = this.cTableViewPort_four_ways_gd.GetGridCellTag(col, row);
+        VariableSnmpVar varref = this.cTableViewPort_four_ways_gd.GetGridCellTag(col, row);
         if (varref == null)
         {
             return;
@@ -1521,7 +1521,7 @@ namespace VDevs.Model
             {
                 return;
             }
-            using (CDialogVarAlarm dva = new CDialogVarAlarm(dbRef, varref, varref.VarInfo.ParamDispText, true))
+            using (CDialogVarAlarm dva = new CDialogVarAlarm((CDeviceBase)dbRef, varref, varref.VarInfo.ParamDispText, true))
             {
                 dva.ShowDialog(CViewDevBase.amppMAIN);
             }
@@ -1648,7 +1648,7 @@ namespace VDevs.Model
         }
   
 
-        VarSnmpVar varref;
+        VariableSnmpVar varref;
         if (this.tpyeNow == wr1004Type.four_ways)
         {
             varref = this.cTableViewPort_four_ways.GetGridCellTag(col, row);
@@ -1682,7 +1682,7 @@ namespace VDevs.Model
             {
                 return;
             }
-            using (CDialogVarAlarm dva = new CDialogVarAlarm(dbRef, varref, varref.VarInfo.ParamDispText, true))
+            using (CDialogVarAlarm dva = new CDialogVarAlarm((CDeviceBase)dbRef, varref, varref.VarInfo.ParamDispText, true))
             {
                 dva.ShowDialog(CViewDevBase.amppMAIN);
             }
@@ -2093,7 +2093,7 @@ namespace VDevs.Model
             return;
         }
 
-        VarSnmpVar varref = this.cTableViewRtnMdl.GetGridCellTag(col, row);
+        VariableSnmpVar varref = this.cTableViewRtnMdl.GetGridCellTag(col, row);
         if (varref == null)
         {
             return;
@@ -2256,7 +2256,7 @@ namespace VDevs.Model
             {
                 return;
             }
-            using (CDialogVarAlarm dva = new CDialogVarAlarm(dbRef, varref, this.cTableViewRtnMdl.Columns[col].Text, true))
+            using (CDialogVarAlarm dva = new CDialogVarAlarm((CDeviceBase)dbRef, varref, this.cTableViewRtnMdl.Columns[col].Text, true))
             {
                 dva.ShowDialog(CViewDevBase.amppMAIN);
             }
@@ -2271,7 +2271,7 @@ namespace VDevs.Model
         }
 
         // Only the voltage column has a trend and alarm view.
-        VarSnmpVar varref = this.cTableViewDCPower.GetGridCellTag(col, row);
+        VariableSnmpVar varref = this.cTableViewDCPower.GetGridCellTag(col, row);
         if (varref == null)
         {
             return;
@@ -2290,7 +2290,7 @@ namespace VDevs.Model
         {
             return;
         }
-        using (CDialogVarAlarm dva = new CDialogVarAlarm(dbRef, varref, this.cTableViewDCPower.Columns[col].Text, true))
+        using (CDialogVarAlarm dva = new CDialogVarAlarm((CDeviceBase)dbRef, varref, this.cTableViewDCPower.Columns[col].Text, true))
         {
             dva.ShowDialog(CViewDevBase.amppMAIN);
         }
@@ -2304,7 +2304,7 @@ namespace VDevs.Model
             return;
         }
 
-        VarSnmpVar varref = this.cTableViewTrapAddrs.GetGridCellTag(col, row);
+        VariableSnmpVar varref = this.cTableViewTrapAddrs.GetGridCellTag(col, row);
         if (varref == null)
         {
             return;
@@ -2379,7 +2379,7 @@ namespace VDevs.Model
 
         TextBox tempText = sender as TextBox;
 
-        VarSnmpVar varref;
+        VariableSnmpVar varref;
         varref = (VarSnmpVar)tempText.Tag;
         if (varref == null)
         {
@@ -2398,7 +2398,7 @@ namespace VDevs.Model
                 {
                     return;
                 }
-                using (CDialogVarAlarm dva = new CDialogVarAlarm(dbRef, varref, varref.VarInfo.ParamDispText, true))
+                using (CDialogVarAlarm dva = new CDialogVarAlarm((CDeviceBase)dbRef, varref, varref.VarInfo.ParamDispText, true))
                 {
                     dva.ShowDialog(CViewDevBase.amppMAIN);
                 }
@@ -2544,7 +2544,7 @@ namespace VDevs.Model
             }
             TextBox tempText = sender as TextBox;
 
-            VarSnmpVar varref;
+            VariableSnmpVar varref;
             varref = (VarSnmpVar)tempText.Tag;
             if (varref == null)
             {

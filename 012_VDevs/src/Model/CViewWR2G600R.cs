@@ -9,7 +9,7 @@ namespace VDevs.Model
     using System.Windows.Forms;
     using quarania.solviza.common;
     using quarania.solviza.devBase;
-    using quarania.solviza.pduItfc;
+    using pduItfc;
 
     /// <summary>
     /// Device view that polls one receiver over SNMP, fills the fields and tables, colours them by

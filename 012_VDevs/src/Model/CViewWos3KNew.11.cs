@@ -3,7 +3,6 @@ using System;
 using System.Net;
 using quarania.solviza.common;
 using quarania.solviza.devBase;
-using wl.gdi;
 
 namespace VDevs.Model
 {

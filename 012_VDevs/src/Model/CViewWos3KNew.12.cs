@@ -3,12 +3,9 @@ using System.Windows.Forms;
 
 using quarania.solviza.common;
 using quarania.solviza.devBase;
-using MyAlarmLog;
 using adventnet.snmp.snmp2;
 using System.Net;
-using DArch;
 using System.Drawing.Drawing2D;
-using wl.gdi;
 
 namespace VDevs.Model
 {

@@ -11,8 +11,6 @@ using System.Timers;              // for System.timer and CSetIpList for EX
 using adventnet.snmp.snmp2;       // for VariableBinding
 
 using quarania.solviza.common;
-using quarania.solviza.SQLServerDAL;
-using quarania.solviza.Com2;
 
 namespace VDevs.Model
 {

@@ -6,9 +6,6 @@ using System.Windows.Forms;
 
 using quarania.solviza.common;
 using quarania.solviza.devBase;
-using wl.wosSolviza.dbBaseSolviza;
-using wl.wosSolviza.systemLogPrcss;
-using wl.dev.View;
 
 using System.Net;
 using System.Net.Sockets;

@@ -8,7 +8,6 @@ using System.Net;
 using System.Net.Sockets;
 using System.Net.NetworkInformation;
 using System.Data.OleDb;
-using UsrFncRegName;
 using quarania.solviza.devBase;
 using alarmLog;
 

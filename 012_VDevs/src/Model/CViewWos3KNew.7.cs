@@ -4,12 +4,11 @@ using System.Net;
 using adventnet.snmp.snmp2;
 using quarania.solviza.common;
 using quarania.solviza.devBase;
-using WIS.SYSLOG;
 using quarania.solviza.BaseLog;
 
 namespace VDevs.Model
 {
-    public partial class CViewWos3KNew : quarania.solviza.devBase.CViewDevBase
+    public partial class CViewWos3KNew : VDevs.Model.CViewDevBase
     {
         /// <summary>
         /// Opens the high and low alarm dialog for the power-supply voltage readings. This handler

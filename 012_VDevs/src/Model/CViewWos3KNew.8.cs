@@ -4,7 +4,6 @@ using System.Net;
 using System.Windows.Forms;
 
 using quarania.solviza.common;
-using quarania.solviza.deviceBase;
 using trapPrcss;
 using pduItfc;
 using adventnet.snmp.snmp2;

@@ -4,7 +4,7 @@ using System.Net;
 using System.Windows.Forms;
 
 using quarania.solviza.common;
-using quarania.solviza.BaseLog.NlogType;
+using static quarania.solviza.BaseLog.NlogType;
 
 
 namespace VDevs.Model

@@ -2,9 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 
-using WLColorCurves;
-using WLFConfigViews;
-using wlDevBase;
 
 
 namespace VDevs.Model

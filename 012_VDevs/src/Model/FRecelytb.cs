@@ -206,10 +206,10 @@ namespace VDevs.Model
             this.tabPage1 = new System.Windows.Forms.TabPage();
             this.textBox4 = new System.Windows.Forms.TextBox();
             this.label12 = new System.Windows.Forms.Label();
-            this.cTableViewPort = new quarania.solviza.common.CTableView(this.components);
+            this.cTableViewPort = new CTableView(this.components);
             this.columnHeader1 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader4 = new System.Windows.Forms.ColumnHeader();
-            this.cTableViewDCPower = new quarania.solviza.common.CTableView(this.components);
+            this.cTableViewDCPower = new CTableView(this.components);
             this.columnHeader5 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader6 = new System.Windows.Forms.ColumnHeader();
             this.textBox1 = new System.Windows.Forms.TextBox();
@@ -224,7 +224,7 @@ namespace VDevs.Model
             this.label8 = new System.Windows.Forms.Label();
             this.label7 = new System.Windows.Forms.Label();
             this.label6 = new System.Windows.Forms.Label();
-            this.cTableViewTrapAddrs = new quarania.solviza.common.CTableView(this.components);
+            this.cTableViewTrapAddrs = new CTableView(this.components);
             this.columnHeader7 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader8 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader2 = new System.Windows.Forms.ColumnHeader();

@@ -8,7 +8,7 @@ using System.Drawing;
 
 using quarania.solviza.devBase;
 using quarania.solviza.common;
-using quarania.solviza.pduItfc;
+using pduItfc;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.IO;
 
@@ -233,12 +233,12 @@ namespace VDevs.Model
             this.label13 = new System.Windows.Forms.Label();
             this.textBox4 = new System.Windows.Forms.TextBox();
             this.label12 = new System.Windows.Forms.Label();
-            this.cTableViewPort = new quarania.solviza.common.CTableView(this.components);
+            this.cTableViewPort = new CTableView(this.components);
             this.columnHeader1 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader2 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader3 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader4 = new System.Windows.Forms.ColumnHeader();
-            this.cTableViewDCPower = new quarania.solviza.common.CTableView(this.components);
+            this.cTableViewDCPower = new CTableView(this.components);
             this.columnHeader5 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader6 = new System.Windows.Forms.ColumnHeader();
             this.label4 = new System.Windows.Forms.Label();
@@ -256,7 +256,7 @@ namespace VDevs.Model
             this.label8 = new System.Windows.Forms.Label();
             this.label7 = new System.Windows.Forms.Label();
             this.label6 = new System.Windows.Forms.Label();
-            this.cTableViewTrapAddrs = new quarania.solviza.common.CTableView(this.components);
+            this.cTableViewTrapAddrs = new CTableView(this.components);
             this.columnHeader7 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader8 = new System.Windows.Forms.ColumnHeader();
             this.textBoxTemp = new System.Windows.Forms.TextBox();

@@ -32,7 +32,8 @@ namespace VDevs.Model
         DeviceInfoMD = 11,
         DeviceInfoSN = 12,
         SubnetDevNode = 13,
-        DeviceInfoDEVICEID = 14
+        DeviceInfoDEVICEID = 14,
+        DeviceNode
     }
 
     /// <summary>
