@@ -167,6 +167,7 @@ namespace Tests
             Display.Ensure();
             CViewTrapLog view = new CViewTrapLog();
             view.appendRows(ids.Select(i => new Row(TrapLogTypes.SolvizaAlarmEventHi, "127.0.0." + (50 + i), "ne" + i, "c", now, "p", i.ToString()) { TrapLogID = i }).ToList());
+            _ = view.getListview().Handle;   // Mono's list view sorts and selects only once it has a window
             return view;
         }
 

@@ -49,6 +49,7 @@ namespace VDevs.Model
             myPreAmpVars = new PreAmpVars();
             slotLamps = new PictureBox[] { pictureBox1, pictureBox2, pictureBox3, pictureBox4, pictureBox5,
                 pictureBox6, pictureBox7, pictureBox8, pictureBox9, pictureBox10 };
+            SetTags();
             if (ClsLanguageExmp.isEn) appendEn();
         }
 
