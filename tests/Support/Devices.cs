@@ -2,6 +2,9 @@ using System;
 using System.IO;
 using System.Net;
 
+// The tests share fixed ports (the PDU servers' local ports, SMTP 25, traps) and a display: one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Tests.Support
 {
     /// <summary>Starts a device stand-in on a loopback address with the given OID table lines.</summary>

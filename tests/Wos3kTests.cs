@@ -31,43 +31,47 @@ namespace Tests
             }
         }
 
-        static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
         [Fact]
         public void ChassisViewFindsTheSlotModuleAndShowsItsValues()
         {
             Display.Ensure();
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(DeviceTests).TypeHandle);
             new trapData3000();
+            Rows rows;
             lock (CViewDevBase.trapDecoder)
             {
-                if (!(CViewDevBase.trapDecoder.ParamsHash is Rows))
+                rows = CViewDevBase.trapDecoder.ParamsHash as Rows;
+                if (rows == null)
                 {
-                    Rows rows = new Rows();
+                    rows = new Rows();
                     foreach (DictionaryEntry d in CViewDevBase.trapDecoder.ParamsHash) rows[d.Key] = d.Value;
                     CViewDevBase.trapDecoder.ParamsHash = rows;
                 }
             }
             CViewWos3KNew view = new CViewWos3KNew(EnumLogoVersion.prevail, string.Empty);
-            // A receiver in slot 3: power -3.2 dBm, RF level 100.5 dBuV, in range.
-            object receiver = Field<object>(view, "myReceiverVars");
-            VariableSnmpVar[] vars = (VariableSnmpVar[])receiver.GetType().GetField("vartaginfos").GetValue(receiver);
-            int[] values = { -32, 100, -100, 1005, 1200, 800 };
+            // A receiver in slot 3 (only its parameters answer there): power -3.2 dBm, RF level 100.5 dBuV, in range.
+            Dictionary<string, int> values = new Dictionary<string, int> { { "RePower", -32 }, { "RePowerHI", 100 },
+                { "RePowerLO", -100 }, { "RFdB", 1005 }, { "RFdBHI", 1200 }, { "RFdBLO", 800 } };
             List<string> table = new List<string>();
-            for (int i = 0; i < vars.Length; i++)
-                table.Add(vars[i].MibDefinedOid + ".3 INTEGER " + (i < values.Length ? values[i] : 1));
+            foreach (Row row in new ArrayList(rows.Values))
+                if (row.ParamMibLabel != null && row.ParamMibLabel.StartsWith("wos3kReceiver"))
+                {
+                    int v;
+                    table.Add(row.ParamMibOID + ".3 INTEGER " + (values.TryGetValue(row.ParamMibLabel.Substring(13), out v) ? v : 1));
+                }
             DeviceAgent dev = Devices.Start("127.0.0.130", "public", table.ToArray());
             CDeviceBase node = new CDeviceBase("127.0.0.130", NetTypes.SNMP);
             node.IsOnline = true;
             view.SetDevicebase(node);
+            // The view lives in a shown window, as in the manager (a ListView without a window has no selection).
+            Form host = new Form();
+            host.Controls.Add(view);
+            host.Show();
             try
             {
                 view.IfHaveActiveTabPage = true;
-                ListView slots = Field<ListView>(view, "listView1");
-                TextBox power = Field<TextBox>(view, "textBox1Rpower");
+                ListView slots = (ListView)view.Controls.Find("listView1", true)[0];
+                TextBox power = (TextBox)view.Controls.Find("textBox1Rpower", true)[0];
                 Func<bool> listed = () => slots.Items[2].SubItems.Count > 1 && slots.Items[2].SubItems[1].Text != "";
                 for (int i = 0; i < 100 && !listed(); i++) { Application.DoEvents(); Thread.Sleep(50); }
                 Assert.Equal("光接收机", slots.Items[2].SubItems[1].Text);
@@ -76,11 +80,11 @@ namespace Tests
                 view.GetType().GetMethod("listView1_DoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, new object[] { slots, EventArgs.Empty });
                 for (int i = 0; i < 100 && power.Text == ""; i++) { Application.DoEvents(); Thread.Sleep(50); }
                 view.IfHaveActiveTabPage = false;
-                Assert.Equal("tabPageRecv", Field<TabControl>(view, "tabControlSubDevs").SelectedTab.Name);
+                Assert.Equal("tabPageRecv", ((TabControl)view.Controls.Find("tabControlSubDevs", true)[0]).SelectedTab.Name);
                 Assert.Equal("-3.2dBm", power.Text);
-                Assert.Equal("100.5dBuV", Field<TextBox>(view, "textBox1RFdb").Text);
+                Assert.Equal("100.5dBuV", view.Controls.Find("textBox1RFdb", true)[0].Text);
             }
-            finally { view.Dispose(); dev.Stop(); }
+            finally { host.Dispose(); dev.Stop(); }
         }
     }
 }
