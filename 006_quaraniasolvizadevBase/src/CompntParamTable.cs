@@ -453,7 +453,8 @@ namespace quarania.solviza.devBase
         /// </summary>
         /// <param name="index"></param>
         /// <param name="info"></param>
-        public VariableSnmpVar SetColumnHeaderVariableTagInfo(int index, VariableSnmpVar info)
+        /// <returns>info, in the caller's type (VariableSnmpVar or the older VarSnmpVar)</returns>
+        public T SetColumnHeaderVariableTagInfo<T>(int index, T info) where T : VariableSnmpVar
         {
             // An out-of-range index returns null and leaves every column unchanged.
             if (Columns.Count <= index) return null;

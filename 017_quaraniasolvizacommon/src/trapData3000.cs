@@ -2,7 +2,7 @@ using System.Collections;
 
 namespace quarania.solviza.common
 {
-    public class trapData3000
+    public class trapData3000 : CDataBasePropery
     {
         private static readonly string dblRecvOutRFLevel = ".1.3.6.1.4.1.2000.1.3000.1.10.1.8";
         private static string dblRecvOutRFLevelAlarmHi = ".1.3.6.1.4.1.2000.1.3000.1.10.1.9";
