@@ -11,15 +11,21 @@ namespace quarania.alarm.mmsg
     public class SMSrepeatShieldEelement
     {
         private Timer timer;
+        private readonly Hashtable cache;
 
-        public SMSrepeatShieldEelement(int interval)
+        public SMSrepeatShieldEelement(int interval) : this(interval, SMTPandSMSEngine.SMSrepeatShieldCache)
         {
+        }
+
+        /// <summary>The same for another table that keeps the texted marks (009 MsgCenter).</summary>
+        protected SMSrepeatShieldEelement(int interval, Hashtable cache)
+        {
+            this.cache = cache;
             timer = new Timer(expire, null, interval * 60000L, Timeout.Infinite);
         }
 
         private void expire(object state)
         {
-            Hashtable cache = SMTPandSMSEngine.SMSrepeatShieldCache;
             lock (cache)
             {
                 foreach (DictionaryEntry e in cache)

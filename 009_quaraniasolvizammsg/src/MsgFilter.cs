@@ -1,5 +1,4 @@
-using System.Collections;
-using System.Threading;
+using quarania.alarm.mmsg;
 
 namespace quarania.solviza.mmsg
 {
@@ -8,25 +7,10 @@ namespace quarania.solviza.mmsg
     /// interval (minutes, from SMTPconfig.xml) it takes itself out of the table, so the mark's next
     /// alarm is texted again.
     /// </summary>
-    public class MsgFilter
+    public class MsgFilter : SMSrepeatShieldEelement
     {
-        private Timer timer;
-
-        public MsgFilter(int interval)
+        public MsgFilter(int interval) : base(interval, MsgCenter.myHashtable)
         {
-            timer = new Timer(expire, null, interval * 60000L, Timeout.Infinite);
-        }
-
-        private void expire(object state)
-        {
-            Hashtable table = MsgCenter.myHashtable;
-            lock (table)
-            {
-                foreach (DictionaryEntry e in table)
-                {
-                    if (e.Value == this) { table.Remove(e.Key); break; }
-                }
-            }
         }
     }
 }
