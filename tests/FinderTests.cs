@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net;
+using System.Threading;
+using System.Windows.Forms;
 using adventnet.snmp.snmp2;
 using quarania.commonComponent;
 using quarania.solviza.common;
@@ -14,24 +16,8 @@ namespace Tests
     /// <summary>Device IP manager (001) and device search tool (019) against device stand-ins on 127.0.0.30-39.</summary>
     public class FinderTests
     {
-        /// <summary>
-        /// The programs' PDU server (it binds local UDP 163, so one serves every test). Searcher's
-        /// requests are answered here and parsed as the session callback does; the window it hands
-        /// them to is left out.
-        /// </summary>
-        class Client : PDUServerSearch, IPduCommunication
-        {
-            public readonly List<CDevForCMD> Found = new List<CDevForCMD>();
-
-            public new bool AyncSendSnmpPdu(SnmpPDU pdu)
-            {
-                SnmpPDU rsp = SyncSendSnmpPdu(pdu);
-                try { if (rsp != null) Found.Add(Searcher.parseSearchResonse(rsp)); } catch (Exception) { }
-                return true;
-            }
-        }
-
-        static readonly Client client = new Client();
+        /// <summary>The programs' PDU server (it binds local UDP 163, so one serves every test).</summary>
+        static readonly PDUServerSearch client = new PDUServerSearch();
         static readonly string[] Net = { ".1.3.6.1.4.1.17409.1.100.1.0", ".1.3.6.1.4.1.17409.1.100.2.0", ".1.3.6.1.4.1.17409.1.100.3.0" };
         const string ResetOid = ".1.3.6.1.4.1.17409.1.3.3.1.2.0";
 
@@ -45,12 +31,20 @@ namespace Tests
             return new IPAddress(Array.ConvertAll(dev.Get(oid).ToBytes(), b => (byte)b)).ToString();
         }
 
+        static string Type(SOLVIZATypes t) { return OidToSOLVIZAType.GetSOLVIZATypeString(t); }
+
+        /// <summary>A search as the window runs it: the replies reach the device list through the session callback.</summary>
         static List<string> Search(int destiType)
         {
-            client.Found.Clear();
+            Display.Ensure();
+            FSearchView view = FSearchView.me ?? new FSearchView(true);
+            view.Show();
+            ListView list = view.Controls.OfType<ListView>().First();
+            list.Items.Clear();
             Searcher.iPduCommunication = client;
             Searcher.Search(new SearchIpInfo { community = "public", ipStart = IPAddress.Parse("127.0.0.30"), ipEnd = IPAddress.Parse("127.0.0.32"), destiType = destiType });
-            return client.Found.Select(d => d.mNetAddress + " " + d.SOLVIZAType1 + " " + d.ID + " " + d.MD + " " + d.SN).ToList();
+            for (int i = 0; i < 20; i++) { Application.DoEvents(); Thread.Sleep(100); }
+            return list.Items.Cast<ListViewItem>().Select(it => string.Join(" ", it.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(c => c.Text))).ToList();
         }
 
         [Fact]
@@ -71,12 +65,12 @@ namespace Tests
             {
                 // Devices that do not know a request answer with an error or empty values: their
                 // type is Unknown, so they are not listed.
-                Assert.Equal(new[] { "127.0.0.30 EDFA LID-30 WE-1550 SN30" }, Search(0));
-                Assert.Equal(new[] { "127.0.0.31 EDFA_SCTE amp-b HT-16 SCTE EDFA" }, Search(1));
+                Assert.Equal(new[] { "127.0.0.30 " + Type(SOLVIZATypes.EDFA) + " LID-30 WE-1550 SN30" }, Search(0));
+                Assert.Equal(new[] { "127.0.0.31 " + Type(SOLVIZATypes.EDFA_SCTE) + " amp-b HT-16 SCTE EDFA" }, Search(1));
                 // The two-OID reply names a type only in the otec build (AOB01SMM chassis).
                 Assert.Empty(Search(2));
                 CommonHardCoding.logoVersion = EnumLogoVersion.otec;
-                Assert.Equal(new[] { "127.0.0.32 OTECWos   " }, Search(2));
+                Assert.Equal(new[] { "127.0.0.32 " + Type(SOLVIZATypes.OTECWos) + "   " }, Search(2));
             }
             finally { CommonHardCoding.logoVersion = logo; gb.Stop(); scte.Stop(); wos.Stop(); }
         }
