@@ -7,10 +7,10 @@ using System.Windows.Forms;
 using adventnet.snmp.snmp2;
 using quarania.solviza.BaseLog;
 using quarania.solviza.common;
+using quarania.solviza.db;
 using quarania.solviza.trap;
 using trapPrcss;
 using Tests.Support;
-using WiseviewDatabase;
 using Xunit;
 
 namespace Tests
@@ -18,14 +18,15 @@ namespace Tests
     /// <summary>
     /// Traps and MIBs (011, 021): traps from the device stand-in, received on a test port of
     /// 127.0.0.1 (the programs' listeners hold 162) and decoded as the listeners decode them;
-    /// forwarding by TrapTransmitEngine; look-ups in the shipped MIB files; the parameter table of
-    /// BaseDB.mdb that the export reads.
+    /// forwarding by TrapTransmitEngine; look-ups in the shipped MIB files. The decoder holds the
+    /// parameter rows of db\phs.wspb and db\phsen.wspb that the build of the 011 program exports
+    /// from db/BaseDB.sql and db/WiseView_NMS_EN.sql, read by CParamRows as the programs read them.
     /// </summary>
     public class TrapTests
     {
         static readonly string root = Root();
         const string RxInputPower = ".1.3.6.1.4.1.5591.1.11.1.2.1.1.1.1.2";
-        static readonly List<CDataBasePropery.ParmsBean> rows;
+        static readonly CParamRows paramRows;
         static readonly TrapDecoder decoder = new TrapDecoder();
 
         static TrapTests()
@@ -33,13 +34,13 @@ namespace Tests
             ClsLanguageExmp.init(false, false);
             MibProcess.initMibOperObj(root);
             new TrapData();
-            string dir = Path.Combine(Path.GetTempPath(), "traps-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            File.WriteAllText(Path.Combine(dir, "BaseDB.sql"), File.ReadAllText(Path.Combine(root, "db", "BaseDB.sql"))
-                + "INSERT INTO ParmsTable VALUES ('heOpRxInputPower', '输入光功率', '" + RxInputPower + "', 1, 0.1, 'F1', 'dBm');\n"
-                + "INSERT INTO ParmsTable VALUES ('sysName', '设备名', '.1.3.6.1.2.1.1.5', 0, 1, '', '');\n");
-            rows = new CDatabaseEngine(Path.Combine(dir, "BaseDB.mdb")).ParmsTableGetAllRows();
-            foreach (CDataBasePropery.ParmsBean pb in rows) decoder.AddParamInfo(pb);
+            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "db"));
+            foreach (string f in new[] { "phs.wspb", "phsen.wspb" })
+                File.Copy(Path.Combine(root, "build", "TrapPrcss", "bin", "Debug", "db", f), Path.Combine(Application.StartupPath, "db", f), true);
+            paramRows = new CParamRows();
+            foreach (CDataBasePropery.ParmsBean pb in paramRows.ParmsTableAllRows) decoder.AddParamInfo(pb);
+            foreach (CDataBasePropery.ParmsBean pb in paramRows.ENParmsTableAllRows) decoder.AddENParamInfo(pb);
+            foreach (CDataBasePropery.ParmsBean pb in paramRows.zalraliaParmsTableAllRows) decoder.AddlytbParamInfo(pb);
         }
 
         static string Root()
@@ -66,12 +67,12 @@ namespace Tests
             return new SnmpVarBind(new SnmpOID(".1.3.6.1.4.1.5591.1.2.3.1.2.1"), new SnmpString(b.ToArray()));
         }
 
-        /// <summary>A trap the device stand-in on 127.0.0.62 sends to 127.0.0.1:port, as received there.</summary>
+        /// <summary>A trap the device stand-in on 127.0.0.100 sends to 127.0.0.1:port, as received there.</summary>
         static SnmpPDU Receive(int port, Action<DeviceAgent, IPEndPoint> send)
         {
             using (Listener l = new Listener(port))
             {
-                DeviceAgent dev = Devices.Start("127.0.0.62", "public");
+                DeviceAgent dev = Devices.Start("127.0.0.100", "public");
                 try
                 {
                     send(dev, new IPEndPoint(IPAddress.Loopback, port));
@@ -87,13 +88,14 @@ namespace Tests
         }
 
         [Fact]
-        public void ParameterTableOfBaseDbIsRead()
+        public void ParameterFilesHoldTheShippedRowsInBothLanguages()
         {
-            Assert.Equal(new[] { "heOpRxInputPower", "sysName" }, rows.ConvertAll(r => r.ParamMibLabel));
-            Assert.Equal("输入光功率", rows[0].ParamDispText);
-            Assert.True(rows[0].IsFormatable);
-            Assert.Equal(0.1f, rows[0].FormatCoff);
-            Assert.False(rows[1].IsFormatable);
+            List<CDataBasePropery.ParmsBean> zh = paramRows.ParmsTableAllRows, en = paramRows.ENParmsTableAllRows;
+            Converter<CDataBasePropery.ParmsBean, string> row = r => r.ParamMibLabel + " " + r.ParamMibOID + " " + r.IsFormatable + " " + r.FormatCoff + r.FormatText + r.FormatUnit;
+            // the same rows apart from the display text
+            Assert.Equal(zh.ConvertAll(row), en.ConvertAll(row));
+            Assert.Equal("Input power", en.Find(r => r.ParamMibLabel == "heOpRxInputPower").ParamDispText);
+            Assert.Equal("sysName .1.3.6.1.2.1.1.5.0 False 1", row(zh.Find(r => r.ParamMibLabel == "sysName")));
         }
 
         [Fact]
@@ -101,7 +103,7 @@ namespace Tests
         {
             NlogType.dranorixTrapLogTableRow row = decoder.ProcessTrapRequestPduHandler(V1Alarm(16201), 0);
             Assert.True(row.isValid);
-            Assert.Equal("127.0.0.62", row.TrapDevAddress);
+            Assert.Equal("127.0.0.100", row.TrapDevAddress);
             Assert.Equal("输入光功率", row.parmName);
             Assert.Equal("-3.5dBm", row.paramValue);
             Assert.Equal(TrapLogTypes.SolvizaAlarmEventHiHi, row.TrapLogType);
@@ -157,7 +159,7 @@ namespace Tests
                 Assert.Equal("127.0.0.1:162", to.RemoteAddress + ":" + to.RemotePort);
                 Assert.Equal(SnmpAPI.TRP_REQ_MSG, f.Command);
                 Assert.Equal("Parameter Alarm Parameter Name:Input power value:-3.5dBm", f.GetVariable(new SnmpOID(".1.3.6.1.6.3.1.1.4.1.0")).ToString());
-                Assert.Equal("127.0.0.62", f.GetVariable(new SnmpOID(".1.3.6.1.4.1.36186.2")).ToString());
+                Assert.Equal("127.0.0.100", f.GetVariable(new SnmpOID(".1.3.6.1.4.1.36186.2")).ToString());
 
                 engine.transmitTest();
                 Assert.Equal("test", sent.Next().GetVariable(new SnmpOID(".1.3.6.1.6.3.1.1.4.1.0")).ToString());

@@ -14,8 +14,8 @@ using Crownwood.DotNetMagic.Forms;
 
 using quarania.solviza.common;
 using alarmLog;
-using sysLog;
 using trapPrcss;
+using quarania.solviza.log;
 
 namespace FenroLia
 {
@@ -122,7 +122,7 @@ namespace FenroLia
         #endregion
 
         #region DockingManager add Content
-        public void AddViewDevTree(CViewDevTree view)
+        public void AddViewDevTree(UTree view)
         {
             // Image index 0 of the shared 16x16 list; the two log panes both use index 1.
             contentViewDevTree = Contents.Add(view, ClsLanguageExmp.formGet("设备树形管理视图"), CAppKernel.ImgList16x16, 0);
@@ -160,7 +160,7 @@ namespace FenroLia
             else
                 base.AddContentToWindowContent(contentViewTrapLog, windowContentTrapLog);
         }
-        public void AddViewCommPrpty(CViewCommPrpty view)
+        public void AddViewCommPrpty(UCommPrpty view)
         {
             contentViewCommPrpty = Contents.Add(view, ClsLanguageExmp.formGet("设备公共属性视图"), CAppKernel.ImgList16x16, 2);
             contentViewCommPrpty.HideButton = true;

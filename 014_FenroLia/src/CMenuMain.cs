@@ -18,6 +18,7 @@ using alarmLog;
 
 using pduItfc;
 using quarania.solviza.BaseLog;
+using quarania.commonComponent;
 
 namespace FenroLia
 {

@@ -13,7 +13,6 @@ using Crownwood.DotNetMagic.Forms;
 using quarania.solviza.sdb;
 using quarania.solviza.common;
 
-using bll.dbpoint;
 
 namespace FenroLia
 {

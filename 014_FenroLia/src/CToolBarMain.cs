@@ -16,6 +16,7 @@ using Crownwood.DotNetMagic.Forms;
 using quarania.solviza.sdb;
 using quarania.solviza.common;
 using alarmLog;
+using quarania.commonComponent;
 
 namespace FenroLia
 {

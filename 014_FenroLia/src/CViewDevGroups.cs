@@ -24,6 +24,27 @@ namespace FenroLia
 
         productParamFillter filter = null;
 
+        // The kernel's names for this panel area (016 Ucenter).
+        public CViewDevGroups(System.Windows.Forms.Control container)
+            : this(container, default(VisualStyle))
+        {
+        }
+
+        public string getCurrentDevAddr
+        {
+            get { return CurrentDeviceNetAddress; }
+        }
+
+        public void addView(object dev)
+        {
+            AddDeviceViewObject(dev as CDeviceBase);
+        }
+
+        public void SetTitle(string title)
+        {
+            SetTabPageTitle(title);
+        }
+
         public CViewDevGroups(System.Windows.Forms.Control container, VisualStyle vs)
             : base(vs)
         {
@@ -286,7 +307,7 @@ namespace FenroLia
                             //设备网络层和设备的参数查看类的关联
                             filter.setTarget(fwos, snmp);
 
-                            CAppKernel.ViewCommPrpty.DevbaseRef = dev;
+                            CAppKernel.ViewCommPrpty.getCDevNode = dev;
                         }
                     }
                     break;
@@ -314,7 +335,7 @@ namespace FenroLia
                              //设备网络层和设备的参数查看类的关联
                              filter.setTarget(fwos, snmp);
 
-                             CAppKernel.ViewCommPrpty.DevbaseRef = dev;
+                             CAppKernel.ViewCommPrpty.getCDevNode = dev;
                          }
                      }
                      break;
@@ -341,7 +362,7 @@ namespace FenroLia
                             //设备网络层和设备的参数查看类的关联
                             filter.setTarget(fwos, snmp);
 
-                            CAppKernel.ViewCommPrpty.DevbaseRef = dev;
+                            CAppKernel.ViewCommPrpty.getCDevNode = dev;
                         }
                     }
                     break;
@@ -395,7 +416,7 @@ namespace FenroLia
 
                     // The operator's right to change settings is passed through unchanged.
                     viewDev.setDeviceAuth = CAppKernel.ViewAppMain.AuthSetDeviceParaApp;
-                    CAppKernel.ViewCommPrpty.DevbaseRef = dev;
+                    CAppKernel.ViewCommPrpty.getCDevNode = dev;
                 }
             }
         }
@@ -476,7 +497,7 @@ namespace FenroLia
             }
             // The shared device reference is cleared last, matching how each add path sets it
             // last.
-            CAppKernel.ViewCommPrpty.DevbaseRef = null;
+            CAppKernel.ViewCommPrpty.getCDevNode = null;
         }
 
         public void SetTabPageTitle(string pTitle)

@@ -15,6 +15,14 @@ using quarania.solviza.log;
 using quarania.solviza.db;
 using quarania.solviza.sauth;
 using quarania.solviza.devBase;
+using quarania.solviza.sdb;
+using quarania.solviza.BaseLog;
+using alarmLog;
+using IndexForm = FenroLia.CViewAppMain;
+using CToolBar = FenroLia.CToolBarMain;
+using CStatusBar = FenroLia.CStatusBarMain;
+using Ucenter = FenroLia.CViewDevGroups;
+using DevNode = VDevs.Model.CDeviceBase;
 
 namespace FenroLia
 {
@@ -212,6 +220,7 @@ namespace FenroLia
 
             //初始化主界面组件
             _StripContainer = new CStripContainer(mainform);
+            new CMenuMain(StripContainer.TopToolStripPanel);
             _ToolBarMain = new CToolBar(StripContainer.TopToolStripPanel);
             _StatusBarMain = new CStatusBar(StripContainer.BottomToolStripPanel);
             _ViewDevTree = new UTree(StripContainer.ContentPanel);
@@ -238,7 +247,7 @@ namespace FenroLia
             DockingMgr.AddViewDevTree(ViewDevTree);
             DockingMgr.AddViewCommPrpty(ViewCommPrpty);
             //finally connect this datagridview
-            this.ViewDevTree.SuspendLayout();
+            ViewDevTree.SuspendLayout();
             {//add base device info from database table to UTree
                 // The tree is filled from the database before polling starts, because the polling
                 // thread reads its nodes.
@@ -328,6 +337,19 @@ namespace FenroLia
         public static CAppKernel getMe
         {
             get { return me; }
+        }
+        public static CAppKernel AppKernel
+        {
+            get { return me; }
+        }
+        public static IndexForm ViewAppMain
+        {
+            get { return indexForm; }
+        }
+
+        public static void ExecNewProcess(string fileName, string arguments)
+        {
+            System.Diagnostics.Process.Start(fileName, arguments);
         }
 
         /// <summary>
@@ -503,7 +525,7 @@ namespace FenroLia
                 {
                     Program.iAlarmLogEngine.addTrap(logRow.TrapLogType, logRow.TrapDevAddress,
                         logRow.neName, logRow.content, logRow.TrapLogTime, logRow.parmName, logRow.paramValue, logRow.slotIndex);
-                    AalarmSounder.doPlay(logRow.TrapLogType);
+                    AalarmSounder.PlayAlarmSound(logRow.TrapLogType);
                     return true;
                 }
             }
@@ -656,7 +678,7 @@ namespace FenroLia
                     if (htypes >= SOLVIZATypes.Grp100)
                     {
                         agent.ID = string.Empty;
-                        agent.MD = "" + pdu.GetVariable(3);
+                        agent.MD = "" + pdu.GetVariable(2);
                         agent.SN = "";
                         agent.DEVICEID = String.Empty;
                         agent.appendMD();

@@ -5,6 +5,8 @@ using System.Threading;
 using quarania.solviza.trap;
 using quarania.solviza.common;
 using VDevs.Model;
+using DevNode = VDevs.Model.CDeviceBase;
+using CDgString = VDevs.Model.CDialogInputString;
 
 namespace FenroLia
 {

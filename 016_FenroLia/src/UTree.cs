@@ -11,6 +11,13 @@ using quarania.solviza.common;
 using System.Drawing.Imaging;
 using log4net;
 using System.Net.NetworkInformation;
+using Ucenter = FenroLia.CViewDevGroups;
+using TBaseNode = VDevs.Model.CTreeViewNode;
+using ETBaseNodeType = VDevs.Model.TreeViewNodeTypes;
+using DevNode = VDevs.Model.CDeviceBase;
+using CDgString = VDevs.Model.CDialogInputString;
+using FSearch = quarania.commonComponent.CDialogSearchDev;
+using GrpNode = VDevs.Model.CUserGroupNode;
 
 namespace FenroLia
 {
@@ -1095,11 +1102,11 @@ namespace FenroLia
         #endregion
         #region ITrapPostion 成员
 
-        public void appenderTrap(quarania.solviza.common.NlogType.dranorixTrapLogTableRow row)
+        public void appenderTrap(quarania.solviza.BaseLog.NlogType.dranorixTrapLogTableRow row)
         {
         }
 
-        public void positionTrap(quarania.solviza.common.NlogType.dranorixTrapLogTableRow row)
+        public void positionTrap(quarania.solviza.BaseLog.NlogType.dranorixTrapLogTableRow row)
         {
             this.Focus();
 

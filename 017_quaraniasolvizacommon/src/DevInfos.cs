@@ -173,9 +173,7 @@ namespace quarania.solviza.common
         TRANS_RTDM,
         TRANS_RTL_1550,
         TRANS_SOLVIZA,
-        UNKNON = Unknown,
         UPS,
-        UnKnown = Unknown,
         V800ONU,
         V800RFS,
         VOIP_WR1202JLED,
@@ -205,6 +203,9 @@ namespace quarania.solviza.common
         valtaRia,
         valtaRia_opticalPreV,
         wosOpTransmitter,
+        // The two spellings callers compare with; after the others, so they number nothing.
+        UNKNON = Unknown,
+        UnKnown = Unknown,
     }
 
     /// <summary>

@@ -63,6 +63,10 @@ namespace quarania.solviza.common
         ClearAcknowledge,
         ClearAllAcknowledge,
         SetSystemSounder,
-        SetMsgConfig
+        SetMsgConfig,
+        INFORMATION,
+        NODE_DATABASE,
+        信息 = INFORMATION,
+        BroadcastSearch = SearchDevice
     }
 }

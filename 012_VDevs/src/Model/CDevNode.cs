@@ -30,6 +30,7 @@ namespace VDevs.Model
         public static bool isCsversion = false;
         public static IalarmLogEngine alarmLogEngine = null; 
         public CDevForCMD cDevice { get; set; }
+        public string objectOID;
         public DevTopd DevTopd1 { get; set; }
 
         int isAlarm = 0;

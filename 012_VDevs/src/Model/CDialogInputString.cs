@@ -60,4 +60,15 @@ namespace VDevs.Model
             DialogResult = DialogResult.OK;
         }
     }
+
+    /// <summary>
+    /// The value of the input dialog under the name the 016 tree uses.
+    /// </summary>
+    public class InpValue : CDialogInputString.CInputStringValue
+    {
+        public InpValue(string s)
+            : base(s)
+        {
+        }
+    }
 }

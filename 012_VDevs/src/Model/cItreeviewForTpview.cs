@@ -33,7 +33,12 @@ namespace VDevs.Model
         DeviceInfoSN = 12,
         SubnetDevNode = 13,
         DeviceInfoDEVICEID = 14,
-        DeviceNode
+        DeviceNode,
+        // The names the 016 tree gives the same node kinds.
+        EQUIPMENT = DeviceNode,
+        GROUP = MainGroupRegister,
+        UNDEF_ROOT = MainGroupUnregister,
+        USERGROUP = UserGroup
     }
 
     /// <summary>
