@@ -2,7 +2,6 @@ using System;
 using adventnet.snmp.snmp2;
 using quarania.solviza.common;
 using quarania.solviza.devBase;
-using quarania.solviza.main;
 
 namespace wos4000
 {

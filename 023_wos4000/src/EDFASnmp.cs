@@ -84,7 +84,8 @@ namespace wos4000
                         }
                         SnmpEngine.ParseBasicVars(mjVariables, theRes);
                         for (int i = 0; i < mjVariables.Length; i++) {
-                            this.getSubVarsWithTagInfo(mjVariables[i]);
+                            if (mjVariables[i].withNoThreashold)
+                                this.getSubVarsWithTagInfo(mjVariables[i]);
                         }
                         //input Table part
                         thisPDU = SnmpEngine.creatTablePDU(this.thisDev.mNetAddress, 0, 0, cTbInputVariables, this.thisDev.ROCommunity, this.snmpVersion);

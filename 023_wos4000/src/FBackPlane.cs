@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using adventnet.snmp.snmp2;
 using quarania.solviza.common;
 using quarania.solviza.devBase;
-using quarania.solviza.main;
 using pduItfc;
 
 namespace wos4000
@@ -62,7 +61,7 @@ namespace wos4000
             CDeviceParam pm;
             try
             {
-                pm = PowerSupplySnmp.me.getPmWithModelNumber(BaseInfo.paramModel.MON6000);
+                pm = BackPlaneSnmp.me.getPmWithModelNumber(BaseInfo.paramModel.MON6000);
             }
             catch (Exception e)
             {
@@ -79,14 +78,15 @@ namespace wos4000
             reFillMjParam(pm);
         }
         /// <summary>
-        /// Fills the fields only when the type is DC_WMS_MON6000_BACKPLANE. i walks majorParamInfo
-        /// in mjVariables order: serial, open temperature, close temperature, running state.
+        /// Fills the fields only when the type is wos4000, as ValtaRiaaram sets it. i walks
+        /// majorParamInfo in mjVariables order: serial, open temperature, close temperature, running
+        /// state.
         /// </summary>
         private void reFillMjParam(CDeviceParam pm)
         {
             int vari;
             int i = 0;
-            if (pm.Type == SOLVIZATypes.DC_WMS_MON6000_BACKPLANE)
+            if (pm.Type == SOLVIZATypes.wos4000)
             {
                 ValtaRiaaram Wmspm = (ValtaRiaaram)pm;
                 try
@@ -99,7 +99,7 @@ namespace wos4000
                     i++;
                     // Only integer values are decoded: 1 means running, 2 means off. Any other
                     // value or syntax keeps the text already in the box.
-                    if (Wmspm.majorParamInfo[i].CurrentVarBind.Variable.GetType() == SMIConstants.SYNTAX_INTEGER)
+                    if (Wmspm.majorParamInfo[i].CurrentVarBind.Variable.GetType() == SnmpAPI.INTEGER)
                     {
                         vari = Wmspm.majorParamInfo[i].toInteger(Wmspm.majorParamInfo[i].CurrentVarBind);
                         switch (vari)

@@ -81,7 +81,7 @@ namespace wos4000
             // control. Reordering it shifts every field below.
             int idx = 0;
             // Any other device type returns without changing the boxes.
-            if (pm.Type != SOLVIZATypes.WOS4000EDFA)
+            if (pm.Type != SOLVIZATypes.wos4000)
             {
                 return;
             }

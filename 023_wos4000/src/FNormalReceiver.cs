@@ -100,7 +100,7 @@ namespace wos4000
             int vvalue;
             int index = 0;
             // For any other device type these fields are left as they are.
-            if (pm.Type == SOLVIZATypes.WOS_4000)
+            if (pm.Type == SOLVIZATypes.wos4000)
             {
                 ValtaRiaaram vpm = (ValtaRiaaram)pm;
                 try

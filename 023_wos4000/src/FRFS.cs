@@ -100,7 +100,7 @@ namespace wos4000
 			// i walks majorParamInfo in mjVariables order: serial, temperature, mode, control,
 			// state, both-input status. Each block below must keep its place in that sequence.
 			int i = 0;
-			if(pm.Type == SOLVIZATypes.WosHeRFSwitch)
+			if(pm.Type == SOLVIZATypes.wos4000)
 			{
 				ValtaRiaaram wosPm=(ValtaRiaaram)pm;
 				try
@@ -112,16 +112,16 @@ namespace wos4000
 					i++;
 					//温度
 					this.textBoxTemp.Text = wosPm.majorParamInfo[i].ToDispString(wosPm.majorParamInfo[i].CurrentVarBind);
-					// fillAlarmStatus runs only when sub-variable 6 came back as SnmpInt32. Any
+					// fillAlarmStatus runs only when sub-variable 6 came back as an INTEGER. Any
 					// other type skips it.
-					if(wosPm.majorParamInfo[i].subVariableSnmpVarS[6].CurrentVarBind.Variable.GetType()==typeof(SnmpInt32) )
+					if(wosPm.majorParamInfo[i].subVariableSnmpVarS[6].CurrentVarBind.Variable.GetType()==SnmpAPI.INTEGER )
 					{
 						iTmp = wosPm.majorParamInfo[i].subVariableSnmpVarS[6].toInteger(wosPm.majorParamInfo[i].subVariableSnmpVarS[6].CurrentVarBind);
 						fillAlarmStatus(iTmp, this.textBoxTemp);
 					}
 					i++;						
 					//开关模式
-					if(wosPm.majorParamInfo[i].CurrentVarBind.Variable.GetType()==typeof(SnmpInt32))
+					if(wosPm.majorParamInfo[i].CurrentVarBind.Variable.GetType()==SnmpAPI.INTEGER)
 					{
 						
 						iTmp = wosPm.majorParamInfo[i].toInteger(wosPm.majorParamInfo[i].CurrentVarBind);
@@ -142,7 +142,7 @@ namespace wos4000
 					}
 					i++;
 					//开关控制
-					if(wosPm.majorParamInfo[i].CurrentVarBind.Variable.GetType()==typeof(SnmpInt32))
+					if(wosPm.majorParamInfo[i].CurrentVarBind.Variable.GetType()==SnmpAPI.INTEGER)
 					{
 						iTmp = wosPm.majorParamInfo[i].toInteger(wosPm.majorParamInfo[i].CurrentVarBind);
 						switch( iTmp)
@@ -160,7 +160,7 @@ namespace wos4000
 					}
 					i++;
 					//开关状态
-					if(wosPm.majorParamInfo[i].CurrentVarBind.Variable.GetType()==typeof(SnmpInt32))
+					if(wosPm.majorParamInfo[i].CurrentVarBind.Variable.GetType()==SnmpAPI.INTEGER)
 					{
 						iTmp = wosPm.majorParamInfo[i].toInteger(wosPm.majorParamInfo[i].CurrentVarBind);
 						switch( iTmp)
@@ -190,7 +190,7 @@ namespace wos4000
 					}
 					i++;
 					//输入电平状态
-					if(wosPm.majorParamInfo[i].CurrentVarBind.Variable.GetType()==typeof(SnmpInt32))
+					if(wosPm.majorParamInfo[i].CurrentVarBind.Variable.GetType()==SnmpAPI.INTEGER)
 					{
 						iTmp = wosPm.majorParamInfo[i].toInteger(wosPm.majorParamInfo[i].CurrentVarBind);
 						switch( iTmp)

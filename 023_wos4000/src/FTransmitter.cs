@@ -68,9 +68,9 @@ namespace wos4000
 
         private void reFillMjParam(CDeviceParam pm)
         {
-            // Only the optical transmitter type is shown; any other parameter type leaves these
-            // fields unchanged.
-            if (pm.Type == SOLVIZATypes.WOS_OPTICAL_TRANSMIT)
+            // Only the wos4000 type that ValtaRiaaram sets is shown; any other parameter type leaves
+            // these fields unchanged.
+            if (pm.Type == SOLVIZATypes.wos4000)
             {
                 ValtaRiaaram param = (ValtaRiaaram)pm;
                 try

@@ -2,14 +2,14 @@ using System;
 using System.Windows.Forms;
 using System.Threading; using System.Diagnostics;
 using quarania.solviza.common;
-using quarania.solviza.common.CDataBasePropery;
+using static quarania.solviza.common.CDataBasePropery;
 using quarania.solviza.devBase;  
 using pdu = adventnet.snmp.snmp2;
 namespace wos4000
 {
     /// <summary>
-    /// Startup wires a single fixed device to the panel and starts the periodic refresh thread
-    /// before the message loop.
+    /// Startup wires the device named by deviceIP in the configuration file to the panel and starts
+    /// the periodic refresh thread before the message loop.
     /// </summary>
     static class Program
     {
@@ -30,7 +30,7 @@ namespace wos4000
             // The constructor sets the static me, which the next lines set up through
             // Wos4000Snmp.me instead of theSnmp.
             Wos4000Snmp theSnmp = new Wos4000Snmp("1", 0);
-            Wos4000Snmp.me.thisDev = new CDevice("PUBLIC", "PUBLIC", "192.168.1.187", NetTypes.ip); 
+            Wos4000Snmp.me.thisDev = new CDevice("PUBLIC", "PUBLIC", System.Configuration.ConfigurationManager.AppSettings["deviceIP"], NetTypes.ip); 
             Wos4000Snmp.me.sver = new quarania.snmp.pduLib.PDUServerForOneDev(1);
             Wos4000Snmp.me.isAdmin = true;
 

@@ -127,7 +127,8 @@ namespace wos4000
 
 						for(int i=0; i<mjVariables.Length; i++)
 						{
-							getSubVarsWithTagInfo(mjVariables[i]);
+							if(mjVariables[i].withNoThreashold)
+								getSubVarsWithTagInfo(mjVariables[i]);
 						}
 						
 

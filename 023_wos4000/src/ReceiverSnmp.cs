@@ -2,7 +2,7 @@ using System;
 
 using pdu = adventnet.snmp.snmp2;
 using quarania.solviza.common;
-using quarania.solviza.common.CDataBasePropery;
+using static quarania.solviza.common.CDataBasePropery;
 using quarania.solviza.devBase;
 
 namespace wos4000
@@ -131,7 +131,8 @@ namespace wos4000
                         SnmpEngine.ParseBasicVars(mjVariables, revPdu);
                         for (int i = 0; i < mjVariables.Length; i++)
                         {
-                          getSubVarsWithTagInfo(mjVariables[i]);
+                          if (mjVariables[i].withNoThreashold)
+                              getSubVarsWithTagInfo(mjVariables[i]);
                         }
 
 
