@@ -41,7 +41,7 @@ namespace fentaRia
 
             cTbVar = DCTable.SetColumnHeaderVariableTagInfo(1, EDFA_1U_SCTESnmp.me.DCVariables[1]);
             cTbVar.ToValueMode = EDFA_1U_SCTESnmp.me.DCVariables[1].ToValueMode;
-            textBoxhemd.Tag = (VarSnmpVar)EDFA_1U_SCTESnmp.me.pmsHashTb["heOpAmpUnitOnOffControl"];
+            textBoxhemd.Tag = (VarSnmpVar)EDFA_1U_SCTESnmp.me.pmsHashTb["hemd"];
 
             textBoxTrap1.Tag = EDFA_1U_SCTESnmp.me.mjVariables[4];
             textBoxTrap2.Tag = EDFA_1U_SCTESnmp.me.mjVariables[5];
@@ -262,7 +262,7 @@ namespace fentaRia
         {
             try
             {
-                dlgFillView d = devDelegate1;
+                runTimeParamTask d = devDelegate1;
                 // Invoke blocks this thread until the delegate has run on the UI thread. Any
                 // failure, including a disposed control, is swallowed so the caller never sees it.
                 this.Invoke(d, pm, 0);//thold
@@ -290,7 +290,7 @@ namespace fentaRia
         #region 双击测试
         private void cTableViewPump_GridCellDoubleClick(ListViewItem.ListViewSubItem subitem, int col, int row)
         {
-            VarSnmpVar v = cTableViewPump.GetGridCellTag(col, row);
+            VarSnmpVar v = (VarSnmpVar)cTableViewPump.GetGridCellTag(col, row);
 
             if (v == null) { return; }
             base.setTholdTableValue(subitem.Text, v, row);
@@ -303,7 +303,7 @@ namespace fentaRia
         private void inputTable_GridCellDoubleClick(ListViewItem.ListViewSubItem subitem, int col, int row)
         {
             
-            VarSnmpVar v = cTableInput.GetGridCellTag(col, row);
+            VarSnmpVar v = (VarSnmpVar)cTableInput.GetGridCellTag(col, row);
             if (v == null) { return; }
             if (v.CurrentVarBind == null) { return; }
             if (subitem.Text.Equals(string.Empty)) return;
@@ -360,7 +360,7 @@ namespace fentaRia
         }
         private void DCTable_GridCellDoubleClick(ListViewItem.ListViewSubItem subitem, int col, int row)
         {
-            VarSnmpVar v = DCTable.GetGridCellTag(col, row);
+            VarSnmpVar v = (VarSnmpVar)DCTable.GetGridCellTag(col, row);
 
             if (v == null) { return; }
             if (subitem.Text.Equals(string.Empty)) return;

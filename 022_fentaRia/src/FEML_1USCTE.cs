@@ -234,7 +234,7 @@ namespace fentaRia
 
 		private void cTableViewPump_GridCellDoubleClick(ListViewItem.ListViewSubItem subitem, int col, int row)
 		{
-			VarSnmpVar gridCellTag = cTableViewPump.GetGridCellTag(col, row);
+			VarSnmpVar gridCellTag = (VarSnmpVar)cTableViewPump.GetGridCellTag(col, row);
 			if (gridCellTag == null)
 			{
 				return;
@@ -270,7 +270,7 @@ namespace fentaRia
 
 		private void inputTable_GridCellDoubleClick(ListViewItem.ListViewSubItem subitem, int col, int row)
 		{
-			VarSnmpVar gridCellTag = inputTable.GetGridCellTag(col, row);
+			VarSnmpVar gridCellTag = (VarSnmpVar)inputTable.GetGridCellTag(col, row);
 			if (gridCellTag == null)
 			{
 				return;

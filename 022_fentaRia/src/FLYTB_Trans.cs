@@ -218,7 +218,7 @@ namespace fentaRia
         }
         private void cTableViewPump_GridCellDoubleClick(ListViewItem.ListViewSubItem subitem, int col, int row)
         {
-            VarSnmpVar tag = this.cTableViewPump.GetGridCellTag(col, row);
+            VarSnmpVar tag = (VarSnmpVar)this.cTableViewPump.GetGridCellTag(col, row);
             if (tag != null)
             {
                 // Wavelength and laser on/off cells cannot be edited from this table.
@@ -245,7 +245,7 @@ namespace fentaRia
 
         private void inputTable_GridCellDoubleClick(ListViewItem.ListViewSubItem subitem, int col, int row)
         {
-            VarSnmpVar tag = this.inputTable.GetGridCellTag(col, row);
+            VarSnmpVar tag = (VarSnmpVar)this.inputTable.GetGridCellTag(col, row);
             if (tag != null)
             {
                 IntBackInfo info2 = new IntBackInfo();

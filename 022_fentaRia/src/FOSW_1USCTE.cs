@@ -83,14 +83,14 @@ namespace fentaRia
                     this.textBoxTemp.Text = pp.majorVars[index].ToDispString(pp.majorVars[index].CurrentVarBind);
                     // Sub-variable 6 of the temperature entry carries its alarm status. It is
                     // applied only when it arrives as an ASN.1 integer.
-                    if (pp.majorVars[index].subSnmpVarS[6].CurrentVarBind.Variable.GetType() == ASN1.ASN1_INTEGER)
+                    if (pp.majorVars[index].subSnmpVarS[6].CurrentVarBind.Variable.GetType() == adventnet.snmp.snmp2.SnmpAPI.INTEGER)
                     {
                         varLen = pp.majorVars[index].subSnmpVarS[6].toInteger(pp.majorVars[index].subSnmpVarS[6].CurrentVarBind);
                         fillAlarmStatus(varLen, this.textBoxTemp);
                     }
                     index++;
                     //SwitchMode
-                    if (pp.majorVars[index].CurrentVarBind.Variable.GetType() == ASN1.ASN1_INTEGER)
+                    if (pp.majorVars[index].CurrentVarBind.Variable.GetType() == adventnet.snmp.snmp2.SnmpAPI.INTEGER)
                     {
                         varLen = pp.majorVars[index].toInteger(pp.majorVars[index].CurrentVarBind);
                         // Auto (1) allows a priority change and blocks path selection, and Manual
@@ -115,7 +115,7 @@ namespace fentaRia
                     }
                     index++;
                     //SwitchPrio
-                    if (pp.majorVars[index].CurrentVarBind.Variable.GetType() == ASN1.ASN1_INTEGER)
+                    if (pp.majorVars[index].CurrentVarBind.Variable.GetType() == adventnet.snmp.snmp2.SnmpAPI.INTEGER)
                     {
                         varLen = pp.majorVars[index].toInteger(pp.majorVars[index].CurrentVarBind);
                         // Values other than 1 and 2 keep the previous text.
@@ -131,7 +131,7 @@ namespace fentaRia
                     }
                     index++;
                     //SwitchControl
-                    if (pp.majorVars[index].CurrentVarBind.Variable.GetType() == ASN1.ASN1_INTEGER)
+                    if (pp.majorVars[index].CurrentVarBind.Variable.GetType() == adventnet.snmp.snmp2.SnmpAPI.INTEGER)
                     {
                         varLen = pp.majorVars[index].toInteger(pp.majorVars[index].CurrentVarBind);
                         switch (varLen)
@@ -203,7 +203,7 @@ namespace fentaRia
 
         private void cTableViewPump_GridCellDoubleClick(ListViewItem.ListViewSubItem subitem, int col, int row)
         {
-            VarSnmpVar varSV = this.cTableInput.GetGridCellTag(col, row);
+            VarSnmpVar varSV = (VarSnmpVar)this.cTableInput.GetGridCellTag(col, row);
             if (varSV == null)
             {
                 return;
@@ -283,7 +283,7 @@ namespace fentaRia
 
         private void DCTable_GridCellDoubleClick(ListViewItem.ListViewSubItem subitem, int col, int row)
         {
-            VarSnmpVar varSV = this.DCTable.GetGridCellTag(col, row);
+            VarSnmpVar varSV = (VarSnmpVar)this.DCTable.GetGridCellTag(col, row);
             if (varSV == null)
             {
                 return;

@@ -102,8 +102,8 @@ namespace fentaRia
 		private void reFillMjParam(BaseParam pm)
 		{
 			int num = 0;
-			// Only SCTE_WOS_FRFS parameters fill the fields; any other type is skipped silently.
-			if (pm.Type == SOLVIZATypes.SCTE_WOS_FRFS)
+			// Only wos4000 parameters fill the fields; any other type is skipped silently.
+			if (pm.Type == SOLVIZATypes.wos4000)
 			{
 				DevParams devParams = (DevParams)pm;
 				try
@@ -268,7 +268,7 @@ namespace fentaRia
 
 		private void cTableViewPump_GridCellDoubleClick(ListViewItem.ListViewSubItem subitem, int col, int row)
 		{
-			VarSnmpVar gridCellTag = cTableInput.GetGridCellTag(col, row);
+			VarSnmpVar gridCellTag = (VarSnmpVar)cTableInput.GetGridCellTag(col, row);
 			if (gridCellTag == null)
 			{
 				return;

@@ -99,9 +99,9 @@ namespace fentaRia
         {
             int majorIdx = 0;
 
-            // Only BSC_RECEIVER_SCTE parameters fill these boxes. Other types leave the previous
+            // Only wos4000 parameters fill these boxes. Other types leave the previous
             // text.
-            if (pm.Type == SOLVIZATypes.BSC_RECEIVER_SCTE)
+            if (pm.Type == SOLVIZATypes.wos4000)
             {
                 DevParams dp = (DevParams)pm;
                 try
@@ -231,7 +231,7 @@ namespace fentaRia
         }
         private void Out_table_dbclick(ListViewItem.ListViewSubItem subitem, int col, int row)
         {
-            VarSnmpVar vsVar = inputTable.GetGridCellTag(col, row);
+            VarSnmpVar vsVar = (VarSnmpVar)inputTable.GetGridCellTag(col, row);
             if (vsVar == null) return;
             IntBackInfo ibi = new IntBackInfo();
             if (vsVar.VarInfo.ParamMibLabel.Equals("heOpRxOutputControlMode"))
@@ -289,7 +289,7 @@ namespace fentaRia
             }
             else
             {
-                VarSnmpVar vsVar = outTable.GetGridCellTag(col, row);
+                VarSnmpVar vsVar = (VarSnmpVar)outTable.GetGridCellTag(col, row);
                 if (vsVar == null) return;
                 if (vsVar.VarInfo.ParamMibLabel.Equals("heOpRxInputPower"))
                 {

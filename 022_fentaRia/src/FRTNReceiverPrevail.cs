@@ -138,9 +138,9 @@ namespace fentaRia
         private void reFillMjParam(BaseParam pm)
         {
             int d = 0;
-            // Only DEV_WOSAMP parameters are shown here. Any other type leaves the serial number,
+            // Only wos4000 parameters are shown here. Any other type leaves the serial number,
             // temperature and channel fields unchanged.
-            if (pm.Type == SOLVIZATypes.DEV_WOSAMP)
+            if (pm.Type == SOLVIZATypes.wos4000)
             {
                 DevParams mpm = (DevParams)pm;
 
@@ -153,9 +153,9 @@ namespace fentaRia
                     // Get temp
                     d++;
                     this.textBoxTemp.Text = mpm.majorVars[d].ToDispString(mpm.majorVars[d].CurrentVarBind);
-                    // The alarm state is applied only when sub-variable 6 holds an SnmpInt32.
+                    // The alarm state is applied only when sub-variable 6 holds an INTEGER.
                     // Otherwise the temperature text is shown without it.
-                    if (mpm.majorVars[d].subSnmpVarS[6].CurrentVarBind.Variable.GetType() == typeof(SnmpAPI.SnmpInt32))
+                    if (mpm.majorVars[d].subSnmpVarS[6].CurrentVarBind.Variable.GetType() == adventnet.snmp.snmp2.SnmpAPI.INTEGER)
                     {
                         int tempResult = mpm.majorVars[d].subSnmpVarS[6].toInteger(mpm.majorVars[d].subSnmpVarS[6].CurrentVarBind);
                         base.fillAlarmStatus(tempResult, this.textBoxTemp);
@@ -277,7 +277,7 @@ namespace fentaRia
 
         private void cTableViewPump_GridCellDoubleClick(ListViewItem.ListViewSubItem subitem, int col, int row)
         {
-            VarSnmpVar varinfo = cTableOutput.GetGridCellTag(col, row);
+            VarSnmpVar varinfo = (VarSnmpVar)cTableOutput.GetGridCellTag(col, row);
 
             if (varinfo == null)
                 return;
@@ -381,7 +381,7 @@ namespace fentaRia
             }
             else
             {
-                VarSnmpVar varinfo = this.TableInput.GetGridCellTag(col, row);
+                VarSnmpVar varinfo = (VarSnmpVar)this.TableInput.GetGridCellTag(col, row);
 
                 if (varinfo == null)
                     return;

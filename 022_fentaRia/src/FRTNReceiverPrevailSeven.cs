@@ -136,7 +136,7 @@ namespace fentaRia
             int varIndex = 0;
             // Parameters of any other type leave the serial, temperature and channel boxes
             // untouched.
-            if (pm.Type == SOLVIZATypes.MODULE_RF_RTN)
+            if (pm.Type == SOLVIZATypes.wos4000)
             {
                 DevParams mjpm = (DevParams)pm;
                 try
@@ -147,9 +147,9 @@ namespace fentaRia
                     varIndex++;
                     textBoxTemp.Text = mjpm.majorVars[varIndex].ToDispString(mjpm.majorVars[varIndex].CurrentVarBind);
 
-                    // Alarm status is applied only when sub-variable 6 holds an Integer32. Any
+                    // Alarm status is applied only when sub-variable 6 holds an INTEGER. Any
                     // other variable type skips the status fill.
-                    if (mjpm.majorVars[varIndex].subSnmpVarS[6].CurrentVarBind.Variable.GetType() == typeof(AdventNet.Snmp.Beans.Integer32))
+                    if (mjpm.majorVars[varIndex].subSnmpVarS[6].CurrentVarBind.Variable.GetType() == adventnet.snmp.snmp2.SnmpAPI.INTEGER)
                     {
                         int status = mjpm.majorVars[varIndex].subSnmpVarS[6].toInteger(mjpm.majorVars[varIndex].subSnmpVarS[6].CurrentVarBind);
                         fillAlarmStatus(status, textBoxTemp);
@@ -274,7 +274,7 @@ namespace fentaRia
         private void cTableViewPump_GridCellDoubleClick(ListViewItem.ListViewSubItem subitem, int col, int row)
         {
             VarSnmpVar objVSV;
-            objVSV = cTableOutput.GetGridCellTag(col, row);
+            objVSV = (VarSnmpVar)cTableOutput.GetGridCellTag(col, row);
             if (objVSV == null) return;
             object[] strs;
             if (objVSV.VarInfo.ParamMibLabel.Equals("heOpRxOutputControl"))
@@ -355,7 +355,7 @@ namespace fentaRia
                 return;
             }
 
-            VarSnmpVar objVSV = TableInput.GetGridCellTag(col, row);
+            VarSnmpVar objVSV = (VarSnmpVar)TableInput.GetGridCellTag(col, row);
             if (objVSV == null) return;
 
             if (objVSV.VarInfo.ParamMibLabel.Equals("heOpRxInputPower"))

@@ -201,7 +201,7 @@ namespace fentaRia
                 // Polling calls this off the UI thread. Invoke runs fillView on the UI thread and
                 // waits for it, and exceptions thrown there are caught below. The tab index passed
                 // is always 0.
-                Invoke((dlgFillView)this.devDelegate1, new object[] { pm, 0 });
+                Invoke((runTimeParamTask)this.devDelegate1, new object[] { pm, 0 });
                 return;
             }
             catch (Exception e)

@@ -85,7 +85,7 @@ namespace fentaRia
 		{
 			int i = 0;
 			// Parameters of any other device type are ignored and the panel is left unchanged.
-			if (pm.Type == SOLVIZATypes.WOS4000_TxPrevail)
+			if (pm.Type == SOLVIZATypes.wos4000)
 			{
 				DevParams dp = (DevParams)pm;
 				try
@@ -179,7 +179,7 @@ namespace fentaRia
 		private void cTableViewPump_GridCellDoubleClick(ListViewItem.ListViewSubItem subitem, int col, int row)
 		{
 
-            VarSnmpVar varSnmpVar = cTableViewPump.GetGridCellTag(col, row);
+            VarSnmpVar varSnmpVar = (VarSnmpVar)cTableViewPump.GetGridCellTag(col, row);
 			if (varSnmpVar == null)
 			{
 				return;

@@ -104,7 +104,7 @@ namespace fentaRia
         {
             int i = 0;
             // Any other parameter type leaves the temperature box unchanged.
-            if (npm.Type == SOLVIZATypes.DtBDT1550opTx_PM)
+            if (npm.Type == SOLVIZATypes.wos4000)
             {
                 DevParams cDevprams = (DevParams)npm;
 

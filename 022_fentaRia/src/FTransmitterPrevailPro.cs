@@ -64,7 +64,7 @@ namespace fentaRia
             try
             {
                 // On an exception or a null result, nothing on the page is refreshed.
-                cParam = TransSnmpPrevail.me.getPmWithModelNumber(ParamModel.wos4000TFull);
+                cParam = TransmitterSnmpPrevailPro.me.getPmWithModelNumber(ParamModel.BASIC);
             }
             catch (Exception)
             {
@@ -87,8 +87,8 @@ namespace fentaRia
             int chtemp;
             int majIndex = 0;//主变量索引
 
-            // Only WOS4000_T parameters fill the major fields; other types leave them unchanged.
-            if (pm.Type == SOLVIZATypes.WOS4000_T)
+            // Only wos4000 parameters fill the major fields; other types leave them unchanged.
+            if (pm.Type == SOLVIZATypes.wos4000)
             {
                 DevParams toSnmpBack = (DevParams)pm;
                 try
@@ -105,12 +105,12 @@ namespace fentaRia
 
                     ++majIndex;	// 2
                     this.tbxChanel.Text = toSnmpBack.majorVars[majIndex].ToDispString(toSnmpBack.majorVars[majIndex].CurrentVarBind);
-                    // Sub-variable 6 is read as an alarm state only when its type code is 2;
+                    // Sub-variable 6 of the temperature is read as an alarm state only when its type code is 2;
                     // otherwise fillAlarmStatus is not called. The result is shown on the
                     // temperature box.
-                    if (toSnmpBack.majorVars[majIndex].subSnmpVarS[6].CurrentVarBind.Variable.GetType() == 2)
+                    if (toSnmpBack.majorVars[majIndex - 1].subSnmpVarS[6].CurrentVarBind.Variable.GetType() == 2)
                     {//设置向导温度报警
-                        int ctemp = toSnmpBack.majorVars[majIndex].subSnmpVarS[6].toInteger(toSnmpBack.majorVars[majIndex].subSnmpVarS[6].CurrentVarBind);
+                        int ctemp = toSnmpBack.majorVars[majIndex - 1].subSnmpVarS[6].toInteger(toSnmpBack.majorVars[majIndex - 1].subSnmpVarS[6].CurrentVarBind);
                         this.fillAlarmStatus(ctemp, textBoxTemp);
                     }
 
@@ -266,7 +266,7 @@ namespace fentaRia
 
         private void cTableViewPump_GridCellDoubleClick(ListViewItem.ListViewSubItem subitem, int col, int row)
         {
-            VarSnmpVar vr = cTableViewPump.GetGridCellTag(col, row);
+            VarSnmpVar vr = (VarSnmpVar)cTableViewPump.GetGridCellTag(col, row);
 
             if (vr == null)
             {
@@ -302,7 +302,7 @@ namespace fentaRia
 
         private void inputTable_GridCellDoubleClick(ListViewItem.ListViewSubItem subitem, int col, int row)
         {
-            VarSnmpVar vr = this.inputTable.GetGridCellTag(col, row);
+            VarSnmpVar vr = (VarSnmpVar)this.inputTable.GetGridCellTag(col, row);
             if (vr == null)
             {
                 return;

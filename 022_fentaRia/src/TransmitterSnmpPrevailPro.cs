@@ -61,7 +61,7 @@ namespace fentaRia
             // Built from ParamOrignalOID rather than appended to, so the result does not depend on
             // what ParamMibOID held before.
             beanTemp.ParamMibOID = beanTemp.ParamOrignalOID;
-            this.mjVariables[index] = new VarSnmpVar(beanTemp, base.phyIndex_Mdule, VarSnmpVar.ToValueModes.ToName, false);
+            this.mjVariables[index] = new VarSnmpVar(beanTemp, base.phyIndex_Mdule, VarSnmpVar.ToValueModes.ToName, true);
             base.pmsHashTb.Add(@"heCommonTemperature", this.mjVariables[index]);
             this.majorVarPdu.AddNull(this.mjVariables[index++].FullSnmpOid);
             this.mjVariables[index] = new VarSnmpVar(new CDataBasePropery.ParmsBean(MibProcess.heOpTxUnitChannelNo), base.phyIndex_Mdule, VarSnmpVar.ToValueModes.ToName, false);
@@ -96,44 +96,44 @@ namespace fentaRia
             index = 0;
             // For table columns the module index is part of the column OID itself and the instance
             // part is oidEndChar, so the walk stays under this module.
-            this.cTbInputVariables[index++] = new VarSnmpVar(new CDataBasePropery.ParmsBean("heOpTxInputAGCMode", heOpTxInputAGCMode + base.phyIndex_Mdule), WosBaseSnmp.oidEndChar, VarSnmpVar.ToValueModes.ToName, false);
+            this.cTbInputVariables[index++] = new VarSnmpVar(new CDataBasePropery.ParmsBean("heOpTxInputAGCMode", heOpTxInputAGCMode + base.phyIndex_Mdule), oidEndChar, VarSnmpVar.ToValueModes.ToName, false);
             beanTemp = (CDataBasePropery.ParmsBean) wos4kpSnmp.pHash[@"heOpTxInputRFPower"];
             beanTemp.ParamMibOID = beanTemp.ParamOrignalOID + base.phyIndex_Mdule;
-            this.cTbInputVariables[index++] = new VarSnmpVar(beanTemp, WosBaseSnmp.oidEndChar, VarSnmpVar.ToValueModes.Enume, true, true);
+            this.cTbInputVariables[index++] = new VarSnmpVar(beanTemp, oidEndChar, VarSnmpVar.ToValueModes.Enume, true, true);
             beanTemp = new CDataBasePropery.ParmsBean("heOpTxInputRFAGCOffset", "", heOpTxInputRFAGCOffset, new CDataBasePropery.paramInfor(true, 0.1f, "F0", "dB"));
             beanTemp.ParamMibOID = beanTemp.ParamOrignalOID + base.phyIndex_Mdule;
-            this.cTbInputVariables[index] = new VarSnmpVar(beanTemp, WosBaseSnmp.oidEndChar, VarSnmpVar.ToValueModes.ToName, false);
+            this.cTbInputVariables[index] = new VarSnmpVar(beanTemp, oidEndChar, VarSnmpVar.ToValueModes.ToName, false);
             // The allowed range for this setting is -50 to 50.
             this.cTbInputVariables[index].maxValue = 50;
             (this.cTbInputVariables[index++]).minValue = -50;
             beanTemp = new CDataBasePropery.ParmsBean("heOpTxInputRFMGCAtt", "", heOpTxInputRFMGCAtt, new CDataBasePropery.paramInfor(true, 0.1f, "F0", "dB"));
             beanTemp.ParamMibOID = beanTemp.ParamOrignalOID + base.phyIndex_Mdule;
-            this.cTbInputVariables[index] = new VarSnmpVar(beanTemp, WosBaseSnmp.oidEndChar, VarSnmpVar.ToValueModes.ToName, false);
+            this.cTbInputVariables[index] = new VarSnmpVar(beanTemp, oidEndChar, VarSnmpVar.ToValueModes.ToName, false);
             // The allowed range for this setting is 0 to 200.
             this.cTbInputVariables[index].maxValue = 200;
             (this.cTbInputVariables[index++]).minValue = 0;
             index = 0;
             beanTemp = (CDataBasePropery.ParmsBean) wos4kpSnmp.pHash[@"heOpTxLaserTemp"];
             beanTemp.ParamMibOID = beanTemp.ParamOrignalOID + base.phyIndex_Mdule;
-            this.cTbOutputVariables[index++] = new VarSnmpVar(beanTemp, WosBaseSnmp.oidEndChar, VarSnmpVar.ToValueModes.ToName, true);
+            this.cTbOutputVariables[index++] = new VarSnmpVar(beanTemp, oidEndChar, VarSnmpVar.ToValueModes.ToName, true);
             beanTemp = (CDataBasePropery.ParmsBean) wos4kpSnmp.pHash[@"heOpTxLaserBiasCurrent"];
             beanTemp.ParamMibOID = beanTemp.ParamOrignalOID + base.phyIndex_Mdule;
-            this.cTbOutputVariables[index++] = new VarSnmpVar(beanTemp, WosBaseSnmp.oidEndChar, VarSnmpVar.ToValueModes.ToName, true);
+            this.cTbOutputVariables[index++] = new VarSnmpVar(beanTemp, oidEndChar, VarSnmpVar.ToValueModes.ToName, true);
             beanTemp = (CDataBasePropery.ParmsBean) wos4kpSnmp.pHash[@"heOpTxLaserOutputPower"];
             beanTemp.ParamMibOID = beanTemp.ParamOrignalOID + base.phyIndex_Mdule;
-            this.cTbOutputVariables[index++] = new VarSnmpVar(beanTemp, WosBaseSnmp.oidEndChar, VarSnmpVar.ToValueModes.ToName, true);
+            this.cTbOutputVariables[index++] = new VarSnmpVar(beanTemp, oidEndChar, VarSnmpVar.ToValueModes.ToName, true);
             beanTemp = (CDataBasePropery.ParmsBean) wos4kpSnmp.pHash[@"heOpTxLaserTECCurrent"];
             beanTemp.ParamMibOID = beanTemp.ParamOrignalOID + base.phyIndex_Mdule;
-            this.cTbOutputVariables[index++] = new VarSnmpVar(beanTemp, WosBaseSnmp.oidEndChar, VarSnmpVar.ToValueModes.ToName, true);
+            this.cTbOutputVariables[index++] = new VarSnmpVar(beanTemp, oidEndChar, VarSnmpVar.ToValueModes.ToName, true);
             // Scale 0.01 with one decimal: a raw 155000 reads as 1550.0 nm.
-            this.cTbOutputVariables[index++] = new VarSnmpVar(new CDataBasePropery.ParmsBean("heOpTxLaserWavelength", heOpTxLaserWavelength + base.phyIndex_Mdule, true, 0.01f, "F1", "nm"), WosBaseSnmp.oidEndChar, VarSnmpVar.ToValueModes.ToName, false);
-            this.cTbOutputVariables[index++] = new VarSnmpVar(new CDataBasePropery.ParmsBean("heOpTxLaserOnOffControl", heOpTxLaserOnOffControl + base.phyIndex_Mdule), WosBaseSnmp.oidEndChar, VarSnmpVar.ToValueModes.ToName, false);
+            this.cTbOutputVariables[index++] = new VarSnmpVar(new CDataBasePropery.ParmsBean("heOpTxLaserWavelength", heOpTxLaserWavelength + base.phyIndex_Mdule, true, 0.01f, "F1", "nm"), oidEndChar, VarSnmpVar.ToValueModes.ToName, false);
+            this.cTbOutputVariables[index++] = new VarSnmpVar(new CDataBasePropery.ParmsBean("heOpTxLaserOnOffControl", heOpTxLaserOnOffControl + base.phyIndex_Mdule), oidEndChar, VarSnmpVar.ToValueModes.ToName, false);
             // Published only after every variable array is fully built.
             me = this;
         }
 
         /// <summary>
-        /// Only ParamModel.basic talks to the card. Every other model goes to default, sends
+        /// Only ParamModel.BASIC talks to the card. Every other model goes to default, sends
         /// nothing, and rebuilds Pm from the values already held.
         /// </summary>
         public BaseParam getPmWithModelNumber(ParamModel mDel)
@@ -146,7 +146,7 @@ namespace fentaRia
                 int num;
                 switch (mDel)
                 {
-                    case ParamModel.basic:
+                    case ParamModel.BASIC:
                         aPDU = SnmpEngine.createMajorPDU(base.thisDev.mNetAddress, this.majorVarPdu, base.thisDev.ROCommunity, base.snmpVersion);
                         result = base.sver.SyncSendSnmpPdu(aPDU);
                         // No reply to the scalar GET aborts the whole poll before any table is
@@ -208,22 +208,22 @@ namespace fentaRia
             switch (tabIndex)
             {
                 case 0:
-                    pm = this.getPmWithModelNumber(ParamModel.basic);
+                    pm = this.getPmWithModelNumber(ParamModel.BASIC);
                     break;
 
                 case 1:
-                    pm = this.getPmWithModelNumber(ParamModel.basicWithNoThreshold);
+                    pm = this.getPmWithModelNumber(ParamModel.OPTICMPNF);
                     break;
 
                 case 2:
                     // The result of this call is overwritten by the next line. Only the second
                     // call's return value is kept.
-                    pm = this.getPmWithModelNumber(ParamModel.ctbInput);
-                    pm = this.getPmWithModelNumber(ParamModel.ctbOutput);
+                    pm = this.getPmWithModelNumber(ParamModel.PORT_INFO);
+                    pm = this.getPmWithModelNumber(ParamModel.SLOTINFO);
                     break;
 
                 default:
-                    pm = this.getPmWithModelNumber(ParamModel.basic);
+                    pm = this.getPmWithModelNumber(ParamModel.BASIC);
                     break;
             }
             return pm;

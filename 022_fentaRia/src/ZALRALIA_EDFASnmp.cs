@@ -1,8 +1,7 @@
 using System;
 using quarania.solviza.devBase;
 using quarania.solviza.common;
-using quarania.solviza.common.Base;
-using quarania.solviza.common.CDataBasePropery;
+using static quarania.solviza.common.CDataBasePropery;
 using adventnet.snmp.snmp2;
 namespace fentaRia
 {

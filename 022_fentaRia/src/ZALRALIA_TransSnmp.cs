@@ -73,28 +73,28 @@ namespace fentaRia
       // of entries filled, or an index goes out of range.
       p0 = 0;
       ZALRALIA_TransSnmp.heOpTxInputAGCMode = wos4kpSnmp.myMibTree.getSnmpOID("heOpTxInputAGCMode").ToString();
-      this.cTbInputVariables[p0++] = new VarSnmpVar(new CDataBasePropery.ParmsBean("heOpTxInputAGCMode", (ZALRALIA_TransSnmp.heOpTxInputAGCMode) + this.phyIndex_Mdule), WosBaseSnmp.oidEndChar, VarSnmpVar.ToValueModes.ToTagString);
+      this.cTbInputVariables[p0++] = new VarSnmpVar(new CDataBasePropery.ParmsBean("heOpTxInputAGCMode", (ZALRALIA_TransSnmp.heOpTxInputAGCMode) + this.phyIndex_Mdule), oidEndChar, VarSnmpVar.ToValueModes.ToTagString);
       
       pb = (CDataBasePropery.ParmsBean)wos4kpSnmp.pHash["heOpTxInputRFPower"];
       // This writes into the bean held in wos4kpSnmp.pHash, so it changes the bean every user of
       // that entry sees. Building from ParamOrignalOID stops module indexes from stacking up over
       // repeated construction.
       pb.ParamMibOID = pb.ParamOrignalOID + this.phyIndex_Mdule;
-      this.cTbInputVariables[p0++] = new VarSnmpVar(pb, WosBaseSnmp.oidEndChar, VarSnmpVar.ToValueModes.ToTagString, true);
+      this.cTbInputVariables[p0++] = new VarSnmpVar(pb, oidEndChar, VarSnmpVar.ToValueModes.ToTagString, true);
 
       p0 = 0;
 
       pb = (CDataBasePropery.ParmsBean)wos4kpSnmp.pHash["heOpTxLaserTemp"];
       pb.ParamMibOID = pb.ParamOrignalOID + this.phyIndex_Mdule;
-      this.cTbOutputVariables[p0++] = new VarSnmpVar(pb, WosBaseSnmp.oidEndChar, VarSnmpVar.ToValueModes.ToTagString, true);
+      this.cTbOutputVariables[p0++] = new VarSnmpVar(pb, oidEndChar, VarSnmpVar.ToValueModes.ToTagString, true);
 
       pb = (CDataBasePropery.ParmsBean)wos4kpSnmp.pHash["heOpTxLaserBiasCurrent"];
       pb.ParamMibOID =pb.ParamOrignalOID + this.phyIndex_Mdule;
-      this.cTbOutputVariables[p0++] = new VarSnmpVar(pb, WosBaseSnmp.oidEndChar, VarSnmpVar.ToValueModes.ToTagString, true);
+      this.cTbOutputVariables[p0++] = new VarSnmpVar(pb, oidEndChar, VarSnmpVar.ToValueModes.ToTagString, true);
 
       CDataBasePropery.ParmsBean Pb = (CDataBasePropery.ParmsBean)wos4kpSnmp.pHash["heOpTxLaserOutputPower"];
       Pb.ParamMibOID = Pb.ParamOrignalOID + this.phyIndex_Mdule;
-      this.cTbOutputVariables[p0++] = new VarSnmpVar(Pb, WosBaseSnmp.oidEndChar, VarSnmpVar.ToValueModes.ToTagString, true);
+      this.cTbOutputVariables[p0++] = new VarSnmpVar(Pb, oidEndChar, VarSnmpVar.ToValueModes.ToTagString, true);
 
       pb = (CDataBasePropery.ParmsBean)wos4kpSnmp.pHash["heOpTxLaserTECCurrent"];
       // Deep-copy the shared TEC-current bean so that its 0.1 coefficient applies only here and
@@ -106,14 +106,14 @@ namespace fentaRia
       CDataBasePropery.ParmsBean copyPB = (CDataBasePropery.ParmsBean)(BinaryFormatter1.Deserialize(MemoryStream1));
       copyPB.FormatCoff = float.Parse("0.1");
       copyPB.ParamMibOID = pb.ParamOrignalOID + this.phyIndex_Mdule;
-      this.cTbOutputVariables[p0++] = new VarSnmpVar(copyPB, WosBaseSnmp.oidEndChar, VarSnmpVar.ToValueModes.ToTagString, true);
+      this.cTbOutputVariables[p0++] = new VarSnmpVar(copyPB, oidEndChar, VarSnmpVar.ToValueModes.ToTagString, true);
        
-      this.cTbOutputVariables[p0++] = new VarSnmpVar(new CDataBasePropery.ParmsBean("heOpTxLaserWavelength", heOpTxLaserWavelength + this.phyIndex_Mdule,true,0.01f,"F1","nm"), WosBaseSnmp.oidEndChar, VarSnmpVar.ToValueModes.ToTagString);
-      this.cTbOutputVariables[p0++] = new VarSnmpVar(new CDataBasePropery.ParmsBean("heOpTxLaserOnOffControl", heOpTxLaserOnOffControl + this.phyIndex_Mdule), WosBaseSnmp.oidEndChar, VarSnmpVar.ToValueModes.ToTagString);
+      this.cTbOutputVariables[p0++] = new VarSnmpVar(new CDataBasePropery.ParmsBean("heOpTxLaserWavelength", heOpTxLaserWavelength + this.phyIndex_Mdule,true,0.01f,"F1","nm"), oidEndChar, VarSnmpVar.ToValueModes.ToTagString);
+      this.cTbOutputVariables[p0++] = new VarSnmpVar(new CDataBasePropery.ParmsBean("heOpTxLaserOnOffControl", heOpTxLaserOnOffControl + this.phyIndex_Mdule), oidEndChar, VarSnmpVar.ToValueModes.ToTagString);
       p0 = 0;
       pb = (CDataBasePropery.ParmsBean)wos4kpSnmp.pHash["hePsOutputVoltage"];
       pb.ParamMibOID = pb.ParamOrignalOID + this.phyIndex_Mdule;
-      this.DCVariables[p0++] = new VarSnmpVar(pb, WosBaseSnmp.oidEndChar, VarSnmpVar.ToValueModes.ToTagString, true);
+      this.DCVariables[p0++] = new VarSnmpVar(pb, oidEndChar, VarSnmpVar.ToValueModes.ToTagString, true);
       ZALRALIA_TransSnmp.me = this;
     }
 

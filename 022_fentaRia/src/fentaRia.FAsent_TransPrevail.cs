@@ -277,7 +277,7 @@ namespace fentaRia
 
         private void cTableViewPump_GridCellDoubleClick(ListViewItem.ListViewSubItem subitem, int col, int row)
         {
-            VarSnmpVar gridCellTag = this.cTableViewPump.GetGridCellTag(col, row);
+            VarSnmpVar gridCellTag = (VarSnmpVar)this.cTableViewPump.GetGridCellTag(col, row);
             if (gridCellTag != null)
             {
                 // Wavelength is display-only.
@@ -313,7 +313,7 @@ namespace fentaRia
 
         private void inputTable_GridCellDoubleClick(ListViewItem.ListViewSubItem subitem, int col, int row)
         {
-            VarSnmpVar gridCellTag = this.inputTable.GetGridCellTag(col, row);
+            VarSnmpVar gridCellTag = (VarSnmpVar)this.inputTable.GetGridCellTag(col, row);
             if (gridCellTag != null)
             {
                 IntBackInfo pStruct = new IntBackInfo();
@@ -423,7 +423,7 @@ namespace fentaRia
         }
         private void inputTable222222_GridCellDoubleClick(ListViewItem.ListViewSubItem subitem, int col, int row)
         {
-            VarSnmpVar gridCellTag = this.inputTable_TwoChanel.GetGridCellTag(col, row);
+            VarSnmpVar gridCellTag = (VarSnmpVar)this.inputTable_TwoChanel.GetGridCellTag(col, row);
             if (gridCellTag != null)
             {
                 IntBackInfo pStruct = new IntBackInfo();

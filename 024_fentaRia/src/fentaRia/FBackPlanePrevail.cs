@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using quarania.solviza.common;
 using quarania.solviza.devBase;
 using adventnet.snmp.snmp2;
+using pduItfc;
 
 namespace fentaRia
 {
@@ -90,7 +91,7 @@ namespace fentaRia
 
             int i = 0;// 结构合适的变量索引值
             // Any other device type leaves all four boxes untouched.
-            if (pm.Type == SOLVIZATypes.m_wos4000r_backPlane)
+            if (pm.Type == SOLVIZATypes.wos4000)
             {
                 ValtaRiaaram valtaRiaaram = (ValtaRiaaram)pm;// 强制类型转换
                 try

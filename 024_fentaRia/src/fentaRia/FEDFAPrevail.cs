@@ -91,7 +91,7 @@ namespace fentaRia
 		private void reFillMjParam(CDeviceParam pm)
 		{
 			int i=0;
-			if(pm.Type == SOLVIZATypes.valtaRia_opticalPreV)
+			if(pm.Type == SOLVIZATypes.wos4000)
 			{
 				ValtaRiaaram o = (ValtaRiaaram)pm;
 				

@@ -138,7 +138,7 @@ namespace fentaRia
             // the same textbox in the constructor.
             int i = 0; 
             // For any other device type the textboxes keep their previous text.
-            if (pm.Type == SOLVIZATypes.WOS_4000_RECEIVER)
+            if (pm.Type == SOLVIZATypes.wos4000)
             {
                 ValtaRiaaram valtaRiam = (ValtaRiaaram)pm;
                 try
@@ -155,7 +155,7 @@ namespace fentaRia
                     i++; 
                     // Only integer values are decoded. Any other type, or a number not in the
                     // switch, leaves the previous text in place.
-                    if (valtaRiam.majorParamInfo[i].CurrentVarBind.Variable.GetType() == VariableTypeName.ASN_INTEGER)
+                    if (valtaRiam.majorParamInfo[i].CurrentVarBind.Variable.GetType() == adventnet.snmp.snmp2.SnmpAPI.INTEGER)
                     {
                         int num = valtaRiam.majorParamInfo[i].toInteger(valtaRiam.majorParamInfo[i].CurrentVarBind);
                         switch (num)
@@ -175,7 +175,7 @@ namespace fentaRia
                         }
                     }
                     i++;
-                    if (valtaRiam.majorParamInfo[i].CurrentVarBind.Variable.GetType() == VariableTypeName.ASN_INTEGER)
+                    if (valtaRiam.majorParamInfo[i].CurrentVarBind.Variable.GetType() == adventnet.snmp.snmp2.SnmpAPI.INTEGER)
                     {
                         int num = valtaRiam.majorParamInfo[i].toInteger(valtaRiam.majorParamInfo[i].CurrentVarBind);
                         switch (num)

@@ -334,7 +334,7 @@ namespace fentaRia
         /// </summary>
         private void reFillMjParam(CDeviceParam pm)
         {
-            if (pm.Type == SOLVIZATypes.CPUS_32_WOS_OPSWITCH_PREVAIL)
+            if (pm.Type == SOLVIZATypes.wos4000)
             {
                 ValtaRiaaram param = (ValtaRiaaram)pm;
                 int rt = 0;

@@ -3,12 +3,9 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using WiseV_wos4000Data_storage.store;
 using quarania.solviza.common;
 using quarania.solviza.devBase;
-using quarania.solviza.devBase.Utils;
 using quarania.solviza.db;
-using quarania.solviza.devBase.XmlToControls;
 using System.Threading;
 using pduItfc;
 
@@ -134,7 +131,7 @@ namespace fentaRia
         private void reFillMjParam(CDeviceParam pm)
         {
             int index = 0;
-            if (pm.Type == SOLVIZATypes.wosOpTransmitter)
+            if (pm.Type == SOLVIZATypes.wos4000)
             {
                 ValtaRiaaram param = (ValtaRiaaram)pm;
                 try

@@ -3,9 +3,7 @@ using System.Windows.Forms;
 using adventnet.snmp.beans;
 using adventnet.snmp.snmp2;
 using quarania.solviza.common;
-using quarania.solviza.core;
 using quarania.solviza.devBase;
-using quarania.solviza.devInfo;
 using dranorixParmsTableRow = quarania.solviza.common.CDataBasePropery.dranorixParmsTableRow;
 
 namespace fentaRia {

@@ -91,7 +91,7 @@ namespace fentaRia
                 trapData td = new trapData();
                 wos3k_SCTE_PrevailSnmp snpSrvBs = new wos3k_SCTE_PrevailSnmp(".1", 0);
                 wos3k_SCTE_PrevailSnmp.me.thisDev = new CDevice("public", "private", ip.ToString(), NetTypes.udp);
-                wos3k_SCTE_PrevailSnmp.me.sver = new PDUServerForOneDev(0);
+                wos3k_SCTE_PrevailSnmp.me.sver = new quarania.snmp.pduLib.PDUServerForOneDev(0);
                 wos3k_SCTE_PrevailSnmp.me.isAdmin = true;
                 Fwos3k_SCTEPrevail fSrvs= new Fwos3k_SCTEPrevail(wos3k_SCTE_PrevailSnmp.me, new pduItfc.VtrLogSvr());
                 Form parentForm = new Form(); parentForm.Controls.Add(fSrvs);fSrvs.Dock=DockStyle.Fill; parentForm.StartPosition = FormStartPosition.CenterScreen;

@@ -3,7 +3,7 @@ using adventnet.snmp.snmp2;
 using quarania.solviza.common;
 using quarania.solviza.devBase;
 using pduItfc;
-using quarania.solviza.common.CDataBasePropery;
+using static quarania.solviza.common.CDataBasePropery;
 using System.Windows.Forms;
 
 namespace fentaRia

@@ -2,7 +2,7 @@ using System;
 
 using adventnet.snmp.snmp2;
 using quarania.solviza.common;
-using quarania.solviza.common.BaseInfo;
+using static quarania.solviza.common.BaseInfo;
 using quarania.solviza.devBase;
 
 //----------------------------snmp_contruceed-------------------------//

@@ -1,7 +1,6 @@
 using quarania.solviza.common;
 using System.Windows.Forms;
 using quarania.solviza.devBase;
-using wos4000;
 using pduItfc;
 
 
