@@ -55,7 +55,7 @@ namespace Tests
         /// Runs action while answering each modal dialog it opens; returns the captions of the
         /// dialogs answered.
         /// </summary>
-        static List<string> Answering(Action action, Action<Form> answer)
+        internal static List<string> Answering(Action action, Action<Form> answer)
         {
             List<string> seen = new List<string>();
             HashSet<Form> answered = new HashSet<Form>();
@@ -72,7 +72,7 @@ namespace Tests
             return seen;
         }
 
-        static void Type(Form f, params string[] values)
+        internal static void Type(Form f, params string[] values)
         {
             TextBox[] boxes = f.Controls.OfType<TextBox>().Where(t => !t.ReadOnly).ToArray();
             for (int i = 0; i < values.Length; i++) boxes[i].Text = values[i];

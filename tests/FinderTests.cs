@@ -37,7 +37,8 @@ namespace Tests
         static List<string> Search(int destiType)
         {
             Display.Ensure();
-            FSearchView view = FSearchView.me ?? new FSearchView(true);
+            // The main manager's search window, once closed, stays behind in me.
+            FSearchView view = FSearchView.me == null || FSearchView.me.IsDisposed ? new FSearchView(true) : FSearchView.me;
             view.Show();
             ListView list = view.Controls.OfType<ListView>().First();
             list.Items.Clear();

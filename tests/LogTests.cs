@@ -33,7 +33,7 @@ namespace Tests
         static string Root()
         {
             string d = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(d, "db", "WiseView_Log.sql"))) d = Path.GetDirectoryName(d.TrimEnd('/'));
+            while (!File.Exists(Path.Combine(d, "config", "hconfig.xml"))) d = Path.GetDirectoryName(d.TrimEnd('/'));
             return d;
         }
 

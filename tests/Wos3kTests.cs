@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -32,7 +33,7 @@ namespace Tests
         }
 
         [Fact]
-        public void ChassisViewFindsTheSlotModuleAndShowsItsValues()
+        public void ChassisViewFindsTheSlotModulesShowsTheirValuesAndSetsThem()
         {
             Display.Ensure();
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(DeviceTests).TypeHandle);
@@ -59,6 +60,13 @@ namespace Tests
                     int v;
                     table.Add(row.ParamMibOID + ".3 INTEGER " + (values.TryGetValue(row.ParamMibLabel.Substring(13), out v) ? v : 1));
                 }
+                // A return receiver in slot 4 with AGC on (0) on its four ways.
+                else if (row.ParamMibLabel != null && row.ParamMibLabel.StartsWith("wos3kReReceiver"))
+                    table.Add(row.ParamMibOID + ".4 INTEGER " + (row.ParamMibLabel.StartsWith("wos3kReReceiverAGCEN") ? 0 : 1));
+            // The slave power module (".13"): +24V reads 24.1 V, its limits 25.0 and 23.0 V.
+            Func<string, string> slave = label => ((Row)rows[label]).ParamMibOID + ".13";
+            table.AddRange(new[] { slave("wos3kPowerModuleMasterP24V") + " INTEGER 241", slave("wos3kPowerModuleMasterP24VHI") + " INTEGER 250",
+                slave("wos3kPowerModuleMasterP24VLO") + " INTEGER 230" });
             DeviceAgent dev = Devices.Start("127.0.0.130", "public", table.ToArray());
             CDeviceBase node = new CDeviceBase("127.0.0.130", NetTypes.SNMP);
             node.IsOnline = true;
@@ -79,10 +87,35 @@ namespace Tests
                 slots.Items[2].Selected = true;
                 view.GetType().GetMethod("listView1_DoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, new object[] { slots, EventArgs.Empty });
                 for (int i = 0; i < 100 && power.Text == ""; i++) { Application.DoEvents(); Thread.Sleep(50); }
-                view.IfHaveActiveTabPage = false;
                 Assert.Equal("tabPageRecv", ((TabControl)view.Controls.Find("tabControlSubDevs", true)[0]).SelectedTab.Name);
                 Assert.Equal("-3.2dBm", power.Text);
                 Assert.Equal("100.5dBuV", view.Controls.Find("textBox1RFdb", true)[0].Text);
+
+                // The slave power box sets the module's high limit at slot 13.
+                view.setDeviceAuth = 1;
+                Func<string, Control, List<string>> click = (handler, box) => DeviceTests.Answering(() => view.GetType()
+                    .GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, new object[] { box, EventArgs.Empty }), f =>
+                {
+                    Control ok = f.Controls.Find("WosbuttonOK", true).FirstOrDefault() ?? (Control)f.AcceptButton;
+                    for (int i = 0; i < 100 && !ok.Enabled; i++) { Application.DoEvents(); Thread.Sleep(50); }
+                    if (f is CDialogWos3kAlarm) f.Controls.Find("WostextBoxHI", true)[0].Text = "260";
+                    else f.Controls.OfType<ComboBox>().Single().SelectedIndex = 1;
+                    ((Button)ok).PerformClick();
+                });
+                click("textBox6_DoubleClick", view.Controls.Find("textBox0SP24V", true)[0]);
+                for (int i = 0; i < 100 && dev.Get(slave("wos3kPowerModuleMasterP24VHI")).ToString() != "260"; i++) { Application.DoEvents(); Thread.Sleep(50); }
+                Assert.Equal("260", dev.Get(slave("wos3kPowerModuleMasterP24VHI")).ToString());
+
+                // The return receiver's first AGC box turns the way's AGC off (1).
+                slots.Items[2].Selected = false;
+                slots.Items[3].Selected = true;
+                view.GetType().GetMethod("listView1_DoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, new object[] { slots, EventArgs.Empty });
+                Control agc = view.Controls.Find("textBoxAGC1", true)[0];
+                for (int i = 0; i < 100 && agc.Text != "开"; i++) { Application.DoEvents(); Thread.Sleep(50); }
+                Assert.Equal("开", agc.Text);
+                click("textBoxAGC2_DoubleClick", agc);
+                Assert.Equal("1", dev.Get(((Row)rows["wos3kReReceiverAGCENA"]).ParamMibOID + ".4").ToString());
+                view.IfHaveActiveTabPage = false;
             }
             finally { host.Dispose(); dev.Stop(); }
         }

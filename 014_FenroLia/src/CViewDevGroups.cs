@@ -159,6 +159,8 @@ namespace FenroLia
                 return;
             }
 
+            // The kernel's poll names the types as 017 OidToSOLVIZAType does: each case also takes
+            // that name of its device.
             switch (dev.SOLVIZAType)
             {
                 case SOLVIZATypes.EDFA:
@@ -169,9 +171,11 @@ namespace FenroLia
                     viewDev = new CViewEDFA(dev.DEVICEID, false, Program.logoVersion);
                     break;
                 case SOLVIZATypes.TRANS_DM:
+                case SOLVIZATypes.Trans1310DM:
                     viewDev = new CViewTransDM(dev.DEVICEID, false);
                     break;
                 case SOLVIZATypes.TRANS_SOLVIZA:
+                case SOLVIZATypes.Trans1550DM:
                     // Both transmitter types share one panel class.
                     viewDev = new CViewTransDM(dev.DEVICEID, false);
                     break;
@@ -182,100 +186,132 @@ namespace FenroLia
                     viewDev = new CViewOSW();
                     break;
                 case SOLVIZATypes.REOPT:
+                case SOLVIZATypes.WR2G600R:
                     viewDev = new CViewWR2G600R();
                     break;
                 case SOLVIZATypes.RECEOPTYD:
+                case SOLVIZATypes.SolvizaOptrv:
                     viewDev = new CViewReOPT();
                     break;
                 case SOLVIZATypes.WSM_OPTRV:
+                case SOLVIZATypes.SolvizaOptrvFofChongqin:
                     viewDev = new CglViewOPTRVForChongqin();
                     break;
                 case SOLVIZATypes.RECE_SXG_DS8602J:
+                case SOLVIZATypes.SolvizaReceSXGDS8602J:
                     viewDev = new CViewReceSXGDS8602J(Program.logoVersion);
                     break;
                 case SOLVIZATypes.RECE_DS8602:
+                case SOLVIZATypes.SolvizaWorkstation:
                     viewDev = new CViewWorkstation();
                     break;
                 case SOLVIZATypes.WOS_3k:
+                case SOLVIZATypes.Wos3000:
                     viewDev = new CViewWos3KNew(Program.logoVersion, string.Empty);
                     break;
                 case SOLVIZATypes.TRANS_RTDM:
+                case SOLVIZATypes.TransOld:
                     viewDev = new CViewTransOld();
                     break;
                 case SOLVIZATypes.RECE8800R:
+                case SOLVIZATypes.SolvizaMinWorkstation:
                     viewDev = new CViewWorkstationMin(false);
                     break;
                 case SOLVIZATypes.JK_1G1:
+                case SOLVIZATypes.SolvizaMinWorkstationJKQ1G1:
                     viewDev = new CViewJK1G1();
                     break;
                 case SOLVIZATypes.RECE7516J:
+                case SOLVIZATypes.SolvizaReceJDS:
                     viewDev = new CViewSolvizaReceJDS();
                     break;
                 case SOLVIZATypes.RECE8800J:
+                case SOLVIZATypes.SolvizaPR0WorkStation:
                     viewDev = new CViewWorkstationPro();
                     break;
                 case SOLVIZATypes.RECE8604J:
+                case SOLVIZATypes.SolvizaWorkStationWR8604HJ:
                     viewDev = new CView8604HJ(Program.logoVersion);
                     break;
                 case SOLVIZATypes.PREAMP:
+                case SOLVIZATypes.PreAMP:
                     viewDev = new CViewPreAMP(dev.DEVICEID);
                     break;
                 case SOLVIZATypes.RFSWITCH:
+                case SOLVIZATypes.RFSW:
                     viewDev = new CViewRFSW(dev.DEVICEID);
                     break;
                 case SOLVIZATypes.EDFA_FLY:
+                case SOLVIZATypes.SolvizaFlyEdfa:
                     viewDev = new CViewEDFAFly();
                     break;
                 case SOLVIZATypes.SWITCH_GATE:
+                case SOLVIZATypes.SignalGenarator:
                     viewDev = new CViewSg();
                     break;
                 case SOLVIZATypes.TRANS_RTL_1550:
+                case SOLVIZATypes.RTL1550Transmitter:
                     viewDev = new CViewTrans1550RTL();
                     break;
                 case SOLVIZATypes.REOBG_WR1001JS:
+                case SOLVIZATypes.SolvizaWR1001JS:
                     viewDev = new CViewReWR1001JS();
                     break;
                 case SOLVIZATypes.TRANS_EM:
+                case SOLVIZATypes.TransEM:
                     viewDev = new CViewTransEM();
                     break;
                 case SOLVIZATypes.RECE_WR1004SJL:
-                    viewDev = new CViewReWR1004SJL();
+                case SOLVIZATypes.SolvizaWR1004SJL:
+                    viewDev = new CViewWR1004SJ(wr1004Type.nomal, dev.DEVICEID);
                     break;
                 case SOLVIZATypes.RECE_WR1004SJLHJS1G4:
-                    viewDev = new CViewReWR1004SJLHJS1G4();
+                case SOLVIZATypes.SolvizaWR1004SJLofHJS1G2:
+                    viewDev = new CViewWR1004SJ(wr1004Type.four_ways, dev.DEVICEID);
                     break;
                 case SOLVIZATypes.RECE_WR2004RJ:
+                case SOLVIZATypes.RTN_WR2004RJ:
                     viewDev = new CViewRTN_WR2004RJ(Program.logoVersion);
                     break;
                 case SOLVIZATypes.EDFA_HD:
+                case SOLVIZATypes.ZBLEDFA:
                     viewDev = new CViewZBLEDFA();
                     break;
                 case SOLVIZATypes.RECV_WR1004SJL_MLD1G4GD:
-                    viewDev = new CViewReWR1004SJLMLD1G4GD();
+                case SOLVIZATypes.SolvizaWR1004SJLMLD1G4GD:
+                    viewDev = new CViewWR1004SJ(wr1004Type.four_ways_gd, dev.DEVICEID);
                     break;
                 case SOLVIZATypes.RECV_WR1082MONU:
+                case SOLVIZATypes.WR1082_ONU:
                     viewDev = new CViewWR1082MONU();
                     break;
                 case SOLVIZATypes.RECE_Optical_ly:
+                case SOLVIZATypes.ZALRALIA_TBF1000:
                     viewDev = new FRecelytb();
                     break;
                 case SOLVIZATypes.EDFA_PUMP_Compositor:
+                case SOLVIZATypes.LYTBEDFA:
                     viewDev = new FEDFAlytb();
                     break;
                 case SOLVIZATypes.LYYCFG_OSW:
+                case SOLVIZATypes.LYTBOSswitch:
                     // This device type reuses the OSW panel.
                     viewDev = new CViewOSW();
                     break;
                 case SOLVIZATypes.RECE_WR2G600R6:
+                case SOLVIZATypes.WR2G600R6_Port:
                     viewDev = new WR2G600R6("",false);
                     break;
                 case SOLVIZATypes.RECE_WT2G600R6:
+                case SOLVIZATypes.WT2G600R6_Port:
                     viewDev = new WT2G600R6("", false);
                     break;
                 case SOLVIZATypes.VOIP_WR1202JLED:
+                case SOLVIZATypes.JLED1202:
                     viewDev = new CViewWR1202JLED();
                     break;
                 case SOLVIZATypes.WOS_4000:
+                case SOLVIZATypes.wos4000:
                     {
                         // The SNMP object and its panel are reached through the static me member.
                         // The device settings below are written onto that shared instance before
@@ -312,6 +348,7 @@ namespace FenroLia
                     }
                     break;
                 case SOLVIZATypes.WOS_3k_SCTE:
+                case SOLVIZATypes.wos3000SCTE:
                      {
                          fentaRia.wos3k_SCTE_PrevailSnmp snmp = new fentaRia.wos3k_SCTE_PrevailSnmp("1", 0);
                          fentaRia.wos3k_SCTE_PrevailSnmp.me.thisDev = new CDevice(dev.ROCommunity, dev.RWCommunity, dev.NetAddress, NetTypes.SNMP);
@@ -340,6 +377,7 @@ namespace FenroLia
                      }
                      break;
                 case SOLVIZATypes.WOS_5k_SCTE:
+                case SOLVIZATypes.wos5000:
                     {
                         fentaRia.wos5000PrevailSnmp snmp = new fentaRia.wos5000PrevailSnmp("1", 0);
                         fentaRia.wos5000PrevailSnmp.me.thisDev = new CDevice(dev.ROCommunity, dev.RWCommunity, dev.NetAddress, NetTypes.SNMP);

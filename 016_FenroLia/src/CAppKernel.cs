@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Net;
@@ -138,6 +139,9 @@ namespace FenroLia
             }
 
             mainRepository = new MainRepository();
+            // 告警邮件/短信的接收人: the users marked IsMsgDefi, each as phone then mail address, the
+            // order the engine's loops read.
+            (Program.iAlarmLogEngine as CurrentAlarmModel).smtpEngine.updateUserHash("smtpEngine", mainRepository.UserAuthorizeTableGetAllRows().Where(u => u.IsMsgDefi != 0).SelectMany(u => new[] { u.PhoneNmbr, u.smtpAddress }).ToList());
 
             {//得到表格中的所有参数
                 CParamRows pRows = new CParamRows();
@@ -147,10 +151,12 @@ namespace FenroLia
                 CViewDevBase.iDdevNote = this;
                 trapDecoder = new TrapDecoder();
                 CViewDevBase.trapDecoder = trapDecoder;
+                CViewDevBase.amppMAIN = mainform;
                 // These instances are not kept; only their construction is needed here.
                 TrapData tddatainstance = new TrapData();
 
                 TrapDataSingle tddatainstance1 = new TrapDataSingle(false);
+                new trapDataForNORVETOR(false);
                 //Wos4K v2.0
                 TrapDataWos3k tddatainstance2 = new TrapDataWos3k();
 
@@ -178,6 +184,9 @@ namespace FenroLia
                 }
 
             }
+            // 告警转发 to the hconfig.xml address: the engine names each alarm with this decoder and
+            // sends it through this session.
+            new trapPrcss.TrapTransmitEngine(trapDecoder, this);
 
             UDPProtocolOptions udp = new UDPProtocolOptions();
             // Port 162 is the standard SNMP trap port, and the session listens here for traps and
@@ -207,6 +216,8 @@ namespace FenroLia
             _AsyncClientID = AddSnmpClientWithID(this);
             TestOnlineClientID = AddSnmpClientWithID(myTestOnlineClient);
             Open();
+            // 地址段搜索 (menu, toolbar, tree) sends through this session; Callback lists the replies under 搜索结果.
+            quarania.solviza.find.Searcher.iPduCommunication = this;
 
             // Create ImageList
             _ImgList16x16 = new System.Windows.Forms.ImageList(icomponent);
@@ -512,6 +523,8 @@ namespace FenroLia
                 {
                     logRow = trapDecoder.Processwos4kTrapV2(pdu, TrapData.paramHash, quarania.solviza.trap.MibProcess.MibOperObj);
                 }
+                // The decoders are done with the PDU, which the forwarder rewrites on its own thread.
+                trapPrcss.TrapTransmitEngine.me.EnqueueCmd(new WiseCommand { Property1 = pdu, Property2 = "newtrap" });
                 try
                 {
                     logRow.neName = node.FullPath;

@@ -21,7 +21,10 @@ namespace FenroLia
         public static ILogDatabaseEngine logDatabaseEngine;
         public static IalarmLogEngine iAlarmLogEngine;
         public static bool isStartLogEngine = true;
-        public static bool isAutoLogin = ZonfigHardCoding.isAutoLogin;
+        /// <summary>
+        /// The kernel logs in by ZonfigHardCoding.isAutoLogin; the user management reads it here.
+        /// </summary>
+        public static bool isAutoLogin { get { return ZonfigHardCoding.isAutoLogin; } }
         public static EnumLogoVersion logoVersion = EnumLogoVersion.维视;
         public static int OnlineInterval = 5;
 

@@ -162,8 +162,8 @@ namespace FenroLia
                 dg.ShowDialog(CAppKernel.getIndexForm);
                 if (iv.IsValid)
                 {
-                    // A SET is sent only when the text was changed.
-                    if (lvsi.Text != iv.InputString)
+                    // A SET is sent only when the text was changed and is not empty.
+                    if (lvsi.Text != iv.InputString && iv.InputString != string.Empty)
                     {
                         try
                         {

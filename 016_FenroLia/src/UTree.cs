@@ -117,8 +117,7 @@ namespace FenroLia
             this.SelectedNode = null;
 
             // retMenu has to exist before CreateUserGroupContextMenu runs, because that method
-            // fills it instead of building its own. This one menu is shared by the register root
-            // and every user group, and the right-click handler enables its items per node type.
+            // fills it instead of building its own. This one menu is shared by every user group.
             retMenu = new ContextMenuStrip();
             _RegisterGroupContextMenu = CreateRegisterGroupSpaceMenu();
             _UnregisterGroupContextMenu = CreateUnregisterGroupSpaceMenu();
@@ -128,9 +127,9 @@ namespace FenroLia
             _DeviceNodeMACContextMenu = CreateDeviceNodeMACContextMenu();
             _UnregisterDevContextMenu = CreateUnregisterDevContextMenu();
 
-            // The register root gets the shared user-group menu; on right-click only "create
-            // group" stays enabled for it.
-            MainGroupRegister.ContextMenuStrip = UserGroupContextMenu;
+            // The register root gets the register-space menu, as the search-results root gets
+            // its own; the header and MAC-device menus go to devices (ShowNode, right-click).
+            MainGroupRegister.ContextMenuStrip = RegisterGroupContextMenu;
             MainGroupUnregister.ContextMenuStrip = this._UnregisterGroupContextMenu;
 
             this.ImageList = imageList1;
@@ -307,10 +306,12 @@ namespace FenroLia
                         MessageBox.Show(ClsLanguageExmp.isEn ? "Equipment already exists" : "所指定的IP地址已经有设备存在", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
                     }
-                    // The new device takes the group of the right-clicked node.
+                    // The new device takes the group of the right-clicked node; one created on
+                    // the register root keeps group 0 and is shown under the root.
                     if (LastContextMenuNode != null)
                     {
-                        info.DeviceBase.UserGroupID = ((GrpNode)LastContextMenuNode).UserGroupID;
+                        if (LastContextMenuNode is GrpNode)
+                            info.DeviceBase.UserGroupID = ((GrpNode)LastContextMenuNode).UserGroupID;
                     }
                     else
                     {
@@ -790,6 +791,36 @@ namespace FenroLia
 
         void CreateMACDeviceHandler(Object sender, System.EventArgs e)
         {
+            if (CAppKernel.getIndexForm.AuthCreDeviceApp != 1)
+                return;
+
+            CDiaglogRegMACDev.CRegMACDevInfo info = new CDiaglogRegMACDev.CRegMACDevInfo();
+            using (CDiaglogRegMACDev dialog = new CDiaglogRegMACDev(info))
+            {
+                dialog.ShowDialog(CAppKernel.getIndexForm);
+                if (info.IsValid == true)
+                {
+                    if (CAppKernel.ViewDevTree[info.DeviceBase.NetAddress] != null)
+                    {
+                        MessageBox.Show(ClsLanguageExmp.formGet("所指定的MAC地址已经有设备存在") + "！", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return;
+                    }
+
+                    // The class-I device hangs under the header it was created on (ShowNode).
+                    info.DeviceBase.HeadAddress = ((DevNode)LastContextMenuNode).NetAddress;
+
+                    if (Register(info.DeviceBase) == true)
+                    {
+                        lock (listDevHash)
+                        {
+                            ShowNode(info.DeviceBase);
+                        }
+
+                        if (Program.cViewOperLog != null)
+                            Program.cViewOperLog.InsertOperLog(OperLogTypes.NODE_DATABASE, ClsLanguageExmp.formGet("创建MAC类设备") + "：" + info.DeviceBase.Name + '@' + info.DeviceBase.NetAddress, Properties.Settings.Default.UserName);
+                    }
+                }
+            }
         }
 
 
@@ -839,6 +870,9 @@ namespace FenroLia
 
         void UserSearchAgentHandler(Object sender, System.EventArgs e)
         {
+            // The window searches through the kernel: the replies reach its Callback, which puts
+            // the devices found under the search results (ReceivedAgentSearchRequest).
+            quarania.commonComponent.DeviceSearchEngine.searcher = CAppKernel.getMe;
             using (FSearch fSearch = new FSearch())
             {
                 fSearch.ShowDialog(CAppKernel.getIndexForm);
@@ -964,13 +998,18 @@ namespace FenroLia
             // results to a group, without a duplicate-key exception.
             dev.Remove();
             listDevHash.Remove(dev.NetAddress);
-            // Placement depends only on IsRegister. Registered devices go under their group, or
-            // under the register root if the group is not found. All others go under the search
-            // results.
+            // Registered devices go under their group, or under the register root if the group
+            // is not found; a class-I (MAC) device goes under its header device when that is
+            // shown. All others go under the search results.
             if (dev.IsRegister == true)
             {
                 GrpNode tmpParent = this[dev.UserGroupID];
-                if (tmpParent != null)
+                DevNode head = dev.NetType == NetTypes.Repeater ? this[dev.HeadAddress] : null;
+                if (head != null)
+                {
+                    head.Nodes.Add(dev);
+                }
+                else if (tmpParent != null)
                 {
                     tmpParent.Nodes.Add(dev);
                 }
@@ -980,7 +1019,7 @@ namespace FenroLia
                 }
 
                 listDevHash.Add(dev.NetAddress, dev);
-                dev.ContextMenuStrip = DeviceNodeIPContextMenu;
+                dev.ContextMenuStrip = dev.NetType == NetTypes.Repeater ? DeviceNodeMACContextMenu : DeviceNodeIPContextMenu;
             }
             else
             {
@@ -1173,6 +1212,11 @@ namespace FenroLia
                 switch (LastContextMenuNode.NodeType)
                 {
                     case ETBaseNodeType.EQUIPMENT:
+                        // As 014 picks it: a registered IP device that answers gets the IP-device
+                        // menu, one that does not is a header and gets the header menu.
+                        DevNode rdev = LastContextMenuNode as DevNode;
+                        if (rdev.IsRegister == true && rdev.NetType != NetTypes.Repeater)
+                            rdev.ContextMenuStrip = rdev.IsOnline ? DeviceNodeIPContextMenu : HeaderControlContextMenu;
                         break;
                     case ETBaseNodeType.GROUP:
                         // Items are matched by their localized text. This must call formGet with
@@ -1268,13 +1312,14 @@ namespace FenroLia
 
         public List<DevNode> getAllNode()
         {
-            // Like getAll_RFSNode, this is a copy taken under the lock; group entries are skipped.
+            // Like getAll_RFSNode, this is a copy taken under the lock; group entries are skipped,
+            // and so are class-I (MAC) devices, which have no IP address the polling can reach.
             List<DevNode> ret_list = new List<DevNode>();
             lock (listDevHash)
             {
                 foreach (Object ele in listDevHash.Values)
                 {
-                    if (ele is DevNode)
+                    if (ele is DevNode && ((DevNode)ele).NetType != NetTypes.Repeater)
                     {
                         ret_list.Add((DevNode)ele);
                     }
@@ -1286,7 +1331,8 @@ namespace FenroLia
 
         private void CViewDevTree_BeforeSelect(object sender, TreeViewCancelEventArgs e)
         {
-            e.Cancel = true;
+            // A click selects nothing; only the code selects a device, to show one found or alarmed.
+            e.Cancel = e.Action != TreeViewAction.Unknown || !(e.Node is DevNode);
         }
     }
 }

@@ -226,9 +226,10 @@ namespace quarania.solviza.common
         IPV4,
         NetModem,
         Repeater,
-        SNMP,
         UnderGroup,
         ip,
         udp,
+        // The 014 name of the SNMP-managed devices the 016 kernel files as BROADBAND.
+        SNMP = BROADBAND,
     }
 }

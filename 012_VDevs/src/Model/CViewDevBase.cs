@@ -16,8 +16,9 @@ namespace VDevs.Model
     /// thread that runs the view's DeviceViewThread while its tab page is active, the operator's
     /// right to change settings (setDeviceAuth, 0 = none) and the SET helpers. The statics are
     /// set once by the application: the PDU server, the parameter rows and the owner window.
+    /// Like the chassis containers it reports its kind of panel (IisNewTypeDev), as an older one.
     /// </summary>
-    public class CViewDevBase : UserControl
+    public partial class CViewDevBase : UserControl, IisNewTypeDev
     {
         public static PduSevr pduSever;
         public static ICnmsPduSevr cnmsPduServer;
@@ -49,6 +50,11 @@ namespace VDevs.Model
             DeviceBaseRef = dev;
         }
 
+        public DevGroupTabPage isNewTp()
+        {
+            return DevGroupTabPage.OldTypeDev;
+        }
+
         /// <summary>
         /// True while the view's tab page is shown: starts the poll thread (DeviceViewThread),
         /// which runs until this is set false.
@@ -67,13 +73,6 @@ namespace VDevs.Model
                     deviceViewThread.Start();
                 }
             }
-        }
-
-        /// <summary>
-        /// The poll loop of the view; it runs while isDeviceViewThreadRun is true.
-        /// </summary>
-        protected virtual void DeviceViewThread()
-        {
         }
 
         /// <summary>
@@ -105,7 +104,16 @@ namespace VDevs.Model
         /// </summary>
         public void setONOFFValue(string txtValue, VariableSnmpVar tag, object[] items)
         {
-            setChoice(txtValue, tag.FullSnmpOid, items);
+            setChoice(txtValue, tag.FullSnmpOid, items, 1);
+        }
+
+        /// <summary>
+        /// As setONOFFValue, but the first choice is written as beginOffset (the WOS-3000 AGC
+        /// boxes write 0 for on and 1 for off).
+        /// </summary>
+        public void setONOFFValue(string txtValue, VariableSnmpVar tag, object[] items, int beginOffset)
+        {
+            setChoice(txtValue, tag.FullSnmpOid, items, beginOffset);
         }
 
         /// <summary>
@@ -115,10 +123,10 @@ namespace VDevs.Model
         public void setONOFFValueTable(string txtValue, VariableSnmpVar tag, object[] items, int row)
         {
             setChoice(txtValue, tag.CurrentVarBind != null ? tag.CurrentVarBind.ObjectID
-                : new SnmpOID(tag.MibDefinedOid + "." + (row + 1)), items);
+                : new SnmpOID(tag.MibDefinedOid + "." + (row + 1)), items, 1);
         }
 
-        private void setChoice(string txtValue, SnmpOID oid, object[] items)
+        private void setChoice(string txtValue, SnmpOID oid, object[] items, int beginOffset)
         {
             CDeviceBase dev = DeviceBaseRef;
             if (dev == null || setDeviceAuth == 0) return;
@@ -129,7 +137,7 @@ namespace VDevs.Model
                 dialog.ShowDialog(amppMAIN);
             }
             if (FVarValueOnOff.isOked != 1) return;
-            SetAgentVariables(new SnmpVarBind[] { new SnmpVarBind(oid, new SnmpInt(choice.ch1 + 1)) },
+            SetAgentVariables(new SnmpVarBind[] { new SnmpVarBind(oid, new SnmpInt(choice.ch1 + beginOffset)) },
                 IPAddress.Parse(dev.NetAddress), dev.RWCommunity);
         }
 

@@ -275,7 +275,7 @@ namespace VDevs.Model
             // Unboxing needs Tag to hold a boxed int exactly. A long, a short or a string throws
             // InvalidCastException here.
             int varIndex = (int)(txtBox.Tag);
-            setONOFFValue(txtBox.Text, myRetReceiverVars.vartaginfos[28 + varIndex], vals);
+            setONOFFValue(txtBox.Text, myRetReceiverVars.vartaginfos[28 + varIndex], vals, 0);
         }
 
         //回程射频开关
@@ -298,7 +298,7 @@ namespace VDevs.Model
             int varIndex = (int)(txtBox.Tag);
             // Unlike textBoxAGC2, Tag indexes vartaginfos1 directly with no offset, so 0 to 3
             // match checkBoxAGCA to checkBoxAGCD.
-            setONOFFValue(txtBox.Text, myProRetReceiverVars.vartaginfos1[varIndex], vals);
+            setONOFFValue(txtBox.Text, myProRetReceiverVars.vartaginfos1[varIndex], vals, 0);
         }
 
         //回传接收 频道选择

@@ -9,8 +9,8 @@ namespace VDevs.Model
 {
     /// <summary>
     /// Operation and event history: the operator-log rows of the log engine between two times
-    /// (getOperRowsWithTime takes only the time range), newest first. The rows of today are shown
-    /// on opening.
+    /// (getOperRowsWithTime takes only the time range), newest first, read afresh at each query.
+    /// The rows of today are shown on opening.
     /// </summary>
     public class FOperLogHistroy : Form
     {
@@ -74,6 +74,9 @@ namespace VDevs.Model
         {
             listView.BeginUpdate();
             listView.Items.Clear();
+            // The operator log is written by DBLogAccess on its own connection; getLogDataSet
+            // reloads the engine's in-memory tables from the file so the rows of this run show.
+            engine.getLogDataSet();
             List<NlogType.dranorixOperLogTableRow> rows = engine.getOperRowsWithTime(pickerBegin.Value, pickerEnd.Value);
             // The Access engine gives the newest first, the MySQL engine the oldest first.
             rows.Sort((x, y) => y.OperLogTime.CompareTo(x.OperLogTime));

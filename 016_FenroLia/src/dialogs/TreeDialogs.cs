@@ -116,6 +116,47 @@ namespace FenroLia
     }
 
     /// <summary>
+    /// 手动创建I类设备: a class-I device, known by its MAC address (XX-XX-XX-XX-XX-XX), and its name.
+    /// </summary>
+    public class CDiaglogRegMACDev : CTreeDialog
+    {
+        public class CRegMACDevInfo
+        {
+            public CDeviceBase DeviceBase;
+            public bool IsValid;
+        }
+
+        private readonly CRegMACDevInfo info;
+        private readonly TextBox name, address;
+
+        public CDiaglogRegMACDev(CRegMACDevInfo info)
+            : base(ClsLanguageExmp.formGet("手动创建I类设备"))
+        {
+            this.info = info;
+            info.IsValid = false;
+            name = AddText(ClsLanguageExmp.formGet("设备名称"), string.Empty);
+            address = AddText("MAC", string.Empty);
+            AddButtons();
+        }
+
+        protected override bool Accept()
+        {
+            string mac = address.Text.Trim().ToUpper().Replace(':', '-');
+            if (!System.Text.RegularExpressions.Regex.IsMatch(mac, "^[0-9A-F]{2}(-[0-9A-F]{2}){5}$"))
+            {
+                MessageBox.Show(ClsLanguageExmp.isEn ? "Invalid MAC" : "无效MAC!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
+            }
+            if (name.Text.Trim().Length == 0)
+                return false;
+            info.DeviceBase = new CDeviceBase(mac, NetTypes.Repeater);
+            info.DeviceBase.Name = name.Text.Trim();
+            info.IsValid = true;
+            return true;
+        }
+    }
+
+    /// <summary>
     /// 注册该设备: a device found by the search is given a name and a group.
     /// </summary>
     public class FNewDev : CTreeDialog

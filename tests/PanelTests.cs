@@ -1,0 +1,283 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using adventnet.snmp.snmp2;
+using quarania.solviza.common;
+using quarania.solviza.trap;
+using Tests.Support;
+using VDevs.Model;
+using Xunit;
+using Row = quarania.solviza.common.CDataBasePropery.ParmsBean;
+
+namespace Tests
+{
+    /// <summary>
+    /// The device views of the main manager (012, as 014 CViewDevGroups builds them) against device
+    /// stand-ins on 127.0.0.90-99: each view shows the stand-in's values, follows a change, writes a
+    /// value typed, refuses a value out of range, writes nothing without the right to set, and shows
+    /// the device offline.
+    /// </summary>
+    public class PanelTests
+    {
+        const string Rx = ".1.3.6.1.4.1.2000.9.", Ly = ".1.3.6.1.4.1.2000.8.";
+
+        /// <summary>
+        /// The application's parameter table for the views with a layout of their own: every label
+        /// asked for gets a row whose OID is made from the label (FNV-1a), so the tables in
+        /// tests/data/panels name the same objects in every run.
+        /// </summary>
+        class Rows : Hashtable
+        {
+            readonly string root;
+            public Rows(string root) { this.root = root; }
+            public override object this[object key]
+            {
+                get { return base[key] ?? (base[key] = new Row((string)key, Oid(root, (string)key))); }
+                set { base[key] = value; }
+            }
+        }
+
+        static string Oid(string root, string label)
+        {
+            uint h = 2166136261;
+            foreach (char c in label) h = (h ^ c) * 16777619;
+            return root + h % 100000000;
+        }
+
+        static string Data(string name)
+        {
+            for (string d = AppDomain.CurrentDomain.BaseDirectory; d != null; d = Path.GetDirectoryName(d))
+                if (Directory.Exists(Path.Combine(d, "data", "panels"))) return Path.Combine(d, "data", "panels", name + ".txt");
+            throw new DirectoryNotFoundException("data/panels");
+        }
+
+        /// <summary>
+        /// A view on a shown form, polling the stand-in of table with the given parameter rows (the
+        /// label-made ones when null) and the right to set parameters.
+        /// </summary>
+        sealed class Panel : IDisposable
+        {
+            public readonly CViewDevBase View;
+            public readonly DeviceAgent Dev;
+            public readonly CDeviceBase Node;
+            readonly Form host = new Form();
+            readonly TrapDecoder saved;
+
+            public Panel(string ip, string table, TrapDecoder rows, Func<CViewDevBase> make)
+            {
+                Display.Ensure();
+                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(DeviceTests).TypeHandle);
+                saved = CViewDevBase.trapDecoder;
+                if (rows == null)
+                {
+                    rows = new TrapDecoder();
+                    rows.ParamsHash = new Rows(Rx);
+                    rows.zalraliaParamsHash = new Rows(Ly);
+                }
+                CViewDevBase.trapDecoder = rows;
+                Dev = Devices.Start(ip, "public", File.ReadAllLines(Data(table)));
+                View = make();
+                Node = new CDeviceBase(ip, NetTypes.SNMP);
+                Node.IsOnline = true;
+                View.Dock = DockStyle.Fill;
+                host.Size = new System.Drawing.Size(1100, 700);
+                host.Controls.Add(View);
+                host.Show();
+                View.SetDevicebase(Node);
+                View.setDeviceAuth = 1;
+                View.IfHaveActiveTabPage = true;
+            }
+
+            public Control this[string name] { get { return View.Controls.Find(name, true)[0]; } }
+
+            public void Wait(Func<bool> done)
+            {
+                for (int i = 0; i < 200 && !done(); i++) { Application.DoEvents(); Thread.Sleep(50); }
+                Assert.True(done());
+            }
+
+            /// <summary>
+            /// box shows shown, then shown2 once the stand-in's oid holds raw2.
+            /// </summary>
+            public void Shows(string box, string shown, string oid, int raw2, string shown2)
+            {
+                Wait(() => this[box].Text == shown);
+                Dev.Set(oid, new SnmpInt(raw2));
+                Wait(() => this[box].Text == shown2);
+            }
+
+            /// <summary>
+            /// Runs the view's handler on box, answering its value dialog with text and a message
+            /// box with OK; the captions of the dialogs.
+            /// </summary>
+            public List<string> Click(string handler, string box, string text)
+            {
+                MethodInfo m = View.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance);
+                return DeviceTests.Answering(() => m.Invoke(View, new object[] { this[box], null }),
+                    f => { if (f is CDialogInputString) DeviceTests.Type(f, text); else f.DialogResult = DialogResult.OK; });
+            }
+
+            /// <summary>
+            /// The handler writes text as raw to oid; refused is refused with a message and writes
+            /// nothing; without the right no dialog opens.
+            /// </summary>
+            public void Sets(string handler, string box, string text, string oid, string raw, string refused)
+            {
+                Assert.Single(Click(handler, box, text));
+                Assert.Equal(raw, Dev.Get(oid).ToString());
+                Assert.Equal(2, Click(handler, box, refused).Count);
+                Assert.Equal(raw, Dev.Get(oid).ToString());
+                View.setDeviceAuth = 0;
+                Assert.Empty(Click(handler, box, text));
+                View.setDeviceAuth = 1;
+            }
+
+            /// <summary>
+            /// The stand-in stops and the manager's poll finds the device offline.
+            /// </summary>
+            public void Offline(Func<bool> shown)
+            {
+                Dev.Stop();
+                Node.IsOnline = false;
+                Wait(shown);
+            }
+
+            public void Dispose()
+            {
+                View.IfHaveActiveTabPage = false;
+                host.Dispose();
+                Dev.Stop();
+                CViewDevBase.trapDecoder = saved;
+            }
+        }
+
+        [Fact]
+        public void ParameterListViewOfTheTypesWithoutALayout()
+        {
+            const string output = ".1.3.6.1.4.1.17409.1.11.2.0", pump = ".1.3.6.1.4.1.17409.1.11.4.1.3.1";
+            TrapDecoder rows = new TrapDecoder();
+            rows.AddParamInfo(new Row("commonNELogicalID", ".1.3.6.1.4.1.17409.1.3.1.2"));
+            rows.AddParamInfo(new Row("oaOutputOpticalPower", ".1.3.6.1.4.1.17409.1.11.2", true, 0.1f, "F1", "dBm"));
+            rows.AddParamInfo(new Row("oaPumpControl", ".1.3.6.1.4.1.17409.1.11.4.1.3"));
+            using (Panel p = new Panel("127.0.0.90", "generic", rows, () => new CViewEDFA("1", false, EnumLogoVersion.prevail)))
+            {
+                ListView list = (ListView)p.View.Controls.OfType<ListView>().Single();
+                Func<string, ListViewItem> item = oid => list.Items[oid];
+                p.Wait(() => item(output) != null && item(output).SubItems[1].Text == "16.5dBm");
+                Assert.Equal("oaPumpControl .1", item(pump).Text);
+                Assert.Equal("00:1A:2B:3C:4D:5E", item(".1.3.6.1.4.1.17409.1.3.1.1.0").SubItems[1].Text);
+                Assert.Equal("7", item(".1.3.6.1.4.1.17409.1.11.99.0").SubItems[1].Text);
+                p.Dev.Set(output, new SnmpInt(170));
+                p.Wait(() => item(output).SubItems[1].Text == "17.0dBm");
+
+                Func<string, Action<Form>, List<string>> run = (method, answer) => DeviceTests.Answering(() =>
+                    typeof(CViewDevBase).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(p.View, null), answer);
+                item(output).Selected = true;
+                Assert.Single(run("SetParamValue", f => DeviceTests.Type(f, "18.2")));
+                Assert.Equal("182", p.Dev.Get(output).ToString());
+                Assert.Equal(2, run("SetParamValue", f => { if (f is CDialogInputString) DeviceTests.Type(f, "abc"); else f.DialogResult = DialogResult.OK; }).Count);
+                Assert.Equal("182", p.Dev.Get(output).ToString());
+                run("SetParamThresholds", f =>
+                {
+                    Control ok = f.Controls.Find("buttonOK", true)[0];
+                    for (int i = 0; i < 100 && !ok.Enabled; i++) { Application.DoEvents(); Thread.Sleep(50); }
+                    f.Controls.Find("textBoxHI", true)[0].Text = "19.5";
+                    ((Button)ok).PerformClick();
+                });
+                p.Wait(() => p.Dev.Get(".1.3.6.1.4.1.17409.1.1.1.1.5.11" + output).ToString() == "195");
+                item(pump).Selected = true;
+                run("SetParamOnOff", f => { f.Controls.OfType<ComboBox>().Single().SelectedIndex = 0; ((IButtonControl)f.AcceptButton).PerformClick(); });
+                Assert.Equal("1", p.Dev.Get(pump).ToString());
+                p.View.setDeviceAuth = 0;
+                Assert.Empty(run("SetParamValue", f => DeviceTests.Type(f, "5")));
+                Assert.Equal("1", p.Dev.Get(pump).ToString());
+
+                p.Dev.Stop();
+                p.Wait(() => p.View.Controls.OfType<Label>().Single().Text == "设备下线");
+            }
+        }
+
+        [Fact]
+        public void ReceiverSXGDS8602JView()
+        {
+            using (Panel p = new Panel("127.0.0.91", "CViewReceSXGDS8602J", null, () => new CViewReceSXGDS8602J(EnumLogoVersion.prevail)))
+            {
+                p.Wait(() => p["textBoxPhyAddr"].Text == "00:1A:2B:3C:4D:5E");
+                p.Shows("textBox4", "12", Oid(Rx, "gldorChannelNum"), 24, "24");
+                p.Sets("textBox4_DoubleClick", "textBox4", "30", Oid(Rx, "gldorChannelNum") + ".0", "30", "300");
+                p.Offline(() => p["labelExtraInfo"].Text == "设备下线");
+            }
+        }
+
+        [Fact]
+        public void ReceiverWR1082MONUView()
+        {
+            using (Panel p = new Panel("127.0.0.92", "CViewWR1082MONU", null, () => new CViewWR1082MONU()))
+            {
+                p.Wait(() => p["textBoxPhyAddr"].Text == "001A2B3C4D5E");
+                p.Shows("textBox4", "12.0", Oid(Rx, "fnRFChannelNum"), 240, "24.0");
+                p.Sets("textBox4_DoubleClick", "textBox4", "30", Oid(Rx, "fnRFChannelNum") + ".0", "30", "300");
+                p.Offline(() => p["labelExtraInfo"].Text == "设备下线");
+            }
+        }
+
+        /// <summary>
+        /// The WR1004SJL receivers (plain, four modules on the old and on the new protocol) are
+        /// the one WR1004SJ view in its three variants.
+        /// </summary>
+        [Theory]
+        [InlineData(wr1004Type.nomal, "127.0.0.93")]
+        [InlineData(wr1004Type.four_ways, "127.0.0.94")]
+        [InlineData(wr1004Type.four_ways_gd, "127.0.0.95")]
+        public void ReceiverWR1004SJLViews(wr1004Type type, string ip)
+        {
+            using (Panel p = new Panel(ip, "CViewWR1004SJ-" + type, null, () => new CViewWR1004SJ(type, "1")))
+            {
+                p.Shows("textBox4", "12.0", Oid(Rx, "fnRFChannelNum"), 240, "24.0");
+                p.Sets("textBox4_DoubleClick", "textBox4", "30", Oid(Rx, "fnRFChannelNum") + ".0", "30", "300");
+                p.Offline(() => p["labelExtraInfo"].Text == "设备掉线");
+            }
+        }
+
+        [Fact]
+        public void LytbReceiverView()
+        {
+            using (Panel p = new Panel("127.0.0.96", "FRecelytb", null, () => new FRecelytb()))
+            {
+                p.Shows("textBox1", "-25", Oid(Ly, "dorInputPower") + ".1", -31, "-31");
+                p.Sets("textBox4_DoubleClick", "textBox4", "30", Oid(Rx, "gldorChannelNum") + ".0", "30", "300");
+                p.Offline(() => p["labelExtraInfo"].BackColor == System.Drawing.Color.Yellow);
+            }
+        }
+
+        [Fact]
+        public void Transmitter1550RTLView()
+        {
+            using (Panel p = new Panel("127.0.0.97", "CViewTrans1550RTL", null, () => new CViewTrans1550RTL()))
+            {
+                CTableView dc = (CTableView)p["cTableViewDCPower"];
+                p.Wait(() => dc.GetGridCellText(1, 2) == "24.1V");
+                p.Shows("textBoxRFAtt", "-15", Oid(Rx, "RTL1550TransAttenuationSet"), -20, "-20");
+                p.Sets("VariableText_DoubleClick", "textBoxRFAtt", "-1.0", Oid(Rx, "RTL1550TransAttenuationSet"), "-10", "5");
+                p.Offline(() => p["labelExtraInfo"].Text == "设备下线");
+            }
+        }
+
+        [Fact]
+        public void ReceiverWR2G600RView()
+        {
+            const string mgc = ".1.3.6.1.4.1.17409.1.9.5.1.4.1";
+            using (Panel p = new Panel("127.0.0.98", "CViewWR2G600R", null, () => new CViewWR2G600R()))
+            {
+                p.Shows("textBoxMGC", "7.0dB", mgc, 90, "9.0dB");
+                p.Sets("textBoxMGC_MouseDoubleClick", "textBoxMGC", "12", mgc, "120", "16");
+                p.Offline(() => p["labelExtraInfo"].Text == "设备下线");
+            }
+        }
+    }
+}
