@@ -26,6 +26,8 @@ namespace Tests
     {
         const string Rx = ".1.3.6.1.4.1.2000.9.", Ly = ".1.3.6.1.4.1.2000.8.";
 
+        static PanelTests() { Display.Ensure(); }
+
         /// <summary>
         /// The application's parameter table for the views with a layout of their own: every label
         /// asked for gets a row whose OID is made from the label (FNV-1a), so the tables in
