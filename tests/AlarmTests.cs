@@ -18,6 +18,7 @@ using quarania.solviza.log;
 using quarania.solviza.sauth;
 using quarania.solviza.trap;
 using Tests.Support;
+using static Tests.Support.MainManager;
 using VDevs.Model;
 using Xunit;
 
@@ -30,40 +31,10 @@ namespace Tests
     /// </summary>
     public class AlarmTests
     {
-        static readonly string root = Root();
         const string SysName = ".1.3.6.1.2.1.1.5.0", SysContact = ".1.3.6.1.2.1.1.4.0";
         /// <summary>Input power -3.5 dBm, HIHI (v1); module temperature 45.2 ℃ in slot 3, LO (v2): alarm log information.</summary>
         const string V1 = "trap1 127.0.0.1 162 .1.3.6.1.4.1.5591.1 6 1 .1.3.6.1.4.1.5591.1.2.3.1.2.1 HEX 00:00:00:00:02:06:11:2B:06:01:04:01:AB:57:01:0B:01:02:01:01:01:01:02:01:02:04:FF:FF:FF:DD";
         const string V2 = "trap2 127.0.0.1 162 .1.3.6.1.4.1.5591.1.0.1 .1.3.6.1.4.1.5591.1.2.3.1.2.1 HEX 00:00:00:00:04:06:12:2B:06:01:04:01:AB:57:01:0B:02:01:01:01:01:01:01:02:03:02:04:00:00:01:C4";
-
-        static string Root()
-        {
-            string d = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(d, "config", "hconfig.xml"))) d = Path.GetDirectoryName(d.TrimEnd('/'));
-            return d;
-        }
-
-        static void Sql(string text, params object[] values)
-        {
-            using (MySqlConnection c = new MySqlConnection("database=hfctraplogs;User ID=nms;Password=nms;server=localhost"))
-            {
-                c.Open();
-                MySqlCommand command = new MySqlCommand(text, c);
-                for (int i = 0; i < values.Length; i++) command.Parameters.AddWithValue("@" + i, values[i]);
-                command.ExecuteNonQuery();
-            }
-        }
-
-        static T Find<T>(Control c) where T : Control
-        {
-            if (c is T) return (T)c;
-            foreach (Control child in c.Controls)
-            {
-                T t = Find<T>(child);
-                if (t != null) return t;
-            }
-            return null;
-        }
 
         static void Wait(Func<bool> done, [System.Runtime.CompilerServices.CallerLineNumber] int line = 0)
         {
@@ -89,25 +60,11 @@ namespace Tests
             public readonly string Ip;
             static readonly Type kernel = typeof(CViewAppMain).Assembly.GetType("FenroLia.CAppKernel");
             // The statics the kernel sets for the panels; the tests after these get theirs back.
-            readonly pduItfc.PduSevr pdu = CViewDevBase.pduSever, tablePdu = CTableView.pduSever;
-            readonly ICnmsPduSevr cnms = CViewDevBase.cnmsPduServer;
-            readonly IDdevNote note = CViewDevBase.iDdevNote;
-            readonly TrapDecoder rows = CViewDevBase.trapDecoder;
-            readonly IWin32Window owner = CViewDevBase.amppMAIN;
+            readonly KernelStatics statics = new KernelStatics();
 
             public Manager(string ip)
             {
                 Ip = ip;
-                Display.Ensure();
-                string exe = Path.Combine(root, "build", "FenroLia", "bin", "Debug");
-                Directory.CreateDirectory(Path.Combine(Application.StartupPath, "db"));
-                Directory.CreateDirectory(Path.Combine(Application.StartupPath, "alarmwavs"));
-                foreach (string f in new[] { "db/phs.wspb", "db/phsen.wspb", "db/auth.sql", "db/WiseView_Log.sql", "hconfig.xml" }
-                    .Concat(Directory.GetFiles(Path.Combine(exe, "alarmwavs")).Select(w => "alarmwavs/" + Path.GetFileName(w))))
-                    File.Copy(Path.Combine(exe, f), Path.Combine(Application.StartupPath, f), true);
-                Type ole = typeof(DBLogAccess).Assembly.GetType("System.Data.OleDb.OleDbConnection");
-                foreach (string f in new[] { "auth.mdb", "WiseView_Log.mdb" })
-                    using (IDbConnection c = (IDbConnection)Activator.CreateInstance(ole, "Data Source=" + Path.Combine(Application.StartupPath, "db", f))) c.Open();
                 Sql("DELETE FROM devicetable WHERE NetAddress LIKE '127.0.0.17_'; DELETE FROM usergrouptable WHERE UserGroupName='alarms-t';"
                     + "INSERT INTO usergrouptable(UserGroupName,ParentGroupID) VALUES ('alarms-t',-1);"
                     + "INSERT INTO devicetable(NetAddress,NetType,UserGroupID,Name) SELECT @0, 9, UserGroupID, 'edfa-t' FROM usergrouptable WHERE UserGroupName='alarms-t'", ip);
@@ -116,13 +73,7 @@ namespace Tests
                     ".1.3.6.1.4.1.17409.1.3.1.1.0 STRING LID-1", ".1.3.6.1.4.1.17409.1.3.1.3.0 STRING WE-1550", ".1.3.6.1.4.1.17409.1.3.1.4.0 STRING SN1",
                     ".1.3.6.1.4.1.17409.1.3.1.18.0 OID .1.3.6.1.4.1.17409.1.11", ".1.3.6.1.4.1.17409.1.3.1.19.0 STRING EDFA-22");
                 // What Program.Main sets up before the main window.
-                ZonfigHardCoding.isAutoLogin = true;
-                ClsLanguageExmp.init(ZonfigHardCoding.pisEn, ZonfigHardCoding.pisEn);
-                if (MibProcess.MibOperObj == null) MibProcess.initMibOperObj(root);
-                MysqlConnectInfor.userID = MysqlConnectInfor.passwd = "nms";
-                Program.dBLogAccess = new DBLogAccess();
-                Program.logDatabaseEngine = new logDataEngine.LogDatabaseEngine();
-                Program.iAlarmLogEngine = new alarmLog.CurrentAlarmModel(Program.logDatabaseEngine, false, false);
+                Prepare(true);
                 Main = new CViewAppMain();
                 Main.Show();
                 Tree = Find<UTree>(Main);
@@ -146,12 +97,7 @@ namespace Tests
                 }
                 Dev.Stop();
                 Sql("DELETE FROM devicetable WHERE NetAddress LIKE '127.0.0.17_'; DELETE FROM usergrouptable WHERE UserGroupName='alarms-t'");
-                CViewDevBase.pduSever = pdu;
-                CTableView.pduSever = tablePdu;
-                CViewDevBase.cnmsPduServer = cnms;
-                CViewDevBase.iDdevNote = note;
-                CViewDevBase.trapDecoder = rows;
-                CViewDevBase.amppMAIN = owner;
+                statics.Dispose();
             }
         }
 

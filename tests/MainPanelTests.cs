@@ -14,6 +14,7 @@ using quarania.solviza.devBase;
 using quarania.solviza.sauth;
 using quarania.solviza.trap;
 using Tests.Support;
+using static Tests.Support.MainManager;
 using VDevs.Model;
 using Xunit;
 
@@ -27,14 +28,6 @@ namespace Tests
     public class MainPanelTests
     {
         const string Att = ".1.3.6.1.4.1.5591.1.11.1.3.1.1.1.1.102.3", EdfaOut = ".1.3.6.1.4.1.17409.1.11.2.0";
-        static readonly string root = Root();
-
-        static string Root()
-        {
-            string d = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(d, "config", "hconfig.xml"))) d = Path.GetDirectoryName(d.TrimEnd('/'));
-            return d;
-        }
 
         /// <summary>The answer to the kernel's NSCRTV poll (GB): sysObjectID, device OID, model, device ID.</summary>
         static string[] Gb(string deviceOid, string model, string deviceId)
@@ -49,34 +42,12 @@ namespace Tests
         {
             return new[] { ".1.3.6.1.2.1.1.2.0 OID .1.3.6.1.4.1.5591.1.11", ".1.3.6.1.2.1.1.5.0 STRING chassis",
                 ".1.3.6.1.4.1.5591.1.3.1.3.0 STRING " + model, ".1.3.6.1.4.1.5591.1.3.1.5.0 STRING chassis" }
-                .Concat(File.ReadAllLines(Path.Combine(root, "tests", "data", "fentaria", "chassis.txt"))).ToArray();
+                .Concat(File.ReadAllLines(Path.Combine(Root, "tests", "data", "fentaria", "chassis.txt"))).ToArray();
         }
 
         static string[] Edfa()
         {
             return Gb(".1.3.6.1.4.1.17409.1.11", "EDFA1550", "EDFA-22").Concat(new[] { EdfaOut + " INTEGER 165" }).ToArray();
-        }
-
-        static void Sql(string text, params object[] values)
-        {
-            using (MySqlConnection c = new MySqlConnection("database=hfctraplogs;User ID=nms;Password=nms;server=localhost"))
-            {
-                c.Open();
-                MySqlCommand command = new MySqlCommand(text, c);
-                for (int i = 0; i < values.Length; i++) command.Parameters.AddWithValue("@" + i, values[i]);
-                command.ExecuteNonQuery();
-            }
-        }
-
-        static T Find<T>(Control c) where T : Control
-        {
-            if (c is T) return (T)c;
-            foreach (Control child in c.Controls)
-            {
-                T t = Find<T>(child);
-                if (t != null) return t;
-            }
-            return null;
         }
 
         static T Field<T>(object o, Type t, string name)
@@ -108,29 +79,13 @@ namespace Tests
             static readonly Type kernel = typeof(CViewAppMain).Assembly.GetType("FenroLia.CAppKernel");
             // The statics the kernel sets for the panels (the tests' own ones made first); the tests
             // after these get theirs back.
-            readonly pduItfc.PduSevr pdu, tablePdu;
-            readonly ICnmsPduSevr cnms;
-            readonly IDdevNote note;
-            readonly TrapDecoder rows;
-            readonly IWin32Window owner;
+            readonly KernelStatics statics;
 
             public Manager(params string[][] devices)
             {
                 Display.Ensure();
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(DeviceTests).TypeHandle);
-                pdu = CViewDevBase.pduSever;
-                tablePdu = CTableView.pduSever;
-                cnms = CViewDevBase.cnmsPduServer;
-                note = CViewDevBase.iDdevNote;
-                rows = CViewDevBase.trapDecoder;
-                owner = CViewDevBase.amppMAIN;
-                string exe = Path.Combine(root, "build", "FenroLia", "bin", "Debug");
-                Directory.CreateDirectory(Path.Combine(Application.StartupPath, "db"));
-                foreach (string f in new[] { "db/phs.wspb", "db/phsen.wspb", "db/auth.sql", "db/WiseView_Log.sql", "hconfig.xml" })
-                    File.Copy(Path.Combine(exe, f), Path.Combine(Application.StartupPath, f), true);
-                Type ole = typeof(DBLogAccess).Assembly.GetType("System.Data.OleDb.OleDbConnection");
-                foreach (string f in new[] { "auth.mdb", "WiseView_Log.mdb" })
-                    using (System.Data.IDbConnection c = (System.Data.IDbConnection)Activator.CreateInstance(ole, "Data Source=" + Path.Combine(Application.StartupPath, "db", f))) c.Open();
+                statics = new KernelStatics();
                 Sql("DELETE FROM devicetable WHERE NetAddress LIKE '127.0.0.18_'; DELETE FROM usergrouptable WHERE UserGroupName='panels';"
                     + "INSERT INTO usergrouptable(UserGroupName,ParentGroupID) VALUES ('panels',-1)");
                 foreach (string[] d in devices)
@@ -139,12 +94,7 @@ namespace Tests
                     Devs[d[0]] = Devices.Start(d[0], "public", d.Skip(1).ToArray());
                 }
                 // What Program.Main sets up before the main window.
-                ZonfigHardCoding.isAutoLogin = true;
-                if (MibProcess.MibOperObj == null) MibProcess.initMibOperObj(root);
-                MysqlConnectInfor.userID = MysqlConnectInfor.passwd = "nms";
-                Program.dBLogAccess = new DBLogAccess();
-                Program.logDatabaseEngine = new logDataEngine.LogDatabaseEngine();
-                Program.iAlarmLogEngine = new alarmLog.CurrentAlarmModel(Program.logDatabaseEngine, false, false);
+                Prepare(true);
                 Main = new CViewAppMain();
                 Main.Show();
                 Tree = Find<UTree>(Main);
@@ -188,12 +138,7 @@ namespace Tests
                 Main.Dispose();
                 foreach (DeviceAgent d in Devs.Values) d.Stop();
                 Sql("DELETE FROM devicetable WHERE NetAddress LIKE '127.0.0.18_'; DELETE FROM usergrouptable WHERE UserGroupName='panels'");
-                CViewDevBase.pduSever = pdu;
-                CTableView.pduSever = tablePdu;
-                CViewDevBase.cnmsPduServer = cnms;
-                CViewDevBase.iDdevNote = note;
-                CViewDevBase.trapDecoder = rows;
-                CViewDevBase.amppMAIN = owner;
+                statics.Dispose();
             }
         }
 

@@ -47,35 +47,12 @@ namespace Tests
         /// <summary>The main window on its own UI thread; the tests work it through Invoke.</summary>
         public sealed class MainWindow : IDisposable
         {
-            public static readonly string Root = FindRoot();
             public CViewAppMain Form;
             readonly KernelStatics statics = new KernelStatics();
 
-            static string FindRoot()
-            {
-                string d = AppDomain.CurrentDomain.BaseDirectory;
-                while (!File.Exists(Path.Combine(d, "config", "hconfig.xml"))) d = Path.GetDirectoryName(d.TrimEnd('/'));
-                return d;
-            }
-
             public MainWindow()
             {
-                Display.Ensure();
-                string exe = Path.Combine(Root, "build", "FenroLia", "bin", "Debug");
-                Directory.CreateDirectory(Path.Combine(Application.StartupPath, "db"));
-                foreach (string f in new[] { "db/phs.wspb", "db/phsen.wspb", "db/auth.sql", "db/WiseView_Log.sql", "hconfig.xml" })
-                    File.Copy(Path.Combine(exe, f), Path.Combine(Application.StartupPath, f), true);
-                Type ole = typeof(DBLogAccess).Assembly.GetType("System.Data.OleDb.OleDbConnection");
-                foreach (string f in new[] { "auth.mdb", "WiseView_Log.mdb" })
-                    using (System.Data.IDbConnection c = (System.Data.IDbConnection)Activator.CreateInstance(ole, "Data Source=" + Path.Combine(Application.StartupPath, "db", f))) c.Open();
-                // What Program.Main sets up before the main window.
-                ZonfigHardCoding.isAutoLogin = false;
-                ClsLanguageExmp.init(ZonfigHardCoding.pisEn, ZonfigHardCoding.pisEn);
-                MibProcess.initMibOperObj(Root);
-                MysqlConnectInfor.userID = MysqlConnectInfor.passwd = "nms";
-                Program.dBLogAccess = new DBLogAccess();
-                Program.logDatabaseEngine = new logDataEngine.LogDatabaseEngine();
-                Program.iAlarmLogEngine = new CurrentAlarmModel(Program.logDatabaseEngine, false, false);
+                MainManager.Prepare(false);
                 Exception error = null;
                 ManualResetEvent ready = new ManualResetEvent(false);
                 Thread ui = new Thread(() =>

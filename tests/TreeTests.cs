@@ -12,6 +12,7 @@ using quarania.solviza.db;
 using quarania.solviza.sauth;
 using quarania.solviza.trap;
 using Tests.Support;
+using static Tests.Support.MainManager;
 using VDevs.Model;
 using Xunit;
 
@@ -46,29 +47,13 @@ namespace Tests
 
             public App()
             {
-                Display.Ensure();
-                string root = AppDomain.CurrentDomain.BaseDirectory;
-                while (!File.Exists(Path.Combine(root, "config", "hconfig.xml"))) root = Path.GetDirectoryName(root.TrimEnd('/'));
-                string exe = Path.Combine(root, "build", "FenroLia", "bin", "Debug");
-                Directory.CreateDirectory(Path.Combine(Application.StartupPath, "db"));
-                foreach (string f in new[] { "db/phs.wspb", "db/phsen.wspb", "db/auth.sql", "db/WiseView_Log.sql", "hconfig.xml" })
-                    File.Copy(Path.Combine(exe, f), Path.Combine(Application.StartupPath, f), true);
-                // The OleDb stand-in makes each .mdb from its .sql on the first open, as the program does at its start.
-                Type ole = typeof(DBLogAccess).Assembly.GetType("System.Data.OleDb.OleDbConnection");
-                foreach (string f in new[] { "auth.mdb", "WiseView_Log.mdb" })
-                    using (IDbConnection c = (IDbConnection)Activator.CreateInstance(ole, "Data Source=" + Path.Combine(Application.StartupPath, "db", f))) c.Open();
                 Clean();
                 Sql("INSERT INTO usergrouptable(UserGroupName,ParentGroupID) VALUES ('tree-T',-1),('tree-TE',-1),('tree-TF',-1);"
                     + "INSERT INTO devicetable(NetAddress,NetType,UserGroupID,Name) SELECT a, 9, UserGroupID, n FROM usergrouptable,"
                     + " (SELECT '127.0.0.140' a, 'T140' n, 'tree-T' g UNION SELECT '127.0.0.141', 'T141', 'tree-T' UNION SELECT '127.0.0.143', 'T143', 'tree-TF') x WHERE UserGroupName=g");
                 GroupT = Convert.ToInt32(Scalar("SELECT UserGroupID FROM usergrouptable WHERE UserGroupName='tree-T'"));
                 Dev140 = Devices.Start("127.0.0.140", "public", Edfa.Split('|'));
-                ZonfigHardCoding.isAutoLogin = true;
-                MibProcess.initMibOperObj(root);
-                MysqlConnectInfor.userID = MysqlConnectInfor.passwd = "nms";
-                FenroLia.Program.dBLogAccess = new DBLogAccess();
-                FenroLia.Program.logDatabaseEngine = new logDataEngine.LogDatabaseEngine();
-                FenroLia.Program.iAlarmLogEngine = new alarmLog.CurrentAlarmModel(FenroLia.Program.logDatabaseEngine, false, false);
+                Prepare(true);
                 ManualResetEvent shown = new ManualResetEvent(false);
                 ui = new Thread(() =>
                 {
@@ -122,24 +107,6 @@ namespace Tests
             this.app = app;
         }
 
-        static void Sql(string text)
-        {
-            using (MySqlConnection c = new MySqlConnection("database=hfctraplogs;User ID=nms;Password=nms;server=localhost"))
-            {
-                c.Open();
-                new MySqlCommand(text, c).ExecuteNonQuery();
-            }
-        }
-
-        static object Scalar(string text)
-        {
-            using (MySqlConnection c = new MySqlConnection("database=hfctraplogs;User ID=nms;Password=nms;server=localhost"))
-            {
-                c.Open();
-                return new MySqlCommand(text, c).ExecuteScalar();
-            }
-        }
-
         static readonly DateTime started = DateTime.Now.AddSeconds(-1);
 
         /// <summary>Whether the operator log file holds a line with this text, written by admin during this run.</summary>
@@ -156,17 +123,6 @@ namespace Tests
                         if (r.GetString(0).Contains(text) && r.GetString(1) == "admin" && Convert.ToDateTime(r[2]) >= started) return true;
             }
             return false;
-        }
-
-        static T Find<T>(Control c) where T : Control
-        {
-            if (c is T) return (T)c;
-            foreach (Control child in c.Controls)
-            {
-                T t = Find<T>(child);
-                if (t != null) return t;
-            }
-            return null;
         }
 
         T Ui<T>(Func<T> f)

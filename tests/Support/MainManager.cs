@@ -1,0 +1,84 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using FenroLia;
+using MySql.Data.MySqlClient;
+using quarania.solviza.common;
+using quarania.solviza.db;
+using quarania.solviza.sauth;
+using quarania.solviza.trap;
+
+namespace Tests.Support
+{
+    /// <summary>
+    /// The main manager (014 + 016) in the tests' process: what Program.Main sets up before its main
+    /// window, with the files its build puts beside the exe, and its MariaDB rows.
+    /// </summary>
+    static class MainManager
+    {
+        public static readonly string Root = FindRoot();
+
+        static string FindRoot()
+        {
+            string d = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(d, "config", "hconfig.xml"))) d = Path.GetDirectoryName(d.TrimEnd('/'));
+            return d;
+        }
+
+        public static void Prepare(bool autoLogin)
+        {
+            Display.Ensure();
+            string exe = Path.Combine(Root, "build", "FenroLia", "bin", "Debug");
+            foreach (string f in new[] { "db/phs.wspb", "db/phsen.wspb", "db/auth.sql", "db/WiseView_Log.sql", "hconfig.xml" }
+                .Concat(Directory.GetFiles(Path.Combine(exe, "alarmwavs")).Select(w => "alarmwavs/" + Path.GetFileName(w))))
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(Application.StartupPath, f)));
+                File.Copy(Path.Combine(exe, f), Path.Combine(Application.StartupPath, f), true);
+            }
+            // The OleDb stand-in makes each .mdb from its .sql on the first open, as the program does at its start.
+            Type ole = typeof(DBLogAccess).Assembly.GetType("System.Data.OleDb.OleDbConnection");
+            foreach (string f in new[] { "auth.mdb", "WiseView_Log.mdb" })
+                using (IDbConnection c = (IDbConnection)Activator.CreateInstance(ole, "Data Source=" + Path.Combine(Application.StartupPath, "db", f))) c.Open();
+            ZonfigHardCoding.isAutoLogin = autoLogin;
+            ClsLanguageExmp.init(ZonfigHardCoding.pisEn, ZonfigHardCoding.pisEn);
+            if (MibProcess.MibOperObj == null) MibProcess.initMibOperObj(Root);
+            MysqlConnectInfor.userID = MysqlConnectInfor.passwd = "nms";
+            Program.dBLogAccess = new DBLogAccess();
+            Program.logDatabaseEngine = new logDataEngine.LogDatabaseEngine();
+            Program.iAlarmLogEngine = new alarmLog.CurrentAlarmModel(Program.logDatabaseEngine, false, false);
+        }
+
+        static MySqlCommand Command(MySqlConnection c, string text, object[] values)
+        {
+            c.Open();
+            MySqlCommand command = new MySqlCommand(text, c);
+            for (int i = 0; i < values.Length; i++) command.Parameters.AddWithValue("@" + i, values[i]);
+            return command;
+        }
+
+        public static void Sql(string text, params object[] values)
+        {
+            using (MySqlConnection c = new MySqlConnection("database=hfctraplogs;User ID=nms;Password=nms;server=localhost"))
+                Command(c, text, values).ExecuteNonQuery();
+        }
+
+        public static object Scalar(string text, params object[] values)
+        {
+            using (MySqlConnection c = new MySqlConnection("database=hfctraplogs;User ID=nms;Password=nms;server=localhost"))
+                return Command(c, text, values).ExecuteScalar();
+        }
+
+        public static T Find<T>(Control c) where T : Control
+        {
+            if (c is T) return (T)c;
+            foreach (Control child in c.Controls)
+            {
+                T t = Find<T>(child);
+                if (t != null) return t;
+            }
+            return null;
+        }
+    }
+}
