@@ -4,7 +4,7 @@ namespace quarania.solviza.common
 {
     /// <summary>
     /// Members without a value count on from the previous one: EDFA_SWITCH_HT_SCTE is 102, wos4000
-    /// is 107, wos5000 is 109, OTECWos is 112.
+    /// is 108, wos5000 is 110, OTECWos is 112.
     /// </summary>
     public enum SOLVIZATypes
     {
@@ -109,7 +109,6 @@ namespace quarania.solviza.common
         GWZHYD2,
         GWZHYD3,
         GWZHYD4,
-        Grp100,
         HY104S_1Combine2_SingleLight,
         HY104S_1Combine4,
         IncentV22,
@@ -203,9 +202,11 @@ namespace quarania.solviza.common
         valtaRia,
         valtaRia_opticalPreV,
         wosOpTransmitter,
-        // The two spellings callers compare with; after the others, so they number nothing.
+        // The two spellings callers compare with, and the first SCTE type that the kernel's
+        // comparisons start from; after the others, so they number nothing.
         UNKNON = Unknown,
         UnKnown = Unknown,
+        Grp100 = EDFA_SCTE,
     }
 
     /// <summary>

@@ -31,7 +31,6 @@ namespace quarania.solviza.common
         slotInfor,
         GET_DEVICE_DETAIL,
         ASKONLINE,
-        WISEVIEW_ALARM_TRAPLOG_INSERT,
         smsSelfCmdINSendQueue,
         主窗口用FOpLog,
         主窗口用FTrapLog,
@@ -40,6 +39,8 @@ namespace quarania.solviza.common
         管理员处理告警,
         自动产生告警插入数据库序列,
         自动产生的其他严重告警,
+        // The device-online row of 012 CDevNode: the same command as the one that inserts an alarm row.
+        WISEVIEW_ALARM_TRAPLOG_INSERT = 自动产生告警插入数据库序列,
     };
 
     /// <summary>
