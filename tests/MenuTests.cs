@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -95,6 +97,20 @@ namespace Tests
             /// <summary>Clicks as a user does: the click's handler may open a modal window, so it is not waited for.</summary>
             public void Click(ToolStripItem item) { Form.BeginInvoke((Action)(() => item.PerformClick())); }
 
+            /// <summary>
+            /// Clicks a toolbar button where the window shows it (xdotool, at its middle), through the
+            /// overflow menu when it is there; the button must lie inside the window at a usable size.
+            /// </summary>
+            public void Press(ToolStripItem item)
+            {
+                if (Ui(() => item.Placement == ToolStripItemPlacement.Overflow)) Press(Ui(() => item.Owner.OverflowButton));
+                for (int i = 0; i < 50 && !Ui(() => item.GetCurrentParent().Visible); i++) Thread.Sleep(100);
+                Rectangle r = Ui(() => item.GetCurrentParent().RectangleToScreen(item.Bounds));
+                Rectangle window = Ui(() => item.GetCurrentParent().TopLevelControl.RectangleToScreen(item.GetCurrentParent().TopLevelControl.ClientRectangle));
+                Assert.True(window.Contains(r) && r.Width >= 16 && r.Height >= 16, item.Text + " " + r + " in " + window);
+                Process.Start(new ProcessStartInfo("xdotool", "mousemove " + (r.X + r.Width / 2) + " " + (r.Y + r.Height / 2) + " click 1") { UseShellExecute = false }).WaitForExit();
+            }
+
             public ToolStripItem Menu(string top, string text)
             {
                 MenuStrip menu = Find<MenuStrip>(Form);
@@ -122,7 +138,7 @@ namespace Tests
             /// <summary>The toolbar's exit: answers the confirmation with the given button ("Yes" or "No").</summary>
             public void Exit(string answer)
             {
-                Click(Button("退出系统"));
+                Press(Button("退出系统"));
                 Form box = null;
                 for (int i = 0; i < 50 && box == null; i++)
                 {
@@ -178,7 +194,7 @@ namespace Tests
             string op = "menu-" + Guid.NewGuid().ToString("N");
             // Every operator action is logged so (CViewOperLog → DBLogAccess → WiseView_Log.mdb).
             w.Ui(() => Program.cViewOperLog.InsertOperLog(OperLogTypes.DeviceOpration, op, "admin"));
-            w.Click(w.Button("历史操作/事件日志"));
+            w.Press(w.Button("历史操作/事件日志"));
             FOperLogHistroy f = w.Wait<FOperLogHistroy>();
             Assert.Equal(new[] { op }, w.Ui(() => Column(Named<ListView>(f, "listView"), 3, op)));
             w.Ui(() => f.Close());
@@ -219,7 +235,7 @@ namespace Tests
             AuthModel._me.deleteUser("menu-op");
             try
             {
-                w.Click(w.Button("权限管理"));
+                w.Press(w.Button("权限管理"));
                 FAuthUsr f = w.Wait<FAuthUsr>();
                 w.Ui(() =>
                 {
@@ -233,7 +249,7 @@ namespace Tests
                 w.Ui(() => Login("menu-op", "pw"));
                 Assert.Equal(AuthModel._me.findUser("menu-op")["UserID"] + " 0 0", Rights());
                 // An operator (AuthTotalApp 0) gets no user management.
-                w.Click(w.Button("权限管理"));
+                w.Press(w.Button("权限管理"));
                 Thread.Sleep(1000);
                 Assert.Null(w.Ui(() => Application.OpenForms.OfType<FAuthUsr>().FirstOrDefault()));
             }
@@ -284,7 +300,8 @@ namespace Tests
             Control[] panes = w.Ui(() => new Control[] { Find<UTree>(w.Form), Find<CViewTrapLog>(w.Form) });
             w.Ui(() => w.Menu("视图", "隐藏所有停靠视图").PerformClick());
             Assert.Equal(new[] { false, false }, w.Ui(() => panes.Select(p => p.Visible && p.FindForm() == w.Form).ToArray()));
-            w.Ui(() => w.Button("显示所有停靠视图").PerformClick());
+            w.Press(w.Button("显示所有停靠视图"));
+            for (int i = 0; i < 50 && !w.Ui(() => panes[0].Visible); i++) Thread.Sleep(100);
             Assert.Equal(new[] { true, true }, w.Ui(() => panes.Select(p => p.Visible && p.FindForm() == w.Form).ToArray()));
         }
 
@@ -323,7 +340,7 @@ namespace Tests
                 Assert.Same(tree.MainGroupUnregister, found.Parent);
                 Assert.Equal(SOLVIZATypes.EDFA, found.SOLVIZAType);
                 w.Ui(() => f.Close());
-                w.Click(w.Button("地址段搜索设备"));
+                w.Press(w.Button("地址段搜索设备"));
                 f = w.Wait<CDialogSearchDev>();
                 Assert.NotNull(f);
             }

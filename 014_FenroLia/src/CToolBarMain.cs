@@ -44,6 +44,9 @@ namespace FenroLia
         {
             InitializeComponent();
             container.Controls.Add(this);
+            // Fills its row of the panel, so the buttons that do not fit go to the overflow menu
+            // (Mono lays an unstretched strip out at its full width, past the window's edge).
+            Stretch = true;
             SuspendLayout();
             // Must follow InitializeComponent, since the image indexes used below come from the
             // list it loads.
