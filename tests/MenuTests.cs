@@ -26,7 +26,8 @@ namespace Tests
 {
     /// <summary>
     /// The main manager's menu and toolbar jobs (014 CMenuMain, CToolBarMain), clicked in the main
-    /// window started as Program.Main starts it and logged in as admin through the login dialog.
+    /// window started as Program.Main starts it and logged in as admin through the login dialog;
+    /// toolbar buttons are clicked where the window shows them (Press).
     /// The windows they open are tested on their own in HistoryTests and AuthTests; here each job
     /// goes through the program's joins. Exit ends the window, so it runs last.
     /// </summary>
