@@ -313,6 +313,8 @@ namespace Tests
             CFormAboutApp f = w.Wait<CFormAboutApp>();
             Assert.EndsWith("版本: " + typeof(CViewAppMain).Assembly.GetName().Version, w.Ui(() => Find<Label>(f).Text));
             w.Ui(() => f.AcceptButton.PerformClick());
+            // The dialog's loop closes it once it next gets a message of its own, so the check waits for that.
+            for (int i = 0; i < 50 && !w.Ui(() => f.IsDisposed || !f.Visible); i++) Thread.Sleep(100);
             Assert.True(w.Ui(() => f.IsDisposed || !f.Visible));
         }
 
