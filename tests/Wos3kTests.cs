@@ -1,11 +1,13 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using quarania.solviza.common;
+using quarania.solviza.db;
+using quarania.solviza.trap;
 using Tests.Support;
 using VDevs.Model;
 using Xunit;
@@ -14,60 +16,29 @@ using Row = quarania.solviza.common.CDataBasePropery.ParmsBean;
 namespace Tests
 {
     /// <summary>
-    /// The WOS-3000 chassis view (012 CViewWos3KNew) against a stand-in chassis on 127.0.0.130.
+    /// The WOS-3000 chassis view (012 CViewWos3KNew) with the parameter rows the main manager loads
+    /// (db\phs.wspb, made from db/BaseDB.sql), against the stand-in chassis of tests/data/wos3000 on
+    /// 127.0.0.130.
     /// </summary>
     public class Wos3kTests
     {
-        /// <summary>
-        /// The application's parameter table holds the WOS-3000 rows; here every label the view
-        /// asks for gets a row with a stand-in OID under the WOS-3000 root.
-        /// </summary>
-        class Rows : Hashtable
-        {
-            int n;
-            public override object this[object key]
-            {
-                get { return base[key] ?? (base[key] = new Row((string)key, ".1.3.6.1.4.1.2000.1.3000.9." + ++n)); }
-                set { base[key] = value; }
-            }
-        }
-
         [Fact]
         public void ChassisViewFindsTheSlotModulesShowsTheirValuesAndSetsThem()
         {
             Display.Ensure();
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(DeviceTests).TypeHandle);
+            // As the kernel starts: the rows of db\phs.wspb and db\phsen.wspb beside the exe, by label.
+            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "db"));
+            foreach (string f in new[] { "phs.wspb", "phsen.wspb" })
+                File.Copy(Path.Combine(MainManager.Root, "build", "FenroLia", "bin", "Debug", "db", f), Path.Combine(Application.StartupPath, "db", f), true);
+            CParamRows pRows = new CParamRows();
+            TrapDecoder rows = new TrapDecoder();
+            foreach (Row pb in pRows.ParmsTableAllRows) rows.AddParamInfo(pb);
+            foreach (Row pb in pRows.ENParmsTableAllRows) rows.AddENParamInfo(pb);
+            CViewDevBase.trapDecoder = rows;
             new trapData3000();
-            Rows rows;
-            lock (CViewDevBase.trapDecoder)
-            {
-                rows = CViewDevBase.trapDecoder.ParamsHash as Rows;
-                if (rows == null)
-                {
-                    rows = new Rows();
-                    foreach (DictionaryEntry d in CViewDevBase.trapDecoder.ParamsHash) rows[d.Key] = d.Value;
-                    CViewDevBase.trapDecoder.ParamsHash = rows;
-                }
-            }
             CViewWos3KNew view = new CViewWos3KNew(EnumLogoVersion.prevail, string.Empty);
-            // A receiver in slot 3 (only its parameters answer there): power -3.2 dBm, RF level 100.5 dBuV, in range.
-            Dictionary<string, int> values = new Dictionary<string, int> { { "RePower", -32 }, { "RePowerHI", 100 },
-                { "RePowerLO", -100 }, { "RFdB", 1005 }, { "RFdBHI", 1200 }, { "RFdBLO", 800 } };
-            List<string> table = new List<string>();
-            foreach (Row row in new ArrayList(rows.Values))
-                if (row.ParamMibLabel != null && row.ParamMibLabel.StartsWith("wos3kReceiver"))
-                {
-                    int v;
-                    table.Add(row.ParamMibOID + ".3 INTEGER " + (values.TryGetValue(row.ParamMibLabel.Substring(13), out v) ? v : 1));
-                }
-                // A return receiver in slot 4 with AGC on (0) on its four ways.
-                else if (row.ParamMibLabel != null && row.ParamMibLabel.StartsWith("wos3kReReceiver"))
-                    table.Add(row.ParamMibOID + ".4 INTEGER " + (row.ParamMibLabel.StartsWith("wos3kReReceiverAGCEN") ? 0 : 1));
-            // The slave power module (".13"): +24V reads 24.1 V, its limits 25.0 and 23.0 V.
-            Func<string, string> slave = label => ((Row)rows[label]).ParamMibOID + ".13";
-            table.AddRange(new[] { slave("wos3kPowerModuleMasterP24V") + " INTEGER 241", slave("wos3kPowerModuleMasterP24VHI") + " INTEGER 250",
-                slave("wos3kPowerModuleMasterP24VLO") + " INTEGER 230" });
-            DeviceAgent dev = Devices.Start("127.0.0.130", "public", table.ToArray());
+            DeviceAgent dev = Devices.Start("127.0.0.130", "public", File.ReadAllLines(Path.Combine(MainManager.Root, "tests", "data", "wos3000", "chassis.txt")));
             CDeviceBase node = new CDeviceBase("127.0.0.130", NetTypes.SNMP);
             node.IsOnline = true;
             view.SetDevicebase(node);
@@ -91,20 +62,27 @@ namespace Tests
                 Assert.Equal("-3.2dBm", power.Text);
                 Assert.Equal("100.5dBuV", view.Controls.Find("textBox1RFdb", true)[0].Text);
 
-                // The slave power box sets the module's high limit at slot 13.
+                // The slave power box sets the module's high limit at slot 13: 25.0 V shown, 26 V sent as 260.
                 view.setDeviceAuth = 1;
+                string shown = null;
                 Func<string, Control, List<string>> click = (handler, box) => DeviceTests.Answering(() => view.GetType()
                     .GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, new object[] { box, EventArgs.Empty }), f =>
                 {
                     Control ok = f.Controls.Find("WosbuttonOK", true).FirstOrDefault() ?? (Control)f.AcceptButton;
                     for (int i = 0; i < 100 && !ok.Enabled; i++) { Application.DoEvents(); Thread.Sleep(50); }
-                    if (f is CDialogWos3kAlarm) f.Controls.Find("WostextBoxHI", true)[0].Text = "260";
+                    if (f is CDialogWos3kAlarm)
+                    {
+                        shown = f.Controls.Find("WostextBoxHI", true)[0].Text;
+                        f.Controls.Find("WostextBoxHI", true)[0].Text = "26";
+                    }
                     else f.Controls.OfType<ComboBox>().Single().SelectedIndex = 1;
                     ((Button)ok).PerformClick();
                 });
+                const string slaveP24VHI = ".1.3.6.1.4.1.2000.1.3000.9.1.11.13";
                 click("textBox6_DoubleClick", view.Controls.Find("textBox0SP24V", true)[0]);
-                for (int i = 0; i < 100 && dev.Get(slave("wos3kPowerModuleMasterP24VHI")).ToString() != "260"; i++) { Application.DoEvents(); Thread.Sleep(50); }
-                Assert.Equal("260", dev.Get(slave("wos3kPowerModuleMasterP24VHI")).ToString());
+                for (int i = 0; i < 100 && dev.Get(slaveP24VHI).ToString() != "260"; i++) { Application.DoEvents(); Thread.Sleep(50); }
+                Assert.Equal("25.0", shown);
+                Assert.Equal("260", dev.Get(slaveP24VHI).ToString());
 
                 // The return receiver's first AGC box turns the way's AGC off (1).
                 slots.Items[2].Selected = false;
@@ -114,7 +92,7 @@ namespace Tests
                 for (int i = 0; i < 100 && agc.Text != "开"; i++) { Application.DoEvents(); Thread.Sleep(50); }
                 Assert.Equal("开", agc.Text);
                 click("textBoxAGC2_DoubleClick", agc);
-                Assert.Equal("1", dev.Get(((Row)rows["wos3kReReceiverAGCENA"]).ParamMibOID + ".4").ToString());
+                Assert.Equal("1", dev.Get(".1.3.6.1.4.1.2000.1.3000.9.3.29.4").ToString());
                 view.IfHaveActiveTabPage = false;
             }
             finally { host.Dispose(); dev.Stop(); }
