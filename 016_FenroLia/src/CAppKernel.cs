@@ -159,6 +159,7 @@ namespace FenroLia
                 new trapDataForNORVETOR(false);
                 //Wos4K v2.0
                 TrapDataWos3k tddatainstance2 = new TrapDataWos3k();
+                new trapData3000();
 
                 // A missing parameter table aborts startup, because traps could not be decoded
                 // without it.
