@@ -19,7 +19,7 @@ namespace Tests
     /// <summary>
     /// The fentaRia chassis tool (024 Program) and the chassis containers of 022/024 against a
     /// stand-in chassis (tests/data/fentaria/chassis.txt: an EDFA in slot 2, a transmitter-pro in
-    /// slot 5) on 127.0.0.7x.
+    /// slot 5, a module of each other kind after them) on 127.0.0.7x.
     /// </summary>
     public class FentaRiaTests
     {
@@ -78,18 +78,18 @@ namespace Tests
             Assert.True(done());
         }
 
-        /// <summary>A chassis container on a stand-in chassis at ip, shown and polled once.</summary>
-        static FChassisPrevail Chassis(string ip, bool wos4000, out DeviceAgent dev, out Form host)
+        /// <summary>A chassis container (model 3000, 4000 or 5000) on a stand-in chassis at ip, shown and polled once.</summary>
+        static FChassisPrevail Chassis(string ip, int model, out DeviceAgent dev, out Form host)
         {
             Display.Ensure();
             if (MibProcess.MibOperObj == null) MibProcess.initMibOperObj(root);
             dev = Devices.Start(ip, "public", File.ReadAllLines(Path.Combine(root, "tests", "data", "fentaria", "chassis.txt")));
-            WosBaseSnmp snmp = wos4000 ? (WosBaseSnmp)new fentaRiaSnmp("1", 0) : new wos3k_SCTE_PrevailSnmp("1", 0);
+            WosBaseSnmp snmp = model == 4000 ? new fentaRiaSnmp("1", 0) : model == 5000 ? new wos5000PrevailSnmp("1", 0) : (WosBaseSnmp)new wos3k_SCTE_PrevailSnmp("1", 0);
             snmp.thisDev = new CDevice("public", "private", ip, NetTypes.SNMP);
             snmp.sver = PduServerTests.server;
             snmp.isAdmin = true;
-            FChassisPrevail view = wos4000 ? (FChassisPrevail)new FfentaRia((fentaRiaSnmp)snmp, new VtrLogSvr(), string.Empty, EnumLogoVersion.prevail)
-                : new Fwos3k_SCTEPrevail((wos3k_SCTE_PrevailSnmp)snmp, new VtrLogSvr());
+            FChassisPrevail view = model == 4000 ? new FfentaRia((fentaRiaSnmp)snmp, new VtrLogSvr(), string.Empty, EnumLogoVersion.prevail)
+                : model == 5000 ? new Fwos5000Prevail((wos5000PrevailSnmp)snmp, new VtrLogSvr()) : (FChassisPrevail)new Fwos3k_SCTEPrevail((wos3k_SCTE_PrevailSnmp)snmp, new VtrLogSvr());
             host = new Form { Size = new System.Drawing.Size(1300, 900) };
             host.Controls.Add(view);
             host.Show();
@@ -146,14 +146,14 @@ namespace Tests
         {
             DeviceAgent dev;
             Form host;
-            FChassisPrevail view = Chassis("127.0.0.72", true, out dev, out host);
+            FChassisPrevail view = Chassis("127.0.0.72", 4000, out dev, out host);
             try
             {
                 ListView chassis = Field<ListView>(view, typeof(FChassisPrevail), "chassisList");
                 ListView slots = Field<ListView>(view, typeof(FChassisPrevail), "slotList");
                 Assert.Equal(new[] { "127.0.0.70", "255.0.0.0", "127.0.0.1", "127.0.0.1", "127.0.0.2" }, chassis.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
                 Assert.Equal(new[] { "0 WOS-3000 UNKNOWN", "2 EDFA EDFA", "5 TRANS-PRO OPTICAL_TRANS_PRO" },
-                    slots.Items.Cast<ListViewItem>().Select(i => string.Join(" ", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text))));
+                    slots.Items.Cast<ListViewItem>().Take(3).Select(i => string.Join(" ", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text))));
                 CompntDevBase pro = OpenSlot(view, 2, "textBoxTemp");
                 Assert.IsType<FTransmitterPrevailPro>(pro);
                 Assert.Equal("31.2℃", Field<TextBox>(pro, pro.GetType(), "textBoxTemp").Text);
@@ -169,7 +169,7 @@ namespace Tests
         {
             DeviceAgent dev;
             Form host;
-            FChassisPrevail view = Chassis("127.0.0.73", false, out dev, out host);
+            FChassisPrevail view = Chassis("127.0.0.73", 3000, out dev, out host);
             try
             {
                 CompntDevBase edfa = OpenSlot(view, 1, "tbxATT");
@@ -183,7 +183,7 @@ namespace Tests
             }
             finally { view.childViewParamFilter.stopLastViewThread(); host.Dispose(); }
 
-            view = Chassis("127.0.0.74", true, out dev, out host);
+            view = Chassis("127.0.0.74", 4000, out dev, out host);
             try
             {
                 CompntDevBase pro = OpenSlot(view, 2, "textBoxheOpTxLaserOptAttValue");
@@ -194,11 +194,52 @@ namespace Tests
         }
 
         [Fact]
+        public void TransmitterRFSwitchAndBackplaneSlotsFollowTheStandInWithNoErrorBox()
+        {
+            DeviceAgent dev;
+            Form host;
+            FChassisPrevail view = Chassis("127.0.0.77", 3000, out dev, out host);
+            try
+            {
+                List<string> boxes = Answering(() =>
+                {
+                    CompntDevBase tx = OpenSlot(view, 2, "textBoxTemp");
+                    Assert.IsType<FTransmitterPrevail>(tx);
+                    dev.Set(ProTemp, new SnmpInt(305));
+                    WaitFor(() => Field<TextBox>(tx, tx.GetType(), "textBoxTemp").Text == "30.5℃");
+                    CompntDevBase rfs = OpenSlot(view, 10, "textBoxheRFSwitchMode");
+                    Assert.Equal("26.5℃", Field<TextBox>(rfs, rfs.GetType(), "textBoxTemp").Text);
+                    CompntDevBase fans = OpenSlot(view, 12, "textBoxOpenTemp");
+                    WaitFor(() => Field<TextBox>(fans, fans.GetType(), "textBoxOpenTemp").Text == "35.0℃");
+                    for (int i = 0; i < 70; i++) { Application.DoEvents(); Thread.Sleep(50); }
+                }, f => { if (f.Modal) f.Close(); });
+                Assert.DoesNotContain("Error", boxes);
+            }
+            finally { view.childViewParamFilter.stopLastViewThread(); host.Dispose(); dev.Stop(); }
+        }
+
+        [Fact]
+        public void The5000TransmitterSetsItsDispersionCompensation()
+        {
+            DeviceAgent dev;
+            Form host;
+            FChassisPrevail view = Chassis("127.0.0.78", 5000, out dev, out host);
+            try
+            {
+                CompntDevBase tx = OpenSlot(view, 2, "textBoxSSBuChang");
+                Assert.Equal("20km", Field<TextBox>(tx, tx.GetType(), "textBoxSSBuChang").Text);
+                Answering(() => Click(tx, "textBoxSSBuChang_DoubleClick"), f => Type(f, "25"));
+                WaitFor(() => dev.Get(".1.3.6.1.4.1.5591.1.11.1.1.1.1.3.1.11.6").ToString() == "25");
+            }
+            finally { view.childViewParamFilter.stopLastViewThread(); host.Dispose(); dev.Stop(); }
+        }
+
+        [Fact]
         public void ChassisNetworkSettingsReachTheStandIn()
         {
             DeviceAgent dev;
             Form host;
-            FChassisPrevail view = Chassis("127.0.0.75", true, out dev, out host);
+            FChassisPrevail view = Chassis("127.0.0.75", 4000, out dev, out host);
             try
             {
                 Answering(() => Click(view, "netButton_Click"), f => Type(f, "127.0.0.76", "127.0.0.254", "255.255.255.0"));

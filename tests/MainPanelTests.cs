@@ -179,7 +179,7 @@ namespace Tests
                 Assert.Equal(SOLVIZATypes.wos3000SCTE, m["127.0.0.181"].SOLVIZAType);
                 Assert.True(chassis.isAdmin);
                 ListView slots = Field<ListView>(chassis, typeof(fentaRia.FChassisPrevail), "slotList");
-                Wait(() => slots.Items.Count == 3);
+                Wait(() => slots.Items.Count == 13);
                 slots.Items[1].Selected = true;
                 CompntDevBase edfa = (CompntDevBase)Field<Panel>(chassis, typeof(fentaRia.FChassisPrevail), "slotHost").Controls[0];
                 TextBox att = Field<TextBox>(edfa, edfa.GetType(), "tbxATT");
@@ -211,7 +211,7 @@ namespace Tests
                 Assert.False(view.IfHaveActiveTabPage);
                 Assert.False(chassis.isAdmin);
                 ListView slots = Field<ListView>(chassis, typeof(fentaRia.FChassisPrevail), "slotList");
-                Wait(() => slots.Items.Count == 3);
+                Wait(() => slots.Items.Count == 13);
                 slots.Items[1].Selected = true;
                 CompntDevBase edfa = (CompntDevBase)Field<Panel>(chassis, typeof(fentaRia.FChassisPrevail), "slotHost").Controls[0];
                 Wait(() => Field<TextBox>(edfa, edfa.GetType(), "tbxATT").Text == "3.0dB");

@@ -40,6 +40,7 @@ namespace fentaRia
             {
                 this.label8.Visible = true;
                 textBoxSSBuChang.Visible = true; 
+                textBoxSSBuChang.Tag = (VarSnmpVar)TransSnmpPrevail5k.me.pmsHashTb["heOpTxUnitSSBuChang"];
             }
             // Variable columns start at 1 because column 0 holds the row label. There must be no
             // more output variables than the six columns after it.

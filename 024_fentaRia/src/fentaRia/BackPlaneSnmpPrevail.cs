@@ -77,6 +77,8 @@ namespace fentaRia
                 switch (mDel)
                 {
                     case BaseInfo.paramModel.m_ModelNumFan: //风扇状态表
+                        pdu = SnmpEngine.createMajorPDU(thisDev.mNetAddress, this.majorVarPdu, thisDev.ROCommunity, this.snmpVersion);
+                        SnmpEngine.ParseBasicVars(this.mjVariables, this.sver.SyncSendSnmpPdu(pdu));
                         // Uses the read-only community.
                         pdu = SnmpEngine.creatTablePDU(thisDev.mNetAddress, 0, 1, this.FanVariables, thisDev.ROCommunity, this.snmpVersion);
                         this.DCTableInfo = SnmpEngine.ParseTableVars(pdu, this.DCTableInfo, this.sver);                        

@@ -59,8 +59,8 @@ namespace fentaRia
 		{
 			int myIntValue1;
 			int myvovaindex = 0;
-			// Only valtaRia parameters are shown. Any other type leaves the view unchanged.
-			if (pm.Type == quarania.solviza.common.SOLVIZATypes.valtaRia)
+			// Only wos4000 parameters (ValtaRiaaram) are shown. Any other type leaves the view unchanged.
+			if (pm.Type == quarania.solviza.common.SOLVIZATypes.wos4000)
 			{
 				quarania.solviza.common.ValtaRiaaram opm = (quarania.solviza.common.ValtaRiaaram)pm;
 				try

@@ -143,11 +143,11 @@ namespace fentaRia
                     ++index;
 
                     tbxChanel.Text = param.majorParamInfo[index].ToDispString(param.majorParamInfo[index].CurrentVarBind);
-                    // The alarm colour of textBoxTemp comes from sub-variable 6 of entry 2, and
-                    // only when its variable type code is 2.
-                    if (param.majorParamInfo[index].subVariableSnmpVarS[6].CurrentVarBind.Variable.GetType() == 2)
+                    // The alarm colour of textBoxTemp comes from sub-variable 6 of entry 1, the
+                    // temperature, and only when its variable type code is 2.
+                    if (param.majorParamInfo[1].subVariableSnmpVarS[6].CurrentVarBind.Variable.GetType() == 2)
                     {
-                        int ifault = param.majorParamInfo[index].subVariableSnmpVarS[6].toInteger(param.majorParamInfo[index].subVariableSnmpVarS[6].CurrentVarBind);
+                        int ifault = param.majorParamInfo[1].subVariableSnmpVarS[6].toInteger(param.majorParamInfo[1].subVariableSnmpVarS[6].CurrentVarBind);
                         fillAlarmStatus(ifault, this.textBoxTemp);
                     }
                     ++index;

@@ -57,7 +57,7 @@ namespace fentaRia
             // does not stack suffixes.
             prow.ParamMibOID = prow.ParamOrignalOID ;
 
-            mjVariables[i] = new quarania.solviza.common.VariableSnmpVar(prow, this.physicalIndex1, quarania.solviza.common.VariableSnmpVar.ToValueModes.integer);            
+            mjVariables[i] = new quarania.solviza.common.VariableSnmpVar(prow, this.physicalIndex1, quarania.solviza.common.VariableSnmpVar.ToValueModes.integer, true);            
             majorVarPdu.AddNull(mjVariables[i++].FullSnmpOid);
 
 

@@ -59,7 +59,7 @@ namespace fentaRia
             // index suffix per instance constructed. Here the instance index is passed separately
             // as physicalIndex1.
             pr.ParamMibOID = pr.ParamOrignalOID;
-            mjVariables[i] = new VariableSnmpVar(pr, physicalIndex1, VariableSnmpVar.ToValueModes.NoMatter);
+            mjVariables[i] = new VariableSnmpVar(pr, physicalIndex1, VariableSnmpVar.ToValueModes.NoMatter, true);
             paramHashTable.Add("heCommonTemperature", mjVariables[i]);
             majorVarPdu.AddNull(this.mjVariables[i++].FullSnmpOid);
 
