@@ -22,27 +22,17 @@ namespace Tests
     /// </summary>
     public class DeviceTests
     {
-        const string Dc = ".1.3.6.1.4.1.17409.1.10.7.1.", Trap = ".1.3.6.1.4.1.17409.1.3.3.1.7.1.", Rx = ".1.3.6.1.4.1.17409.1.9.5.1.";
-        const string Power = ".1.3.6.1.4.1.17409.1.10.5.1.2";
+        // The receiver's objects under the shipped parameter rows (db/BaseDB.sql).
+        const string Own = ".1.3.6.1.4.1.17409.1.99.", Trap = ".1.3.6.1.4.1.17409.1.3.3.1.7.1.", Rx = ".1.3.6.1.4.1.17409.1.9.5.1.";
+        const string Common = ".1.3.6.1.4.1.17409.1.3.1.";
 
         static DeviceTests()
         {
             Display.Ensure();
             new trapDataForNORVETOR(false);
-            // The parameter rows the application loads from its database; the receiver view looks
-            // its variables up here by MIB label.
-            TrapDecoder rows = new TrapDecoder();
-            rows.AddParamInfo(new Row("dorDCPowerName", Dc + "4"));
-            rows.AddParamInfo(new Row("dorDCPowerVoltage", Dc + "2", true, 0.1f, "F1", "V"));
-            rows.AddParamInfo(new Row("commonAgentTrapIndex", Trap + "1"));
-            rows.AddParamInfo(new Row("commonAgentTrapIP", Trap + "2"));
-            rows.AddParamInfo(new Row("dorInputPower", Power, true, 0.1f, "F1", "dBm"));
-            rows.AddParamInfo(new Row("commonInternalTemperature", ".1.3.6.1.4.1.17409.1.3.3.1.13.0", true, 1f, "F0", "C"));
-            rows.AddParamInfo(new Row("commonNELogicalID", ".1.3.6.1.4.1.17409.1.3.1.2.0"));
-            rows.AddParamInfo(new Row("commonNEModelNumber", ".1.3.6.1.4.1.17409.1.3.1.4.0"));
-            rows.AddParamInfo(new Row("commonNESerialNumber", ".1.3.6.1.4.1.17409.1.3.1.5.0"));
-            rows.AddParamInfo(new Row("commonPhysAddress", ".1.3.6.1.4.1.17409.1.3.1.1.0"));
-            CViewDevBase.trapDecoder = rows;
+            // The parameter rows the application ships; the receiver view looks its variables up
+            // here by MIB label.
+            CViewDevBase.trapDecoder = MainManager.ShippedRows();
             CViewDevBase.pduSever = CTableView.pduSever = PduServerTests.server;
         }
 
@@ -96,12 +86,11 @@ namespace Tests
             string inAlarm = ((VariableSnmpVar)Field<TextBox>(view, "textBoxinputPower").Tag).AlarmSatOid.ToString();
             string levelAlarm = ((VariableSnmpVar)Field<TextBox>(view, "textBoxLevel").Tag).AlarmSatOid.ToString();
             dev = Devices.Start(ip, "public",
-                Dc + "4.1 STRING +24V", Dc + "2.1 INTEGER 241", NscrtvAlarm(Dc + "2.1") + " INTEGER 1",
+                Own + "1.1 STRING +24V", Own + "2.1 INTEGER 241", NscrtvAlarm(Own + "2.1") + " INTEGER 1",
                 Trap + "1.1 INTEGER 1", Trap + "2.1 IPADDRESS 127.0.0.1",
-                Power + ".1 INTEGER -25", Rx + "2.1 INTEGER -60", Rx + "3.1 INTEGER 1", Rx + "4.1 INTEGER 70", Rx + "1.1 INTEGER 1085",
-                ".1.3.6.1.4.1.17409.1.3.3.1.13.0 INTEGER 41", ".1.3.6.1.4.1.17409.1.3.1.2.0 STRING rx-1",
-                ".1.3.6.1.4.1.17409.1.3.1.4.0 STRING WR2G600R", ".1.3.6.1.4.1.17409.1.3.1.5.0 STRING SN0001",
-                ".1.3.6.1.4.1.17409.1.3.1.1.0 HEX 00:1a:2b:3c:4d:5e", inAlarm + " INTEGER 3", levelAlarm + " INTEGER 1");
+                Own + "3.1 INTEGER -25", Rx + "2.1 INTEGER -60", Rx + "3.1 INTEGER 1", Rx + "4.1 INTEGER 70", Rx + "1.1 INTEGER 1085",
+                Own + "10.0 INTEGER 415", Common + "2.0 STRING rx-1", Common + "3.0 STRING WR2G600R", Common + "4.0 STRING SN0001",
+                Common + "1.0 HEX 00:1a:2b:3c:4d:5e", inAlarm + " INTEGER 3", levelAlarm + " INTEGER 1");
             CDeviceBase node = new CDeviceBase(ip, NetTypes.SNMP);
             node.IsOnline = true;
             view.SetDevicebase(node);
@@ -125,6 +114,7 @@ namespace Tests
                 Assert.Equal("AGC", Field<TextBox>(view, "textBoxAGCEnable").Text);
                 Assert.Equal("108.5dBm", Field<TextBox>(view, "textBoxLevel").Text);
                 Assert.Equal("00:1A:2B:3C:4D:5E", Field<TextBox>(view, "textBoxPhyAddr").Text);
+                Assert.Equal("41.5℃", Field<TextBox>(view, "textBoxTemp").Text);
                 Assert.Equal("24.1V", Field<CTableView>(view, "cTableViewDCPower").GetGridCellText(1, 0));
                 Assert.Equal("127.0.0.1", Field<CTableView>(view, "cTableViewTrapAddrs").GetGridCellText(1, 0));
             }

@@ -171,6 +171,27 @@ namespace Tests
         }
 
         [Fact]
+        public void AReceiverOfTheTreeOpensItsOwnLayoutOnTheShippedParameterRows()
+        {
+            // A WR2G600R receiver: the poll names it WR2G600R, whose panel has a layout of its own and
+            // looks its objects up in the parameter rows the kernel loads (db/BaseDB.sql).
+            const string power = ".1.3.6.1.4.1.17409.1.99.3.1", mgc = ".1.3.6.1.4.1.17409.1.9.5.1.4.1";
+            using (Manager m = new Manager(new[] { "127.0.0.184" }.Concat(File.ReadAllLines(Path.Combine(Root, "tests", "data", "panels", "CViewWR2G600R.txt")))
+                .Concat(Gb(".1.3.6.1.4.1.17409.1.9", "WR2G600R", "WR2G600R")).ToArray()))
+            {
+                CViewWR2G600R view = m.Open<CViewWR2G600R>("127.0.0.184");
+                TextBox input = Field<TextBox>(view, typeof(CViewWR2G600R), "textBoxinputPower");
+                Wait(() => input.Text == "-2.5dBm");
+                Assert.Equal("41.5℃", Field<TextBox>(view, typeof(CViewWR2G600R), "textBoxTemp").Text);
+                m.Devs["127.0.0.184"].Set(power, new SnmpInt(-31));
+                Wait(() => input.Text == "-3.1dBm");
+                TextBox box = Field<TextBox>(view, typeof(CViewWR2G600R), "textBoxMGC");
+                DeviceTests.Answering(() => Raise(box, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0)), f => DeviceTests.Type(f, "12"));
+                Wait(() => m.Devs["127.0.0.184"].Get(mgc).ToString() == "120");
+            }
+        }
+
+        [Fact]
         public void AChassisOfTheTreeOpensItsContainerWithTheSlotPanels()
         {
             using (Manager m = new Manager(new[] { "127.0.0.181" }.Concat(Chassis("WOS3000")).ToArray()))

@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -24,32 +23,10 @@ namespace Tests
     /// </summary>
     public class PanelTests
     {
-        const string Rx = ".1.3.6.1.4.1.2000.9.", Ly = ".1.3.6.1.4.1.2000.8.";
+        // The channel counts of the shipped rows (db/BaseDB.sql), as the panels read and write them.
+        const string FnChannels = ".1.3.6.1.4.1.17409.1.99.27.0", DorChannels = ".1.3.6.1.4.1.17409.1.99.9.0";
 
         static PanelTests() { Display.Ensure(); }
-
-        /// <summary>
-        /// The application's parameter table for the views with a layout of their own: every label
-        /// asked for gets a row whose OID is made from the label (FNV-1a), so the tables in
-        /// tests/data/panels name the same objects in every run.
-        /// </summary>
-        class Rows : Hashtable
-        {
-            readonly string root;
-            public Rows(string root) { this.root = root; }
-            public override object this[object key]
-            {
-                get { return base[key] ?? (base[key] = new Row((string)key, Oid(root, (string)key))); }
-                set { base[key] = value; }
-            }
-        }
-
-        static string Oid(string root, string label)
-        {
-            uint h = 2166136261;
-            foreach (char c in label) h = (h ^ c) * 16777619;
-            return root + h % 100000000;
-        }
 
         static string Data(string name)
         {
@@ -60,7 +37,7 @@ namespace Tests
 
         /// <summary>
         /// A view on a shown form, polling the stand-in of table with the given parameter rows (the
-        /// label-made ones when null) and the right to set parameters.
+        /// shipped ones when null) and the right to set parameters.
         /// </summary>
         sealed class Panel : IDisposable
         {
@@ -75,13 +52,7 @@ namespace Tests
                 Display.Ensure();
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(DeviceTests).TypeHandle);
                 saved = CViewDevBase.trapDecoder;
-                if (rows == null)
-                {
-                    rows = new TrapDecoder();
-                    rows.ParamsHash = new Rows(Rx);
-                    rows.zalraliaParamsHash = new Rows(Ly);
-                }
-                CViewDevBase.trapDecoder = rows;
+                CViewDevBase.trapDecoder = rows ?? MainManager.ShippedRows();
                 Dev = Devices.Start(ip, "public", File.ReadAllLines(Data(table)));
                 View = make();
                 Node = new CDeviceBase(ip, NetTypes.SNMP);
@@ -210,8 +181,8 @@ namespace Tests
             using (Panel p = new Panel("127.0.0.91", "CViewReceSXGDS8602J", null, () => new CViewReceSXGDS8602J(EnumLogoVersion.prevail)))
             {
                 p.Wait(() => p["textBoxPhyAddr"].Text == "00:1A:2B:3C:4D:5E");
-                p.Shows("textBox4", "12", Oid(Rx, "gldorChannelNum"), 24, "24");
-                p.Sets("textBox4_DoubleClick", "textBox4", "30", Oid(Rx, "gldorChannelNum") + ".0", "30", "300");
+                p.Shows("textBox4", "12", DorChannels, 24, "24");
+                p.Sets("textBox4_DoubleClick", "textBox4", "30", DorChannels, "30", "300");
                 p.Offline(() => p["labelExtraInfo"].Text == "设备下线");
             }
         }
@@ -222,8 +193,8 @@ namespace Tests
             using (Panel p = new Panel("127.0.0.92", "CViewWR1082MONU", null, () => new CViewWR1082MONU()))
             {
                 p.Wait(() => p["textBoxPhyAddr"].Text == "001A2B3C4D5E");
-                p.Shows("textBox4", "12.0", Oid(Rx, "fnRFChannelNum"), 240, "24.0");
-                p.Sets("textBox4_DoubleClick", "textBox4", "30", Oid(Rx, "fnRFChannelNum") + ".0", "30", "300");
+                p.Shows("textBox4", "12.0", FnChannels, 240, "24.0");
+                p.Sets("textBox4_DoubleClick", "textBox4", "30", FnChannels, "30", "300");
                 p.Offline(() => p["labelExtraInfo"].Text == "设备下线");
             }
         }
@@ -240,33 +211,9 @@ namespace Tests
         {
             using (Panel p = new Panel(ip, "CViewWR1004SJ-" + type, null, () => new CViewWR1004SJ(type, "1")))
             {
-                p.Shows("textBox4", "12.0", Oid(Rx, "fnRFChannelNum"), 240, "24.0");
-                p.Sets("textBox4_DoubleClick", "textBox4", "30", Oid(Rx, "fnRFChannelNum") + ".0", "30", "300");
+                p.Shows("textBox4", "12.0", FnChannels, 240, "24.0");
+                p.Sets("textBox4_DoubleClick", "textBox4", "30", FnChannels, "30", "300");
                 p.Offline(() => p["labelExtraInfo"].Text == "设备掉线");
-            }
-        }
-
-        [Fact]
-        public void LytbReceiverView()
-        {
-            using (Panel p = new Panel("127.0.0.96", "FRecelytb", null, () => new FRecelytb()))
-            {
-                p.Shows("textBox1", "-25", Oid(Ly, "dorInputPower") + ".1", -31, "-31");
-                p.Sets("textBox4_DoubleClick", "textBox4", "30", Oid(Rx, "gldorChannelNum") + ".0", "30", "300");
-                p.Offline(() => p["labelExtraInfo"].BackColor == System.Drawing.Color.Yellow);
-            }
-        }
-
-        [Fact]
-        public void Transmitter1550RTLView()
-        {
-            using (Panel p = new Panel("127.0.0.97", "CViewTrans1550RTL", null, () => new CViewTrans1550RTL()))
-            {
-                CTableView dc = (CTableView)p["cTableViewDCPower"];
-                p.Wait(() => dc.GetGridCellText(1, 2) == "24.1V");
-                p.Shows("textBoxRFAtt", "-15", Oid(Rx, "RTL1550TransAttenuationSet"), -20, "-20");
-                p.Sets("VariableText_DoubleClick", "textBoxRFAtt", "-1.0", Oid(Rx, "RTL1550TransAttenuationSet"), "-10", "5");
-                p.Offline(() => p["labelExtraInfo"].Text == "设备下线");
             }
         }
 

@@ -50,6 +50,23 @@ namespace Tests.Support
             Program.iAlarmLogEngine = new alarmLog.CurrentAlarmModel(Program.logDatabaseEngine, false, false);
         }
 
+        /// <summary>
+        /// The parameter rows as the kernel loads them at its start: db\phs.wspb and db\phsen.wspb,
+        /// which the main manager's build makes from db/BaseDB.sql and db/WiseView_NMS_EN.sql.
+        /// </summary>
+        public static TrapDecoder ShippedRows()
+        {
+            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "db"));
+            foreach (string f in new[] { "phs.wspb", "phsen.wspb" })
+                File.Copy(Path.Combine(Root, "build", "FenroLia", "bin", "Debug", "db", f), Path.Combine(Application.StartupPath, "db", f), true);
+            CParamRows rows = new CParamRows();
+            TrapDecoder decoder = new TrapDecoder();
+            rows.ParmsTableAllRows.ForEach(decoder.AddParamInfo);
+            rows.ENParmsTableAllRows.ForEach(decoder.AddENParamInfo);
+            rows.zalraliaParmsTableAllRows.ForEach(decoder.AddlytbParamInfo);
+            return decoder;
+        }
+
         static MySqlCommand Command(MySqlConnection c, string text, object[] values)
         {
             c.Open();

@@ -134,6 +134,7 @@ namespace VDevs.Model
 
 		
 			vs = new VariableSnmpVar(tpPrcss.GetParamInfo("gldorChannelNum"));				//频道数
+			vs.ExtraOidString = ".0";
 			vs.ToValueMode = VariableSnmpVar.ToValueModes.ToDispString;
 			this.textBox4.Tag = vs;
 		

@@ -246,6 +246,7 @@ namespace VDevs.Model
             this.textBox3.Tag = vsvar;
 
             vsvar = new VarSnmpVar(tpPrcss.GetParamInfo("fnRFChannelNum"));            
+            vsvar.ExtraOidString = ".0";
             vsvar.ToValueMode = VarSnmpVar.ToValueModes.Divide10;
             textBox4.Tag = vsvar;
             textBox4.DoubleClick += new EventHandler(textBox4_DoubleClick);
@@ -273,6 +274,7 @@ namespace VDevs.Model
             this.textBoxPhyAddr.Tag = vsvar;
 
             vsvar = new VarSnmpVar(tpPrcss.GetParamInfo("fnAGCGOvalue"));
+            vsvar.ExtraOidString = ".0";
             vsvar.ToValueMode = VarSnmpVar.ToValueModes.Divide10;
             textBoxAGCGO.Tag = vsvar;
             textBoxAGCGO.DoubleClick += new EventHandler(textBoxAGCGO_DoubleClick);

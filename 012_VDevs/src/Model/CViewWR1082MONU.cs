@@ -86,7 +86,7 @@ namespace VDevs.Model
             // the device carries such values in tenths, which the setters below reproduce by
             // multiplying by 10.
             textBox1.Tag = new VariableSnmpVar(CViewDevBase.tpPrcss.GetParamInfo("fnOpticalReceiverPower")){ ExtraOidString = ".1",ToValueMode=VariableSnmpVar.ToValueModes.NumberOver10};
-		     textBox4.Tag = new VariableSnmpVar(CViewDevBase.tpPrcss.GetParamInfo("fnRFChannelNum")) {ToValueMode=VariableSnmpVar.ToValueModes.NumberOver10};
+		     textBox4.Tag = new VariableSnmpVar(CViewDevBase.tpPrcss.GetParamInfo("fnRFChannelNum")) {ExtraOidString = ".0", ToValueMode=VariableSnmpVar.ToValueModes.NumberOver10};
             textBox4.DoubleClick += new EventHandler(textBox4_DoubleClick);
             textBoxTemp.Tag = new VariableSnmpVar(CViewDevBase.tpPrcss.GetParamInfo("commonInternalTemperature")) {ToValueMode=VariableSnmpVar.ToValueModes.NumberOver10};
             textBoxLID.Tag = new VariableSnmpVar(CViewDevBase.tpPrcss.GetParamInfo("commonNELogicalID")) { ToValueMode = VariableSnmpVar.ToValueModes.Normal };
@@ -95,7 +95,7 @@ namespace VDevs.Model
             // The MAC address instance ".1" is shown as a hex string rather than as text.
             textBoxPhyAddr.Tag = new VariableSnmpVar(CViewDevBase.tpPrcss.GetParamInfo("commonDeviceMACAddress")){ExtraOidString=".1",ToValueMode = VariableSnmpVar.ToValueModes.HexString};
          
-            textBoxAGCGO.Tag = new VariableSnmpVar(CViewDevBase.tpPrcss.GetParamInfo("fnAGCGOvalue")) { ToValueMode = VariableSnmpVar.ToValueModes.NumberOver10 };
+            textBoxAGCGO.Tag = new VariableSnmpVar(CViewDevBase.tpPrcss.GetParamInfo("fnAGCGOvalue")) { ExtraOidString = ".0", ToValueMode = VariableSnmpVar.ToValueModes.NumberOver10 };
              textBoxAGCGO.DoubleClick+=new EventHandler(textBoxAGCGO_DoubleClick);
 
 			// The order of this array is the order of the GET bindings and of the parsed response.
