@@ -11,7 +11,6 @@ using quarania.solviza.trap;
 using Tests.Support;
 using VDevs.Model;
 using Xunit;
-using Row = quarania.solviza.common.CDataBasePropery.ParmsBean;
 
 namespace Tests
 {
@@ -36,8 +35,8 @@ namespace Tests
         }
 
         /// <summary>
-        /// A view on a shown form, polling the stand-in of table with the given parameter rows (the
-        /// shipped ones when null) and the right to set parameters.
+        /// A view on a shown form, polling the stand-in of table with the shipped parameter rows and
+        /// the right to set parameters.
         /// </summary>
         sealed class Panel : IDisposable
         {
@@ -47,12 +46,12 @@ namespace Tests
             readonly Form host = new Form();
             readonly TrapDecoder saved;
 
-            public Panel(string ip, string table, TrapDecoder rows, Func<CViewDevBase> make)
+            public Panel(string ip, string table, Func<CViewDevBase> make)
             {
                 Display.Ensure();
                 System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(DeviceTests).TypeHandle);
                 saved = CViewDevBase.trapDecoder;
-                CViewDevBase.trapDecoder = rows ?? MainManager.ShippedRows();
+                CViewDevBase.trapDecoder = MainManager.ShippedRows();
                 Dev = Devices.Start(ip, "public", File.ReadAllLines(Data(table)));
                 View = make();
                 Node = new CDeviceBase(ip, NetTypes.SNMP);
@@ -133,20 +132,16 @@ namespace Tests
         public void ParameterListViewOfTheTypesWithoutALayout()
         {
             const string output = ".1.3.6.1.4.1.17409.1.11.2.0", pump = ".1.3.6.1.4.1.17409.1.11.4.1.3.1";
-            TrapDecoder rows = new TrapDecoder();
-            rows.AddParamInfo(new Row("commonNELogicalID", ".1.3.6.1.4.1.17409.1.3.1.2"));
-            rows.AddParamInfo(new Row("oaOutputOpticalPower", ".1.3.6.1.4.1.17409.1.11.2", true, 0.1f, "F1", "dBm"));
-            rows.AddParamInfo(new Row("oaPumpControl", ".1.3.6.1.4.1.17409.1.11.4.1.3"));
-            using (Panel p = new Panel("127.0.0.90", "generic", rows, () => new CViewEDFA("1", false, EnumLogoVersion.prevail)))
+            using (Panel p = new Panel("127.0.0.90", "generic", () => new CViewEDFA("1", false, EnumLogoVersion.prevail)))
             {
                 ListView list = (ListView)p.View.Controls.OfType<ListView>().Single();
                 Func<string, ListViewItem> item = oid => list.Items[oid];
-                p.Wait(() => item(output) != null && item(output).SubItems[1].Text == "16.5dBm");
-                Assert.Equal("oaPumpControl .1", item(pump).Text);
+                p.Wait(() => item(output) != null && item(output).SubItems[1].Text == "16.5mW");
+                Assert.Equal("EDFA制冷电流 .1", item(pump).Text);
                 Assert.Equal("00:1A:2B:3C:4D:5E", item(".1.3.6.1.4.1.17409.1.3.1.1.0").SubItems[1].Text);
                 Assert.Equal("7", item(".1.3.6.1.4.1.17409.1.11.99.0").SubItems[1].Text);
                 p.Dev.Set(output, new SnmpInt(170));
-                p.Wait(() => item(output).SubItems[1].Text == "17.0dBm");
+                p.Wait(() => item(output).SubItems[1].Text == "17.0mW");
 
                 Func<string, Action<Form>, List<string>> run = (method, answer) => DeviceTests.Answering(() =>
                     typeof(CViewDevBase).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(p.View, null), answer);
@@ -178,7 +173,7 @@ namespace Tests
         [Fact]
         public void ReceiverSXGDS8602JView()
         {
-            using (Panel p = new Panel("127.0.0.91", "CViewReceSXGDS8602J", null, () => new CViewReceSXGDS8602J(EnumLogoVersion.prevail)))
+            using (Panel p = new Panel("127.0.0.91", "CViewReceSXGDS8602J", () => new CViewReceSXGDS8602J(EnumLogoVersion.prevail)))
             {
                 p.Wait(() => p["textBoxPhyAddr"].Text == "00:1A:2B:3C:4D:5E");
                 p.Shows("textBox4", "12", DorChannels, 24, "24");
@@ -190,7 +185,7 @@ namespace Tests
         [Fact]
         public void ReceiverWR1082MONUView()
         {
-            using (Panel p = new Panel("127.0.0.92", "CViewWR1082MONU", null, () => new CViewWR1082MONU()))
+            using (Panel p = new Panel("127.0.0.92", "CViewWR1082MONU", () => new CViewWR1082MONU()))
             {
                 p.Wait(() => p["textBoxPhyAddr"].Text == "001A2B3C4D5E");
                 p.Shows("textBox4", "12.0", FnChannels, 240, "24.0");
@@ -209,7 +204,7 @@ namespace Tests
         [InlineData(wr1004Type.four_ways_gd, "127.0.0.95")]
         public void ReceiverWR1004SJLViews(wr1004Type type, string ip)
         {
-            using (Panel p = new Panel(ip, "CViewWR1004SJ-" + type, null, () => new CViewWR1004SJ(type, "1")))
+            using (Panel p = new Panel(ip, "CViewWR1004SJ-" + type, () => new CViewWR1004SJ(type, "1")))
             {
                 p.Shows("textBox4", "12.0", FnChannels, 240, "24.0");
                 p.Sets("textBox4_DoubleClick", "textBox4", "30", FnChannels, "30", "300");
@@ -221,7 +216,7 @@ namespace Tests
         public void ReceiverWR2G600RView()
         {
             const string mgc = ".1.3.6.1.4.1.17409.1.9.5.1.4.1";
-            using (Panel p = new Panel("127.0.0.98", "CViewWR2G600R", null, () => new CViewWR2G600R()))
+            using (Panel p = new Panel("127.0.0.98", "CViewWR2G600R", () => new CViewWR2G600R()))
             {
                 p.Shows("textBoxMGC", "7.0dB", mgc, 90, "9.0dB");
                 p.Sets("textBoxMGC_MouseDoubleClick", "textBoxMGC", "12", mgc, "120", "16");
