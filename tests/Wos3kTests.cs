@@ -6,12 +6,9 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using quarania.solviza.common;
-using quarania.solviza.db;
-using quarania.solviza.trap;
 using Tests.Support;
 using VDevs.Model;
 using Xunit;
-using Row = quarania.solviza.common.CDataBasePropery.ParmsBean;
 
 namespace Tests
 {
@@ -28,14 +25,7 @@ namespace Tests
             Display.Ensure();
             System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(DeviceTests).TypeHandle);
             // As the kernel starts: the rows of db\phs.wspb and db\phsen.wspb beside the exe, by label.
-            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "db"));
-            foreach (string f in new[] { "phs.wspb", "phsen.wspb" })
-                File.Copy(Path.Combine(MainManager.Root, "build", "FenroLia", "bin", "Debug", "db", f), Path.Combine(Application.StartupPath, "db", f), true);
-            CParamRows pRows = new CParamRows();
-            TrapDecoder rows = new TrapDecoder();
-            foreach (Row pb in pRows.ParmsTableAllRows) rows.AddParamInfo(pb);
-            foreach (Row pb in pRows.ENParmsTableAllRows) rows.AddENParamInfo(pb);
-            CViewDevBase.trapDecoder = rows;
+            CViewDevBase.trapDecoder = MainManager.ShippedRows();
             new trapData3000();
             CViewWos3KNew view = new CViewWos3KNew(EnumLogoVersion.prevail, string.Empty);
             DeviceAgent dev = Devices.Start("127.0.0.130", "public", File.ReadAllLines(Path.Combine(MainManager.Root, "tests", "data", "wos3000", "chassis.txt")));
