@@ -299,11 +299,16 @@ namespace Tests
         {
             // A hidden pane leaves the window (the docking stand-in takes it out of its dock).
             Control[] panes = w.Ui(() => new Control[] { Find<UTree>(w.Form), Find<CViewTrapLog>(w.Form) });
-            w.Ui(() => w.Menu("视图", "隐藏所有停靠视图").PerformClick());
-            Assert.Equal(new[] { false, false }, w.Ui(() => panes.Select(p => p.Visible && p.FindForm() == w.Form).ToArray()));
-            w.Press(w.Button("显示所有停靠视图"));
-            for (int i = 0; i < 50 && !w.Ui(() => panes[0].Visible); i++) Thread.Sleep(100);
-            Assert.Equal(new[] { true, true }, w.Ui(() => panes.Select(p => p.Visible && p.FindForm() == w.Form).ToArray()));
+            // In a wide window (the menu and the toolbar would fit one row), then at the start width.
+            foreach (int width in new[] { 1600, w.Ui(() => w.Form.Width) })
+            {
+                w.Ui(() => w.Form.Width = width);
+                w.Ui(() => w.Menu("视图", "隐藏所有停靠视图").PerformClick());
+                Assert.Equal(new[] { false, false }, w.Ui(() => panes.Select(p => p.Visible && p.FindForm() == w.Form).ToArray()));
+                w.Press(w.Button("显示所有停靠视图"));
+                for (int i = 0; i < 50 && !w.Ui(() => panes[0].Visible); i++) Thread.Sleep(100);
+                Assert.Equal(new[] { true, true }, w.Ui(() => panes.Select(p => p.Visible && p.FindForm() == w.Form).ToArray()));
+            }
         }
 
         [Fact]

@@ -45,8 +45,11 @@ namespace FenroLia
             InitializeComponent();
             container.Controls.Add(this);
             // Fills its row of the panel, so the buttons that do not fit go to the overflow menu
-            // (Mono lays an unstretched strip out at its full width, past the window's edge).
+            // (Mono lays an unstretched strip out at its full width, past the window's edge); not
+            // auto-sized, so Mono sizes the panel by this row's width and keeps it on a row of its
+            // own under the menu in a wide window.
             Stretch = true;
+            AutoSize = false;
             SuspendLayout();
             // Must follow InitializeComponent, since the image indexes used below come from the
             // list it loads.

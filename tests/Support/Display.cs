@@ -17,7 +17,7 @@ namespace Tests.Support
             lock (locker)
             {
                 if (!string.IsNullOrEmpty(Environment.GetEnvironmentVariable("DISPLAY"))) return;
-                string script = "Xvfb -displayfd 3 -nolisten tcp -screen 0 1280x1024x24 3>&1 >/dev/null 2>&1 & x=$!; "
+                string script = "Xvfb -displayfd 3 -nolisten tcp -screen 0 1920x1200x24 3>&1 >/dev/null 2>&1 & x=$!; "
                     + "while kill -0 " + Process.GetCurrentProcess().Id + " 2>/dev/null; do sleep 2; done; kill $x";
                 Process sh = Process.Start(new ProcessStartInfo("/bin/sh", "-c \"" + script + "\"")
                     { UseShellExecute = false, RedirectStandardOutput = true });
