@@ -83,6 +83,17 @@ namespace Tests
                 Assert.Equal("开", agc.Text);
                 click("textBoxAGC2_DoubleClick", agc);
                 Assert.Equal("1", dev.Get(".1.3.6.1.4.1.2000.1.3000.9.3.29.4").ToString());
+
+                // The insertion transmitter's laser-power box sets its high limit at slot 5: 12.0 mW shown, 26 mW sent as 260.
+                slots.Items[3].Selected = false;
+                slots.Items[4].Selected = true;
+                view.GetType().GetMethod("listView1_DoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, new object[] { slots, EventArgs.Empty });
+                Control laser = view.Controls.Find("textBoxCBOutPower", true)[0];
+                for (int i = 0; i < 100 && laser.Text != "10.0mW"; i++) { Application.DoEvents(); Thread.Sleep(50); }
+                click("textBoxCBOutPower_DoubleClick", laser);
+                for (int i = 0; i < 100 && dev.Get(".1.3.6.1.4.1.2000.1.3000.9.8.18.5").ToString() != "260"; i++) { Application.DoEvents(); Thread.Sleep(50); }
+                Assert.Equal("12.0", shown);
+                Assert.Equal("260", dev.Get(".1.3.6.1.4.1.2000.1.3000.9.8.18.5").ToString());
                 view.IfHaveActiveTabPage = false;
             }
             finally { host.Dispose(); dev.Stop(); }
