@@ -85,8 +85,9 @@ namespace quarania.solviza.common
         /// <summary>
         /// Null without thresholds; otherwise HIHI, HI, LO, LOLO, deadband, alarm enable, alarm
         /// status. Each has the parent's OID behind the property-table column OID and the parent's
-        /// coefficient without the unit, so its ToDispString can be parsed back as a number. They
-        /// are VarSnmpVar objects, so the same array also serves as subSnmpVarS.
+        /// coefficient (and, for HIHI to LOLO, offset) without the unit, so its ToDispString can be
+        /// parsed back as a number. They are VarSnmpVar objects, so the same array also serves as
+        /// subSnmpVarS.
         /// </summary>
         public VariableSnmpVar[] subVariableSnmpVarS;
         public VarSnmpVar[] subSnmpVarS { get { return (VarSnmpVar[])subVariableSnmpVarS; } }
@@ -150,6 +151,7 @@ namespace quarania.solviza.common
                 subVariableSnmpVarS = new VarSnmpVar[] { SubVar(HIHIOID + oid, true), SubVar(HIOID + oid, true),
                     SubVar(LoOID + oid, true), SubVar(LoLoOID + oid, true), SubVar(DeadbandOID + oid, true),
                     SubVar(AlarmEnOid + oid, false), SubVar(AlarmSatOidStr + oid, false) };
+                subVariableSnmpVarS[4].VarInfo.offset = 0; // the dead band is a difference, not a level
             }
             ExtraOidString = oidEnd;
         }
@@ -157,14 +159,15 @@ namespace quarania.solviza.common
         private VarSnmpVar SubVar(string oid, bool scaled)
         {
             return new VarSnmpVar(new CDataBasePropery.dranorixParmsTableRow(VarInfo.ParamMibLabel, oid,
-                scaled && VarInfo.IsFormatEnable, VarInfo.FormatCoff, VarInfo.FormatText, string.Empty));
+                scaled && VarInfo.IsFormatEnable, VarInfo.FormatCoff, VarInfo.FormatText, string.Empty) { offset = scaled ? VarInfo.offset : 0 });
         }
 
         /// <summary>
         /// The shown value: StringFormatter if set; hex, MAC, IP or upper-case text for those
-        /// modes; a number times VarInfo.FormatCoff in VarInfo.FormatText followed by FormatUnit
-        /// when the row has formatting on; a number divided by 10 for the divide modes; otherwise
-        /// the value as the agent sent it. Empty when nothing was read.
+        /// modes; a number plus VarInfo.offset, times VarInfo.FormatCoff, in VarInfo.FormatText
+        /// followed by FormatUnit when the row has formatting on (the value the sets and the trap
+        /// decoder take it for); a number divided by 10 for the divide modes; otherwise the value
+        /// as the agent sent it. Empty when nothing was read.
         /// </summary>
         public string ToDispString(SnmpVarBind vb)
         {
@@ -218,7 +221,7 @@ namespace quarania.solviza.common
             double d;
             if (!IsNumber(vb, out d)) return Text(v);
             if (VarInfo.IsFormatEnable)
-                return (d * VarInfo.FormatCoff).ToString(VarInfo.FormatText) + (withUnit ? VarInfo.FormatUnit : string.Empty);
+                return ((d + VarInfo.offset) * VarInfo.FormatCoff).ToString(VarInfo.FormatText) + (withUnit ? VarInfo.FormatUnit : string.Empty);
             switch (ToValueMode)
             {
                 case ToValueModes.DivideBy10: case ToValueModes.Divide10: case ToValueModes.Mul01:

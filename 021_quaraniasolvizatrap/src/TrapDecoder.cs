@@ -131,7 +131,6 @@ namespace quarania.solviza.trap
                 CDataBasePropery.ParmsBean en = ClsLanguageExmp.istrapEn ? (CDataBasePropery.ParmsBean)this.ENParamsHash[pb.ParamMibLabel] : null;
                 name = en != null ? en.ParamDispText : ClsLanguageExmp.trapDiscrGet(pb.ParamDispText ?? string.Empty);
                 if (string.IsNullOrEmpty(name)) name = pb.ParamMibLabel;
-                if (pb.offset != 0 && value.GetType() == SnmpAPI.INTEGER) value = new SnmpInt((int)value.ToValue() + pb.offset);
                 shown = new VarSnmpVar(pb).ToDispString(new SnmpVarBind(oid, value));
             }
             string content = (slot > 0 ? ClsLanguageExmp.trapDiscrGet("插槽") + ":" + slot + " " : string.Empty)

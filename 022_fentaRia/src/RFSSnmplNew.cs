@@ -59,7 +59,7 @@ namespace fentaRia
 
             mjVariables[j] = new VarSnmpVar(
                 new CDataBasePropery.ParmsBean("heRFSwitchSetInputPowerThreshold", heRFSwitchSetInputPowerThreshold, true
-                                               , .1f, "F1", "dBuV"), phyIndex_Mdule + ".1",
+                                               , .1f, "F1", "dBuV") { offset = 600 }, phyIndex_Mdule + ".1",
                 VarSnmpVar.ToValueModes.IsHexFourBit, false, true);
             majorVarPdu.AddNull(mjVariables[j++].FullSnmpOid);
 

@@ -79,9 +79,9 @@ namespace wos4000
 			//定义输入参数的table的PDU内容
 			i = 0;
 			// physicalIndex1 is appended to the base OID, and physicalIndex2 is the instance. With
-			// coefficient 0.1, format F1 and unit dBuV, a raw 450 shows as 45.0 dBuV.
-			cOutputVariables[i++] = new VariableSnmpVar(new CDataBasePropery.dranorixParmsTableRow(heRFSwitchInputRFLevel+physicalIndex1, true, 0.1f, "F1", "dBuV"), physicalIndex2, VariableSnmpVar.ToValueModes.Variation, false);
-			cOutputVariables[i++] = new VariableSnmpVar(new CDataBasePropery.dranorixParmsTableRow(heRFSwitchSetInputPowerThreshold+physicalIndex1, true, 0.1f, "F1", "dBuV"), physicalIndex2, VariableSnmpVar.ToValueModes.Variation, false);
+			// coefficient 0.1, format F1, unit dBuV and offset 600, a raw 450 shows as 105.0 dBuV.
+			cOutputVariables[i++] = new VariableSnmpVar(new CDataBasePropery.dranorixParmsTableRow(heRFSwitchInputRFLevel+physicalIndex1, true, 0.1f, "F1", "dBuV") { offset = 600 }, physicalIndex2, VariableSnmpVar.ToValueModes.Variation, false);
+			cOutputVariables[i++] = new VariableSnmpVar(new CDataBasePropery.dranorixParmsTableRow(heRFSwitchSetInputPowerThreshold+physicalIndex1, true, 0.1f, "F1", "dBuV") { offset = 600 }, physicalIndex2, VariableSnmpVar.ToValueModes.Variation, false);
 			// This column has no coefficient, so the raw status number reaches the table, where
 			// FRFS turns 1 and 2 into text.
 			cOutputVariables[i++] = new VariableSnmpVar(new CDataBasePropery.dranorixParmsTableRow(heRFSwitchInputStatus+physicalIndex1), physicalIndex2, VariableSnmpVar.ToValueModes.Synchronise, false);

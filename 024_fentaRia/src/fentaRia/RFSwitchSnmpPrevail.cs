@@ -73,7 +73,7 @@ namespace fentaRia
 
             // This row is built inline rather than taken from paramNamesHash. Its unit text "dBuV"
             // is what the form cuts at 'd' when editing.
-            mjVariables[i] = new quarania.solviza.common.VariableSnmpVar(  new dranorixParmsTableRow("heRFSwitchSetInputPowerThreshold", heRFSwitchSetInputPowerThreshold, true, 0.1f, "F1", "dBuV"), this.physicalIndex1 + ".1" , quarania.solviza.common.VariableSnmpVar.ToValueModes.TO_Db, false, true);
+            mjVariables[i] = new quarania.solviza.common.VariableSnmpVar(  new dranorixParmsTableRow("heRFSwitchSetInputPowerThreshold", heRFSwitchSetInputPowerThreshold, true, 0.1f, "F1", "dBuV") { offset = 600 }, this.physicalIndex1 + ".1" , quarania.solviza.common.VariableSnmpVar.ToValueModes.TO_Db, false, true);
             majorVarPdu.AddNull(mjVariables[i++].FullSnmpOid);
 
             
