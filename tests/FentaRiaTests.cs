@@ -193,6 +193,19 @@ namespace Tests
             finally { view.childViewParamFilter.stopLastViewThread(); host.Dispose(); dev.Stop(); }
         }
 
+        /// <summary>
+        /// An RF switch panel (024 FRFSwitchPrevail or 022 FRFSNew) shows the stand-in's input level and
+        /// threshold as (raw + 600) × 0.1 dBuV; 72.5 entered (the dialog is answered so) writes 125.
+        /// </summary>
+        static void RFSwitchThresholdRoundTrips(DeviceAgent dev, CompntDevBase rfs, int index)
+        {
+            Assert.Equal("80.0dBuV", Field<CompntParamTable>(rfs, rfs.GetType(), "cTableInput").GetGridCellText(1, 0));
+            Assert.Equal("75.0dBuV", Field<TextBox>(rfs, rfs.GetType(), "textBoxheRFSwitchInputRFLevel").Text);
+            Click(rfs, "textBoxheRFSwitchInputRFLevel_DoubleClick");
+            WaitFor(() => dev.Get(".1.3.6.1.4.1.5591.1.11.4.2.1.1.2.1.3." + index + ".1").ToString() == "125");
+            WaitFor(() => Field<TextBox>(rfs, rfs.GetType(), "textBoxheRFSwitchInputRFLevel").Text == "72.5dBuV");
+        }
+
         [Fact]
         public void TransmitterRFSwitchAndBackplaneSlotsFollowTheStandInWithNoErrorBox()
         {
@@ -209,11 +222,21 @@ namespace Tests
                     WaitFor(() => Field<TextBox>(tx, tx.GetType(), "textBoxTemp").Text == "30.5℃");
                     CompntDevBase rfs = OpenSlot(view, 10, "textBoxheRFSwitchMode");
                     Assert.Equal("26.5℃", Field<TextBox>(rfs, rfs.GetType(), "textBoxTemp").Text);
+                    RFSwitchThresholdRoundTrips(dev, rfs, 14);
                     CompntDevBase fans = OpenSlot(view, 12, "textBoxOpenTemp");
                     WaitFor(() => Field<TextBox>(fans, fans.GetType(), "textBoxOpenTemp").Text == "35.0℃");
                     for (int i = 0; i < 70; i++) { Application.DoEvents(); Thread.Sleep(50); }
-                }, f => { if (f.Modal) f.Close(); });
+                }, f => { if (f is FVarValue) Type(f, "72.5"); else if (f.Modal) f.Close(); });
                 Assert.DoesNotContain("Error", boxes);
+            }
+            finally { view.childViewParamFilter.stopLastViewThread(); host.Dispose(); dev.Stop(); }
+
+            view = Chassis("127.0.0.79", 4000, out dev, out host);
+            try
+            {
+                CompntDevBase rfs = OpenSlot(view, 11, "textBoxheRFSwitchInputRFLevel");
+                Assert.IsType<FRFSNew>(rfs);
+                Answering(() => RFSwitchThresholdRoundTrips(dev, rfs, 15), f => Type(f, "72.5"));
             }
             finally { view.childViewParamFilter.stopLastViewThread(); host.Dispose(); dev.Stop(); }
         }

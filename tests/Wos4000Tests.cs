@@ -141,8 +141,13 @@ namespace Tests
                 CompntDevBase rx = c.Slot("3 FWD-RECV", "textBoxheOpRxUnitWorkSetting", "独立通道");
                 Answering(rx, "cTableViewPump_GridCellDoubleClick", Cell(rx, "cTableOutput", 3), (object)new[] { "3.5" });
                 Answering(c.Slot("4 FWD-RECV-2WAYS", "textBoxheOpRxUnitWorkSetting", "备份模式"), "textBoxheOpRxUnitWorkSetting_DoubleClick", new object[] { null, null }, 0);
-                Answering(c.Slot("5 RFS-1", "textBoxTemp", "31.0℃"), "textBoxTemp_MouseDoubleClick", new object[] { null, null },
-                    (object)new[] { "75.0", "65.0", "5.0", "-5.0", "2.0" });
+                CompntDevBase rfs = c.Slot("5 RFS-1", "textBoxTemp", "31.0℃");
+                Answering(rfs, "textBoxTemp_MouseDoubleClick", new object[] { null, null }, (object)new[] { "75.0", "65.0", "5.0", "-5.0", "2.0" });
+                // the input level and threshold are (raw + 600) × 0.1 dBuV; 72.5 entered writes 125 and reads back
+                CompntParamTable levels = (CompntParamTable)rfs.Controls.Find("cTableOutput", true)[0];
+                Assert.Equal(new[] { "80.0dBuV", "70.0dBuV" }, new[] { levels.GetGridCellText(1, 0), levels.GetGridCellText(2, 0) });
+                Answering(rfs, "cTableViewPump_GridCellDoubleClick", Cell(rfs, "cTableOutput", 2), (object)new[] { "72.5" });
+                Assert.True(Until(() => c.Dev.Get(".1.3.6.1.4.1.5591.1.11.4.2.1.1.2.1.3.7.1").ToString() == "125" && levels.GetGridCellText(2, 0) == "72.5dBuV"));
                 Answering(c.Slot("16 BACKPLANE", "textBoxOpenTemp", "35.0℃"), "textBoxOpenTemp_MouseDoubleClick", new object[] { null, null }, (object)new[] { "40.0" });
 
                 Assert.True(Until(() => c.Dev.Get(".1.3.6.1.4.1.5591.1.11.2.3.1.1.1.1.34.2").ToString() == "400"));
