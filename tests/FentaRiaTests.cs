@@ -157,7 +157,7 @@ namespace Tests
                 CompntDevBase pro = OpenSlot(view, 2, "textBoxTemp");
                 Assert.IsType<FTransmitterPrevailPro>(pro);
                 Assert.Equal("31.2℃", Field<TextBox>(pro, pro.GetType(), "textBoxTemp").Text);
-                Assert.Equal("2.5dB", Field<TextBox>(pro, pro.GetType(), "textBoxheOpTxLaserOptAttValue").Text);
+                WaitFor(() => Field<TextBox>(pro, pro.GetType(), "textBoxheOpTxLaserOptAttValue").Text == "2.5dB");
                 dev.Set(ProTemp, new SnmpInt(305));
                 WaitFor(() => Field<TextBox>(pro, pro.GetType(), "textBoxTemp").Text == "30.5℃");
             }
@@ -199,8 +199,8 @@ namespace Tests
         /// </summary>
         static void RFSwitchThresholdRoundTrips(DeviceAgent dev, CompntDevBase rfs, int index)
         {
-            Assert.Equal("80.0dBuV", Field<CompntParamTable>(rfs, rfs.GetType(), "cTableInput").GetGridCellText(1, 0));
-            Assert.Equal("75.0dBuV", Field<TextBox>(rfs, rfs.GetType(), "textBoxheRFSwitchInputRFLevel").Text);
+            WaitFor(() => Field<CompntParamTable>(rfs, rfs.GetType(), "cTableInput").GetGridCellText(1, 0) == "80.0dBuV");
+            WaitFor(() => Field<TextBox>(rfs, rfs.GetType(), "textBoxheRFSwitchInputRFLevel").Text == "75.0dBuV");
             Click(rfs, "textBoxheRFSwitchInputRFLevel_DoubleClick");
             WaitFor(() => dev.Get(".1.3.6.1.4.1.5591.1.11.4.2.1.1.2.1.3." + index + ".1").ToString() == "125");
             WaitFor(() => Field<TextBox>(rfs, rfs.GetType(), "textBoxheRFSwitchInputRFLevel").Text == "72.5dBuV");
@@ -221,7 +221,7 @@ namespace Tests
                     dev.Set(ProTemp, new SnmpInt(305));
                     WaitFor(() => Field<TextBox>(tx, tx.GetType(), "textBoxTemp").Text == "30.5℃");
                     CompntDevBase rfs = OpenSlot(view, 10, "textBoxheRFSwitchMode");
-                    Assert.Equal("26.5℃", Field<TextBox>(rfs, rfs.GetType(), "textBoxTemp").Text);
+                    WaitFor(() => Field<TextBox>(rfs, rfs.GetType(), "textBoxTemp").Text == "26.5℃");
                     RFSwitchThresholdRoundTrips(dev, rfs, 14);
                     CompntDevBase fans = OpenSlot(view, 12, "textBoxOpenTemp");
                     WaitFor(() => Field<TextBox>(fans, fans.GetType(), "textBoxOpenTemp").Text == "35.0℃");

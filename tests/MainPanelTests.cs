@@ -182,7 +182,7 @@ namespace Tests
                 CViewWR2G600R view = m.Open<CViewWR2G600R>("127.0.0.184");
                 TextBox input = Field<TextBox>(view, typeof(CViewWR2G600R), "textBoxinputPower");
                 Wait(() => input.Text == "-2.5dBm");
-                Assert.Equal("41.5℃", Field<TextBox>(view, typeof(CViewWR2G600R), "textBoxTemp").Text);
+                Wait(() => Field<TextBox>(view, typeof(CViewWR2G600R), "textBoxTemp").Text == "41.5℃");
                 m.Devs["127.0.0.184"].Set(power, new SnmpInt(-31));
                 Wait(() => input.Text == "-3.1dBm");
                 TextBox box = Field<TextBox>(view, typeof(CViewWR2G600R), "textBoxMGC");

@@ -137,9 +137,9 @@ namespace Tests
                 ListView list = (ListView)p.View.Controls.OfType<ListView>().Single();
                 Func<string, ListViewItem> item = oid => list.Items[oid];
                 p.Wait(() => item(output) != null && item(output).SubItems[1].Text == "16.5mW");
-                Assert.Equal("EDFA制冷电流 .1", item(pump).Text);
-                Assert.Equal("00:1A:2B:3C:4D:5E", item(".1.3.6.1.4.1.17409.1.3.1.1.0").SubItems[1].Text);
-                Assert.Equal("7", item(".1.3.6.1.4.1.17409.1.11.99.0").SubItems[1].Text);
+                p.Wait(() => item(pump) != null && item(pump).Text == "EDFA制冷电流 .1");
+                p.Wait(() => item(".1.3.6.1.4.1.17409.1.3.1.1.0") != null && item(".1.3.6.1.4.1.17409.1.3.1.1.0").SubItems[1].Text == "00:1A:2B:3C:4D:5E");
+                p.Wait(() => item(".1.3.6.1.4.1.17409.1.11.99.0") != null && item(".1.3.6.1.4.1.17409.1.11.99.0").SubItems[1].Text == "7");
                 p.Dev.Set(output, new SnmpInt(170));
                 p.Wait(() => item(output).SubItems[1].Text == "17.0mW");
 

@@ -116,11 +116,11 @@ namespace Tests
                     c.Tabs.TabPages.Cast<TabPage>().Select(p => p.Text).ToArray());
                 c.Slot("16 BACKPLANE", "textBoxOpenTemp", "35.0℃");
                 CompntDevBase edfa = c.Slot("1 EDFA", "textBoxTemp", "35.2℃");
-                Assert.Equal("12-3456-789", edfa.Controls.Find("textBoxSN", true)[0].Text);
-                Assert.Equal("开", edfa.Controls.Find("textBoxheOpAmpUnitOnOffControl", true)[0].Text);
+                Assert.True(Until(() => edfa.Controls.Find("textBoxSN", true)[0].Text == "12-3456-789"));
+                Assert.True(Until(() => edfa.Controls.Find("textBoxheOpAmpUnitOnOffControl", true)[0].Text == "开"));
                 c.Slot("2 WOS-T", "textBoxDriverCtl", "客户自动");
                 CompntDevBase rx = c.Slot("3 FWD-RECV", "textBoxheOpRxUnitWorkSetting", "独立通道");
-                Assert.Equal("105.0dBuV", ((CompntParamTable)rx.Controls.Find("cTableOutput", true)[0]).GetGridCellText(2, 0));
+                Assert.True(Until(() => ((CompntParamTable)rx.Controls.Find("cTableOutput", true)[0]).GetGridCellText(2, 0) == "105.0dBuV"));
                 c.Slot("4 FWD-RECV-2WAYS", "textBoxDRstatusheOpRxUnitDrive", "手动配置");
                 c.Slot("5 RFS-1", "textBoxheRFSwitchControl", "A路");
 
@@ -145,18 +145,18 @@ namespace Tests
                 Answering(rfs, "textBoxTemp_MouseDoubleClick", new object[] { null, null }, (object)new[] { "75.0", "65.0", "5.0", "-5.0", "2.0" });
                 // the input level and threshold are (raw + 600) × 0.1 dBuV; 72.5 entered writes 125 and reads back
                 CompntParamTable levels = (CompntParamTable)rfs.Controls.Find("cTableOutput", true)[0];
-                Assert.Equal(new[] { "80.0dBuV", "70.0dBuV" }, new[] { levels.GetGridCellText(1, 0), levels.GetGridCellText(2, 0) });
+                Assert.True(Until(() => levels.GetGridCellText(1, 0) == "80.0dBuV" && levels.GetGridCellText(2, 0) == "70.0dBuV"));
                 Answering(rfs, "cTableViewPump_GridCellDoubleClick", Cell(rfs, "cTableOutput", 2), (object)new[] { "72.5" });
                 Assert.True(Until(() => c.Dev.Get(".1.3.6.1.4.1.5591.1.11.4.2.1.1.2.1.3.7.1").ToString() == "125" && levels.GetGridCellText(2, 0) == "72.5dBuV"));
                 Answering(c.Slot("16 BACKPLANE", "textBoxOpenTemp", "35.0℃"), "textBoxOpenTemp_MouseDoubleClick", new object[] { null, null }, (object)new[] { "40.0" });
 
                 Assert.True(Until(() => c.Dev.Get(".1.3.6.1.4.1.5591.1.11.2.3.1.1.1.1.34.2").ToString() == "400"));
-                Assert.Equal("1", c.Dev.Get(".1.3.6.1.4.1.5591.1.11.1.3.1.1.1.1.2.3").ToString());
-                Assert.Equal("1", c.Dev.Get(".1.3.6.1.4.1.5591.1.11.1.1.1.1.3.1.9.4.1").ToString());
-                Assert.Equal("35", c.Dev.Get(Rx + "2.1.34.5.1").ToString());
-                Assert.Equal("1", c.Dev.Get(Rx + "33.1.1.6").ToString());
-                Assert.Equal(new[] { "750", "650", "50", "-50", "20" }, new[] { 4, 5, 6, 7, 9 }
-                    .Select(k => c.Dev.Get(".1.3.6.1.4.1.5591.1.1.1.1." + k + ".18" + Temp + ".7").ToString()).ToArray());
+                Assert.True(Until(() => c.Dev.Get(".1.3.6.1.4.1.5591.1.11.1.3.1.1.1.1.2.3").ToString() == "1"));
+                Assert.True(Until(() => c.Dev.Get(".1.3.6.1.4.1.5591.1.11.1.1.1.1.3.1.9.4.1").ToString() == "1"));
+                Assert.True(Until(() => c.Dev.Get(Rx + "2.1.34.5.1").ToString() == "35"));
+                Assert.True(Until(() => c.Dev.Get(Rx + "33.1.1.6").ToString() == "1"));
+                Assert.True(Until(() => new[] { 4, 5, 6, 7, 9 }.Select(k => c.Dev.Get(".1.3.6.1.4.1.5591.1.1.1.1." + k + ".18" + Temp + ".7").ToString())
+                    .SequenceEqual(new[] { "750", "650", "50", "-50", "20" })));
             }
         }
 
