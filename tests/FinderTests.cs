@@ -91,6 +91,10 @@ namespace Tests
                 Assert.Equal("127.0.0.34", finder.getNetInfor("127.0.0.33", "public", IpService.ipOid));
                 finder.set(IPAddress.Parse("127.0.0.35"), IPAddress.Parse("127.0.0.1"), IPAddress.Parse("255.255.255.0"), "127.0.0.33", "public");
                 Assert.Equal(new[] { "127.0.0.35", "127.0.0.1", "255.255.255.0" }, Net.Select(oid => Ip(dev, oid)).ToArray());
+
+                // A device that does not answer fails the set, so the programs do not log it.
+                Assert.ThrowsAny<Exception>(() => manager.setNMSNetInfo(IPAddress.Parse("127.0.0.34"), IPAddress.Parse("127.0.0.254"), IPAddress.Parse("255.255.0.0"), "127.0.0.39", "public"));
+                Assert.ThrowsAny<Exception>(() => finder.set(IPAddress.Parse("127.0.0.35"), IPAddress.Parse("127.0.0.1"), IPAddress.Parse("255.255.255.0"), "127.0.0.39", "public"));
             }
             finally { dev.Stop(); }
         }

@@ -89,12 +89,16 @@ namespace quarania.commonComponent
                 snmpSetPDU.AddVariableBinding(snmpGwINFO);
                 snmpSetPDU.AddVariableBinding(snmpSubnetINFO);
 
-                // The reply is discarded and every exception is caught, so the caller is never
-                // told whether the SET succeeded.
-                pduSevr.SyncSendSnmpPdu(snmpSetPDU);
+                // A missing reply or an error status in the reply is raised to the caller.
+                adventnet.snmp.snmp2.SnmpPDU snmpSetRspPDU = pduSevr.SyncSendSnmpPdu(snmpSetPDU);
+                if (snmpSetRspPDU == null || snmpSetRspPDU.Errstat != 0)
+                {
+                    throw new Exception("设置IP参数失败");
+                }
             }
             catch (Exception)
             {
+                throw;
             }
         }
 
@@ -103,8 +107,7 @@ namespace quarania.commonComponent
 
         public void resetNmsCell(string destDeviceIP, string RWCommunity)
         {
-            // The restart is a single integer 1 written to this object; failures are swallowed the
-            // same way as in setNMSNetInfo.
+            // The restart is a single integer 1 written to this object; failures are swallowed.
             adventnet.snmp.snmp2.SnmpVarBind snmpVarBindINFO = new adventnet.snmp.snmp2.SnmpVarBind(new adventnet.snmp.snmp2.SnmpOID(".1.3.6.1.4.1.17409.1.3.3.1.2.0"),
                     new adventnet.snmp.snmp2.SnmpInt(1));
 

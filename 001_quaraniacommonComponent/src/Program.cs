@@ -91,18 +91,32 @@ namespace quarania.commonComponent
             {
                 string MAC = ",";
 
-                // setNMSNetInfo swallows every exception, so this log line is written whether or
-                // not the device accepted the change.
-                ipSetEngne.setNMSNetInfo(tmpNetInfo.IP,tmpNetInfo.GW,tmpNetInfo.SBT,destDeviceIP,"public");
-
-
-                if (isEnglishiVersion)
+                // setNMSNetInfo throws when the device gives no reply or refuses the SET, so the
+                // log line is written only for a change the device accepted.
+                try
                 {
-                    logAppender.appearOneLog("Set IP parameters      Time： " + System.DateTime.Now.ToString() + "    Destination：" + destDeviceIP + "   Content：" + _oldIp + MAC + _oldGw + MAC + _oldSBT + "---->" + tmpNetInfo.IP + MAC + tmpNetInfo.GW + MAC + tmpNetInfo.SBT);
+                    ipSetEngne.setNMSNetInfo(tmpNetInfo.IP,tmpNetInfo.GW,tmpNetInfo.SBT,destDeviceIP,"public");
+
+
+                    if (isEnglishiVersion)
+                    {
+                        logAppender.appearOneLog("Set IP parameters      Time： " + System.DateTime.Now.ToString() + "    Destination：" + destDeviceIP + "   Content：" + _oldIp + MAC + _oldGw + MAC + _oldSBT + "---->" + tmpNetInfo.IP + MAC + tmpNetInfo.GW + MAC + tmpNetInfo.SBT);
+                    }
+                    else
+                    {
+                        logAppender.appearOneLog("设置IP信息      时间： " + System.DateTime.Now.ToString() + "    目标：" + destDeviceIP + "   内容：" + _oldIp + MAC + _oldGw + MAC + _oldSBT + "---->" + tmpNetInfo.IP + MAC + tmpNetInfo.GW + MAC + tmpNetInfo.SBT);
+                    }
                 }
-                else
+                catch (Exception)
                 {
-                    logAppender.appearOneLog("设置IP信息      时间： " + System.DateTime.Now.ToString() + "    目标：" + destDeviceIP + "   内容：" + _oldIp + MAC + _oldGw + MAC + _oldSBT + "---->" + tmpNetInfo.IP + MAC + tmpNetInfo.GW + MAC + tmpNetInfo.SBT);
+                    if (isEnglishiVersion)
+                    {
+                        MessageBox.Show("Failed to set IP Parameter values！", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
+                    else
+                    {
+                        MessageBox.Show("设置IP信息失败！", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
                 }
             }
 
@@ -125,8 +139,7 @@ namespace quarania.commonComponent
             }   
         }
        /// <summary>
-       /// SBT is never read here, so whatever the dialog leaves in it, possibly null, goes to
-       /// setNMSNetInfo, where a null throws inside its silent catch.
+       /// SBT is read here with the address and gateway, so setNMSNetInfo gets all three.
        /// </summary>
        public static void setIDDDDDD(string destDeviceIP)
         {
@@ -139,6 +152,7 @@ namespace quarania.commonComponent
             {
                 tmpNetInfo.IP = IPAddress.Parse(Program.ipSetEngne.getNetInfor(destDeviceIP, eroCommunity, ".1.3.6.1.4.1.17409.1.3.1.3.0"));
                 tmpNetInfo.GW = IPAddress.Parse(Program.ipSetEngne.getNetInfor(destDeviceIP, eroCommunity, ".1.3.6.1.4.1.17409.1.3.1.19.0"));
+                tmpNetInfo.SBT = IPAddress.Parse(Program.ipSetEngne.getNetInfor(destDeviceIP, eroCommunity, IPSetEngne.SubnetStrOid));
             }
             catch (Exception)
             {

@@ -33,8 +33,8 @@ namespace quarania.solviza.find
         }
        
         /// <summary>
-        /// Writes IP, gateway and mask in one SET, so the device gets all three together. Errors
-        /// are swallowed and the reply is not checked, so the caller cannot know whether it worked.
+        /// Writes IP, gateway and mask in one SET, so the device gets all three together. A missing
+        /// reply, an error status in the reply or any other error is raised to the caller.
         /// </summary>
         public void set(IPAddress sIP, IPAddress sGw, IPAddress sSubnet, string destDeviceIP, string RWCommunity)
         {
@@ -55,15 +55,19 @@ namespace quarania.solviza.find
                 spdu1.AddVariableBinding(varbind1);
                 spdu1.AddVariableBinding(varbind2);
                 spdu1.AddVariableBinding(varbind3);
-                iPduCommunication.SyncSendSnmpPdu(spdu1);
+                SnmpPDU response = iPduCommunication.SyncSendSnmpPdu(spdu1);
+                if (response == null || response.Errstat != 0)
+                {
+                    throw new Exception("设置IP参数失败");
+                }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
+                throw;
             }
         }
         /// <summary>
-        /// Asks the device to restart by setting this object to 1. As with set, failures are
-        /// silent.
+        /// Asks the device to restart by setting this object to 1. Failures are silent.
         /// </summary>
         public void reset(string destDeviceIP, string RWCommunity)
         {

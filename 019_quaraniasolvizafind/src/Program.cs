@@ -69,13 +69,25 @@ namespace quarania.solviza.find
             if (dB.isAuthSuccess)
             {
                 string comma = ",";
-                ipSetEngne.set(dB.IP, dB.GW, dB.SBT, destDeviceIP, RWComm);
-                if (isEn)
-                    logAppender.appearOneLog("Set IP parameters      Time： " + DateTime.Now.ToString() + "    Destination：" + destDeviceIP + "   "
-                            + "Content：" + ipo + comma + gwo + comma + sbto + "---->" + dB.IP + comma + dB.GW + comma + dB.SBT);
-                else
-                    logAppender.appearOneLog("设置IP信息      时间： " + DateTime.Now.ToString() + "    目标：" + destDeviceIP + "   "
-                            + "内容：" + ipo + comma + gwo + comma + sbto + "---->" + dB.IP + comma + dB.GW + comma + dB.SBT);
+                // set throws when the device gives no reply or refuses the SET, so the log line
+                // is written only for a change the device accepted.
+                try
+                {
+                    ipSetEngne.set(dB.IP, dB.GW, dB.SBT, destDeviceIP, RWComm);
+                    if (isEn)
+                        logAppender.appearOneLog("Set IP parameters      Time： " + DateTime.Now.ToString() + "    Destination：" + destDeviceIP + "   "
+                                + "Content：" + ipo + comma + gwo + comma + sbto + "---->" + dB.IP + comma + dB.GW + comma + dB.SBT);
+                    else
+                        logAppender.appearOneLog("设置IP信息      时间： " + DateTime.Now.ToString() + "    目标：" + destDeviceIP + "   "
+                                + "内容：" + ipo + comma + gwo + comma + sbto + "---->" + dB.IP + comma + dB.GW + comma + dB.SBT);
+                }
+                catch (Exception)
+                {
+                    if (isEn)
+                        MessageBox.Show("Failed to set IP Parameter values！", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    else
+                        MessageBox.Show("设置IP信息失败！", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
             }
             // A restart can be asked for even if the set was not confirmed.
             if (dB.isResetDevice)

@@ -240,7 +240,15 @@ namespace FenroLia
             {
                 IpService service = new IpService();
                 service.iPduCommunication = CAppKernel.getMe;
-                service.set(a, g, m, dev.NetAddress, dev.RWCommunity);
+                // set throws when the device gives no reply or refuses the SET.
+                try
+                {
+                    service.set(a, g, m, dev.NetAddress, dev.RWCommunity);
+                }
+                catch (Exception)
+                {
+                    return false;
+                }
             }
             else
             {
