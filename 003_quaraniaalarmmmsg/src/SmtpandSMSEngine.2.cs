@@ -367,7 +367,7 @@ namespace quarania.alarm.mmsg
                 // 消息滞留过多 上一次发送没有结束
                 if (cprocess.Count > 10)
                 {
-                    return;
+                    cprocess.Clear();
                 }
                 while (cprocess.Count > 0)
                 {
