@@ -220,6 +220,7 @@ namespace logDataEngine
             catch (Exception e)
             {
                 log4net.LogManager.GetLogger("prgLog").Info(e + e.Message);
+                throw;
             }
         }
 
