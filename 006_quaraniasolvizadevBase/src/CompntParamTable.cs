@@ -664,9 +664,8 @@ namespace quarania.solviza.devBase
         public bool refillTableData(int begincol, SnmpTableInfo info)
         {
             int ii, jj;
-            // The array always covers Columns.Count-1 columns starting at begincol, so any
-            // begincol other than 1 runs past the last column.
-            VariableSnmpVar[] newcols = new VariableSnmpVar[this.Columns.Count-1];
+            // The array covers every column from begincol through the last column.
+            VariableSnmpVar[] newcols = new VariableSnmpVar[this.Columns.Count - begincol];
             for (ii = 0; ii < newcols.Length; ii++)
             {
                 if (this.Columns[ii + begincol].Tag == null)
