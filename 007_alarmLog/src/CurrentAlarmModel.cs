@@ -363,6 +363,8 @@ namespace alarmLog
             }
 
             //---更新
+            lock (this.allrowsLocker)
+            {
             foreach (NlogType.dranorixTrapLogTableRow row in this.allRows)
             {
                 //---找到TrapLogID，然后从目前的行里删除，然后修改。
@@ -413,6 +415,7 @@ namespace alarmLog
                     // foreach would throw InvalidOperationException.
                     break;
                 }
+            }
             }
         }
 
@@ -494,8 +497,12 @@ namespace alarmLog
             lock (this.allrowsLocker)
             {
                 this.allRows = pallRows;
+                this.allRows_HIHI_Numbe = 0;
+                this.allRows_HI_Numbe = 0;
                 foreach (NlogType.dranorixTrapLogTableRow tmp in this.allRows)
                 {
+                    if (tmp.level == 2) this.allRows_HIHI_Numbe++;
+                    else this.allRows_HI_Numbe++;
                     allRowsTable.Add(tmp.TrapLogID, tmp);
                 }
             } 
