@@ -91,6 +91,8 @@ namespace quarania.solviza.sdb
         {
             mDatabaseFile = iDbFile;
             initConnection();
+            _ConfigurationLock = sv_Connection;
+            _UserDevGrpInfoLock = sv_Connection;
             initDataSet();
             prgRunLog = prglog;
 
@@ -289,6 +291,13 @@ namespace quarania.solviza.sdb
                     {
                         Console.Write(e.StackTrace);
                     }
+                    finally
+                    {
+                        if (reader != null)
+                        {
+                            reader.Close();
+                        }
+                    }
                 }
             }
             return null;
@@ -324,6 +333,13 @@ namespace quarania.solviza.sdb
                     catch (Exception)
                     {
                         iorInfo.GRPIDList = null;
+                    }
+                    finally
+                    {
+                        if (reader != null)
+                        {
+                            reader.Close();
+                        }
                     }
                 }
             }
@@ -392,14 +408,16 @@ namespace quarania.solviza.sdb
         }
 
         /// <summary>
-        /// Relies on groupAdapter and deviceAdapter, which are created only by initTopdTb. Clear
-        /// empties the rows of every table, including users and roles.
+        /// Relies on the adapters that initDataSet creates. Clear empties the rows of every table,
+        /// so users and roles are refilled with the groups and devices.
         /// </summary>
         public DataSet reloadTables()
         {
             svDataModel.Clear();
             groupAdapter.Fill(svDataModel);
             deviceAdapter.Fill(svDataModel);
+            objAdapter1.Fill(svDataModel);
+            objAdapter2.Fill(svDataModel);
             return svDataModel;
         }
 
@@ -421,6 +439,7 @@ namespace quarania.solviza.sdb
             try
             {
                 initAuthTb(svDataModel);
+                initTopdTb(svDataModel);
             }
             catch (Exception)
             {
