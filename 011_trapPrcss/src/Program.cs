@@ -36,6 +36,8 @@ namespace trapPrcss
 
 
             MibProcess.MibOperObj.getNearestNode(new SnmpOID(".1.3.6.1.4.1.5591.1.3.1.3"));
+
+            Application.Run();
         }
    }
 }
