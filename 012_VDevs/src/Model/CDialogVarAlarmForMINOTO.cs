@@ -553,7 +553,7 @@ namespace VDevs.Model
             if (state == null)
             {
                 //显示使用当前设置按钮
-                this.buttonOK.Enabled = true;
+                RunOnUi(delegate { this.buttonOK.Enabled = true; });
                 // The button is re-enabled so the user can try again after a bad argument.
                 return;
             }
@@ -561,7 +561,7 @@ namespace VDevs.Model
             if (state.GetType() != typeof(SnmpPDU))
             {
                 //显示使用当前设置按钮
-                this.buttonOK.Enabled = true;
+                RunOnUi(delegate { this.buttonOK.Enabled = true; });
                 return;
             }
 
@@ -571,14 +571,36 @@ namespace VDevs.Model
             if (TPDU == null)
             {
                 // With no reply, the dialog stays open and the button comes back for a retry.
-                toolStripStatusLabelMsg.Text = "SNMP通信链路错误，设置失败！";
+                RunOnUi(delegate { toolStripStatusLabelMsg.Text = "SNMP通信链路错误，设置失败！"; });
                 //显示使用当前设置按钮
-                this.buttonOK.Enabled = true;
+                RunOnUi(delegate { this.buttonOK.Enabled = true; });
+                return;
+            }
+            //如果代理返回错误状态
+            if (TPDU.Errstat != SnmpAPI.NOERROR)
+            {
+                RunOnUi(delegate { toolStripStatusLabelMsg.Text = "代理返回错误状态：" + TPDU.Errstat.ToString("X2"); this.buttonOK.Enabled = true; });
                 return;
             }
 
             //窗体自我关闭
-            Close();
+            RunOnUi(delegate { Close(); });
+        }
+
+        /// <summary>
+        /// 在界面线程上执行对控件的操作
+        /// </summary>
+        /// <param name="action">要执行的操作</param>
+        private void RunOnUi(MethodInvoker action)
+        {
+            if (InvokeRequired)
+            {
+                Invoke(action);
+            }
+            else
+            {
+                action();
+            }
         }
 
         /// <summary>
@@ -628,6 +650,8 @@ namespace VDevs.Model
 
                 //发送SNMP包并获得PDU响应
                 SnmpPDU TPDU_R = CViewDevBase.pduSever.SyncSendSnmpPdu(TPDU);
+                RunOnUi(delegate
+                {
                 //如果响应出问题
                 if (TPDU_R == null)
                 {
@@ -707,16 +731,23 @@ namespace VDevs.Model
 
                 //解除窗口上面挂起的容器控件
                 this.ResumeLayout();
+                //使能完成按钮
+                buttonOK.Enabled = true;
+                });
             }
             catch (Exception exc)
             {
                 // An exception also leaves the OK button disabled. The message of whatever failed
                 // is shown in the status bar.
-                toolStripStatusLabelMsg.Text = exc.Message;
+                try
+                {
+                    RunOnUi(delegate { toolStripStatusLabelMsg.Text = exc.Message; });
+                }
+                catch (Exception)
+                {
+                }
                 return;
             }
-            //使能完成按钮
-            buttonOK.Enabled = true;
         }
 
         /// <summary>
