@@ -37,6 +37,8 @@ namespace VDevs.Model
 		
 		private readonly SnmpOID VarOid, HIOid, LOOid;
 
+		private readonly SynchronizationContext uiContext;
+
         public CDialogWos3kAlarm(CDeviceBase dev, int slot, VariableSnmpVar varinfo, VariableSnmpVar varinf1,
 				VariableSnmpVar varinf2, string title, bool isVarRO,int setAuth)
 		{
@@ -45,6 +47,7 @@ namespace VDevs.Model
 			dialoginf1 = new CVarAlarmInfo(dev, varinf1);
 			dialoginf2 = new CVarAlarmInfo(dev, varinf2);
 			InitializeComponent();
+			uiContext = SynchronizationContext.Current;
 			Text += title;
 			WosbuttonOK.Enabled = false;
 			if (isVarRO) 
@@ -258,22 +261,26 @@ namespace VDevs.Model
 		{
 			if (state == null) 
 			{
-				WosbuttonOK.Enabled = true; 
+				uiContext.Post(delegate { WosbuttonOK.Enabled = true; }, null); 
 				return ;
 			}
 			if (state.GetType() != typeof(SnmpPDU)) 
 			{
-				WosbuttonOK.Enabled = true; 
+				uiContext.Post(delegate { WosbuttonOK.Enabled = true; }, null); 
 				return ;
 			}
 			SnmpPDU pdu = CViewDevBase.pduSever.SyncSendSnmpPdu((SnmpPDU)state);
 			if (pdu == null) 
 			{
-                Wostoolstrip.Text = "SNMP通信链路错误，设置失败！"; 
-                WosbuttonOK.Enabled = true;
+                uiContext.Post(delegate { Wostoolstrip.Text = "SNMP通信链路错误，设置失败！"; WosbuttonOK.Enabled = true; }, null);
 				return ;
 			}
-			Close();
+			if (pdu.Errstat != 0) 
+			{
+                uiContext.Post(delegate { Wostoolstrip.Text = "代理返回错误状态：" + pdu.Errstat.ToString("X2"); WosbuttonOK.Enabled = true; }, null);
+				return ;
+			}
+			uiContext.Post(delegate { Close(); }, null);
 		}
 
 		private void ThreadPoolCallback(Object state)
@@ -298,39 +305,45 @@ namespace VDevs.Model
 				SnmpPDU result = CViewDevBase.pduSever.SyncSendSnmpPdu(pdu);
 				if (result == null) 
 				{
-                    Wostoolstrip.Text = "SNMP通信链路已经断开";
+                    uiContext.Post(delegate { Wostoolstrip.Text = "SNMP通信链路已经断开"; }, null);
 					return ;
 				}
 				if (result.Errstat != 0) 
 				{
-                    Wostoolstrip.Text = "代理返回错误状态：" + result.Errstat.ToString("X2");
+                    uiContext.Post(delegate { Wostoolstrip.Text = "代理返回错误状态：" + result.Errstat.ToString("X2"); }, null);
 					return ;
 				}
 				// This makes sure indices 0 to 2 exist before they are read.
 				if (result.VariableBindings.Count != pdu.VariableBindings.Count) 
 				{
-                    Wostoolstrip.Text = "变量绑定列表长度错误！";
+                    uiContext.Post(delegate { Wostoolstrip.Text = "变量绑定列表长度错误！"; }, null);
 					return ;
 				}
-				SuspendLayout();
 				// If the agent returns a non-integer, int.Parse throws and the catch handles it,
 				// so OK stays disabled.
 				info.HI = int.Parse(result.GetVariable(0).ToString());
-				WostextBoxHI.Text = info.VarTagInfo.ToFmtdIntWithoutUnit(result.GetVariableBinding(0));
+				string hiText = info.VarTagInfo.ToFmtdIntWithoutUnit(result.GetVariableBinding(0));
 				info.LO = int.Parse(result.GetVariable(1).ToString());
-				WostextBoxLO.Text = info.VarTagInfo.ToFmtdIntWithoutUnit(result.GetVariableBinding(1));
+				string loText = info.VarTagInfo.ToFmtdIntWithoutUnit(result.GetVariableBinding(1));
 				info.CurVal = int.Parse(result.GetVariable(2).ToString());
-				textBoxCurVal.Text = info.VarTagInfo.ToFmtdIntWithoutUnit(result.GetVariableBinding(2));
-				ResumeLayout();
+				string curText = info.VarTagInfo.ToFmtdIntWithoutUnit(result.GetVariableBinding(2));
+				uiContext.Post(delegate
+				{
+					SuspendLayout();
+					WostextBoxHI.Text = hiText;
+					WostextBoxLO.Text = loText;
+					textBoxCurVal.Text = curText;
+					ResumeLayout();
+				}, null);
 			}
 			catch (Exception ex)
 			{
-                Wostoolstrip.Text = ex.Message;
+                uiContext.Post(delegate { Wostoolstrip.Text = ex.Message; }, null);
 				return ;
 			}
 			// OK is enabled only after all three values have been read. Every failure path above
 			// returns first.
-			WosbuttonOK.Enabled = true;
+			uiContext.Post(delegate { WosbuttonOK.Enabled = true; }, null);
 		}
 
 		private void buttonOK_Click(object sender, EventArgs e)
@@ -372,7 +385,7 @@ namespace VDevs.Model
 				pdu.AddVariableBinding(new SnmpVarBind(HIOid, new SnmpInt(hi)));
 				pdu.AddVariableBinding(new SnmpVarBind(LOOid, new SnmpInt(lo)));
 				// OK stays disabled while the SET runs. The worker re-enables it when no reply
-				// comes and closes the dialog on any reply.
+				// or an error reply comes and closes the dialog otherwise.
 				WosbuttonOK.Enabled = false;
 				ThreadPool.QueueUserWorkItem(new WaitCallback(ThreadPoolSetValue), pdu);
 			}
