@@ -834,9 +834,9 @@ namespace VDevs.Model
                 {
                     try
                     {
-                        // The last character of each returned OID is replaced by the next row
+                        // The last arc of each returned OID is replaced by the next row
                         // number, so "x.1" becomes "x.2" when count is 2.
-                        string postion = response.GetVariableBinding(i).ObjectID.ToString().Substring(0, response.GetVariableBinding(i).ObjectID.ToString().Length - 1);
+                        string postion = response.GetVariableBinding(i).ObjectID.ToString().Substring(0, response.GetVariableBinding(i).ObjectID.ToString().LastIndexOf('.') + 1);
                         outpdu.AddNull(new SnmpOID(postion + count.ToString()));    //下一行
                     }
                     catch (Exception)
