@@ -161,10 +161,7 @@ namespace VDevs.Model
                     // AlarmEn is a single octet, and only its first byte is used. Bit 8 sets the
                     // check box.
                     _dialoginfo.AlarmEn = respPDU.GetVariable(0).ToBytes()[0];
-                    if ((_dialoginfo.AlarmEn & 8) != 0)
-                    {
-                        checkBoxHIHI.Checked = true;
-                    }
+                    checkBoxHIHI.Checked = (_dialoginfo.AlarmEn & 8) != 0;
 
                     // The raw integers are kept in dialoginfo so buttonOK_Click can compare in the
                     // same units. The text boxes show the formatted form.
@@ -348,12 +345,12 @@ namespace VDevs.Model
             // Without a PDU, nothing is sent and the button is simply re-enabled.
             if (state == null)
             {
-                buttonOK.Enabled = true;
+                this.Invoke(new MethodInvoker(delegate { buttonOK.Enabled = true; }));
                 return;
             }
             if (state.GetType() != typeof(SnmpPDU))
             {
-                buttonOK.Enabled = true;
+                this.Invoke(new MethodInvoker(delegate { buttonOK.Enabled = true; }));
                 return;
             }
             SnmpPDU toSend = (SnmpPDU)state;
@@ -361,8 +358,7 @@ namespace VDevs.Model
             // The re-read happens 8 s after the set. The OK button stays disabled for that whole
             // time, so a second write cannot be queued.
             System.Threading.Thread.Sleep(8000);
-            reflash();
-            buttonOK.Enabled = true;
+            this.Invoke(new MethodInvoker(delegate { reflash(); buttonOK.Enabled = true; }));
         }
 
 
