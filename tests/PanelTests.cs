@@ -188,7 +188,7 @@ namespace Tests
             using (Panel p = new Panel("127.0.0.92", "CViewWR1082MONU", () => new CViewWR1082MONU()))
             {
                 p.Wait(() => p["textBoxPhyAddr"].Text == "001A2B3C4D5E");
-                p.Shows("textBox4", "12.0", FnChannels, 240, "24.0");
+                p.Shows("textBox4", "120", FnChannels, 240, "240");
                 p.Sets("textBox4_DoubleClick", "textBox4", "30", FnChannels, "30", "300");
                 p.Offline(() => p["labelExtraInfo"].Text == "设备下线");
             }
@@ -206,7 +206,7 @@ namespace Tests
         {
             using (Panel p = new Panel(ip, "CViewWR1004SJ-" + type, () => new CViewWR1004SJ(type, "1")))
             {
-                p.Shows("textBox4", "12.0", FnChannels, 240, "24.0");
+                p.Shows("textBox4", "120", FnChannels, 240, "240");
                 p.Sets("textBox4_DoubleClick", "textBox4", "30", FnChannels, "30", "300");
                 p.Offline(() => p["labelExtraInfo"].Text == "设备掉线");
             }

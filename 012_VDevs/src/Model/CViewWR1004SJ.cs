@@ -247,7 +247,7 @@ namespace VDevs.Model
 
             vsvar = new VarSnmpVar(tpPrcss.GetParamInfo("fnRFChannelNum"));            
             vsvar.ExtraOidString = ".0";
-            vsvar.ToValueMode = VarSnmpVar.ToValueModes.Divide10;
+            vsvar.ToValueMode = VarSnmpVar.ToValueModes.OriginalString;
             textBox4.Tag = vsvar;
             textBox4.DoubleClick += new EventHandler(textBox4_DoubleClick);
 

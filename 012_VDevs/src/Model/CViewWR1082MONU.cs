@@ -86,7 +86,7 @@ namespace VDevs.Model
             // the device carries such values in tenths, which the setters below reproduce by
             // multiplying by 10.
             textBox1.Tag = new VariableSnmpVar(CViewDevBase.tpPrcss.GetParamInfo("fnOpticalReceiverPower")){ ExtraOidString = ".1",ToValueMode=VariableSnmpVar.ToValueModes.NumberOver10};
-		     textBox4.Tag = new VariableSnmpVar(CViewDevBase.tpPrcss.GetParamInfo("fnRFChannelNum")) {ExtraOidString = ".0", ToValueMode=VariableSnmpVar.ToValueModes.NumberOver10};
+		     textBox4.Tag = new VariableSnmpVar(CViewDevBase.tpPrcss.GetParamInfo("fnRFChannelNum")) {ExtraOidString = ".0", ToValueMode=VariableSnmpVar.ToValueModes.Normal};
             textBox4.DoubleClick += new EventHandler(textBox4_DoubleClick);
             textBoxTemp.Tag = new VariableSnmpVar(CViewDevBase.tpPrcss.GetParamInfo("commonInternalTemperature")) {ToValueMode=VariableSnmpVar.ToValueModes.NumberOver10};
             textBoxLID.Tag = new VariableSnmpVar(CViewDevBase.tpPrcss.GetParamInfo("commonNELogicalID")) { ToValueMode = VariableSnmpVar.ToValueModes.Normal };
