@@ -140,6 +140,12 @@ namespace Tests
                     f => { if (f is CDialogInputString) Type(f, "16"); else f.DialogResult = DialogResult.OK; });
                 Assert.Equal(new[] { "设置MGC衰减量(单位：dB)", "输入错误" }, seen);
                 Assert.Equal("120", dev.Get(Rx + "4.1").ToString());
+
+                // Without the right to set, the logical ID opens no dialog and writes nothing.
+                view.setDeviceAuth = 0;
+                MethodInfo text = typeof(CViewWR2G600R).GetMethod("VariableText_DoubleClick", BindingFlags.NonPublic | BindingFlags.Instance);
+                Assert.Empty(Answering(() => text.Invoke(view, new object[] { Field<TextBox>(view, "textBoxLID"), null }), f => Type(f, "rx-2")));
+                Assert.Equal("rx-1", dev.Get(Common + "2.0").ToString());
             }
             finally { view.Dispose(); dev.Stop(); }
         }

@@ -1039,6 +1039,8 @@ namespace VDevs.Model
                     }
                     break;
 				case("commonNELogicalID"):
+					if (this.setDeviceAuth == 0)
+						return;
 					CDialogInputString.CInputStringValue objval= new CDialogInputString.CInputStringValue(tb.Text);
 					using (CDialogInputString cs = new CDialogInputString(ClsLanguageExmp.viewGet("逻辑ID"), " ", objval))
 					{

@@ -487,6 +487,10 @@ namespace VDevs.Model
                             }
                             return;
                         }
+                        if (setDeviceAuth == 0)
+                        {
+                            return;
+                        }
                         CDialogInputString.CInputStringValue fundValue = new CDialogInputString.CInputStringValue(box.Text);
                         using (CDialogInputString string2 = new CDialogInputString(ClsLanguageExmp.viewGet("逻辑ID"), " ", fundValue))
                         {

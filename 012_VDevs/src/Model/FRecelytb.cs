@@ -1021,6 +1021,7 @@ namespace VDevs.Model
 
 
                 case "commonNELogicalID":
+                    if (this.setDeviceAuth == 0) return;
                     CDialogInputString.CInputStringValue workValue = new CDialogInputString.CInputStringValue(label.Text);
                     using (CDialogInputString workString = new CDialogInputString(ClsLanguageExmp.viewGet("逻辑ID"), " ", workValue))
                     {

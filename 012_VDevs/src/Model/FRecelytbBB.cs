@@ -1029,6 +1029,7 @@ namespace VDevs.Model
                     }
                     break;
                 case "commonNELogicalID":
+                    if (this.setDeviceAuth == 0) return;
                     CDialogInputString.CInputStringValue isv = new CDialogInputString.CInputStringValue(textbox.Text);
                     using (CDialogInputString dig = new CDialogInputString(ClsLanguageExmp.viewGet("逻辑ID"), " ", isv))
                     {

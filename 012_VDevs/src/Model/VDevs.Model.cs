@@ -1204,6 +1204,7 @@ namespace VDevs.Model
                     }
                 case "commonNELogicalID":
                     {
+                        if (setDeviceAuth == 0) { return; }
                         CDialogInputString.CInputStringValue nv = new CDialogInputString.CInputStringValue(tb.Text);
 
                         using (CDialogInputString dl = new CDialogInputString(
