@@ -178,7 +178,8 @@ namespace VDevs.Model
                     if (response.VariableBindings.Count != 4)
                         return false;
 
-                    wosHostAppVersion = 200;
+                    if (response.GetVariable(0).ToValue() != null)
+                        wosHostAppVersion = int.Parse(response.GetVariable(0).ToString());
                     // A null value leaves the field at its previous value rather than resetting it
                     // to zero.
                     if(response.GetVariable(1).ToValue()!=null)
