@@ -345,8 +345,8 @@ namespace VDevs.Model
                     wosReReceiverAGCMIN = Int32.Parse(retPDU.GetVariable(39).ToString());
 
                     wosReReceiverChannel = Int32.Parse(retPDU.GetVariable(32).ToString());
-                    wosReReceiverChannelMAX = Int32.Parse(retPDU.GetVariable(33).ToString());
-                    wosReReceiverChannelMIN = Int32.Parse(retPDU.GetVariable(34).ToString());
+                    wosReReceiverChannelMAX = Int32.Parse(retPDU.GetVariable(34).ToString());
+                    wosReReceiverChannelMIN = Int32.Parse(retPDU.GetVariable(33).ToString());
 
                     wosReReceiverCPUTep = Int32.Parse(retPDU.GetVariable(35).ToString());
                     wosReReceiverTotalTime = Int32.Parse(retPDU.GetVariable(36).ToString());
