@@ -794,7 +794,7 @@ namespace VDevs.Model
 
             try
             {
-                CDialogInputString.CInputStringValue Value = new CDialogInputString.CInputStringValue(this.mydblReceiverVars.dblRecvAOptAGCValidPowerv.ToString());
+                CDialogInputString.CInputStringValue Value = new CDialogInputString.CInputStringValue(this.mydblReceiverVars.dblRecvBOptAGCValidPowerv.ToString());
                 using (CDialogInputString dlgEq = new CDialogInputString("B-" + ClsLanguageExmp.viewGet("AGC起控光功率"), "[-8,-2]dBm", Value))
                 {
                     dlgEq.ShowDialog(CViewDevBase.amppMAIN);
