@@ -702,12 +702,12 @@ namespace VDevs.Model
                     {
                         // labelExtraInfo acts as a status lamp: yellow when offline, green when
                         // online.
-                        labelExtraInfo.BackColor = System.Drawing.Color.Yellow;
+                        labelExtraInfo.BeginInvoke((MethodInvoker)delegate { labelExtraInfo.BackColor = System.Drawing.Color.Yellow; });
                         System.Threading.Thread.Sleep(1000);
                     }
                     else
                     {
-                        labelExtraInfo.BackColor = System.Drawing.Color.Green;
+                        labelExtraInfo.BeginInvoke((MethodInvoker)delegate { labelExtraInfo.BackColor = System.Drawing.Color.Green; });
                         // Reads go to the standard SNMP agent port using the read-only community.
                         // Writes elsewhere use RWCommunity.
                         pdu.ProtocolOptions = new UDPProtocolOptions(IPAddress.Parse(devref.NetAddress), 161);
