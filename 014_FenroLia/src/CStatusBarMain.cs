@@ -28,7 +28,12 @@ namespace FenroLia
         /// </summary>
         private void Timer_ElapsedEvent(object sender, System.Timers.ElapsedEventArgs e)
         {
-            labelSystemTimer.Text = "System Time: " + System.DateTime.Now.ToLongTimeString();
+            if (!IsHandleCreated || IsDisposed)
+                return;
+            BeginInvoke(new MethodInvoker(delegate
+            {
+                labelSystemTimer.Text = "System Time: " + System.DateTime.Now.ToLongTimeString();
+            }));
         }
 
         ToolStripStatusLabel labelSnmpEngineStat = new ToolStripStatusLabel();
@@ -48,6 +53,7 @@ namespace FenroLia
             // 辅助时间定时器
             _Timer = new System.Timers.Timer(500);
             _Timer.Elapsed += new System.Timers.ElapsedEventHandler(this.Timer_ElapsedEvent);
+            _Timer.Start();
         }
 
         /// <summary>
