@@ -187,7 +187,13 @@ namespace FenroLia
             // Create a pdu object
             SnmpPDU pdu = new SnmpPDU();
             // Use the udp port and address of the target to send the PDU
-            pdu.ProtocolOptions = new adventnet.snmp.snmp2.UDPProtocolOptions(IPAddress.Parse(devbase.NetAddress), 161);
+            IPAddress address;
+            if (!IPAddress.TryParse(devbase.NetAddress, out address))
+            {
+                lock (this) this.CommPrptyThreadObj = null;
+                return;
+            }
+            pdu.ProtocolOptions = new adventnet.snmp.snmp2.UDPProtocolOptions(address, 161);
             pdu.Command = SnmpAPI.GET_REQ_MSG;
             for (int i = 0; i < this.Items.Count; i++)
             {
@@ -217,8 +223,11 @@ namespace FenroLia
                     if (eachPdu.VariableBindings.Count != pdu.VariableBindings.Count) break;
                     try
                     {
-                        lock (this)
+                        this.Invoke((MethodInvoker)delegate
                         {
+                          lock (this)
+                          {
+                            if (devbase != _DevbaseRef) return;
                             int vbilen = pdu.VariableBindings.Count - 1;
                             for (int i = 0; i < vbilen; i++)
                             {
@@ -227,7 +236,8 @@ namespace FenroLia
                             // The last binding is sysUpTime; its raw tick value is formatted as
                             // readable uptime text instead of using ToString.
                             Items[vbilen].SubItems[1].Text = DProcess.GetUptimeString((long)eachPdu.GetVariable(vbilen).VarObject);
-                        }
+                          }
+                        });
                     }
                     catch (System.Exception err)
                     {
