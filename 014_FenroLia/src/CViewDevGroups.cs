@@ -486,6 +486,7 @@ namespace FenroLia
 
                                 CompntDevBase dev = (CompntDevBase)(base.ActiveTabPage.Controls[0]);
                                 base.ActiveTabPage.Controls.Remove(dev);
+                                dev.Dispose();
                             }
                             else if (isNewTypeDev.isNewTp() == DevGroupTabPage.Wos3k_SCTE)
                             {
@@ -497,6 +498,7 @@ namespace FenroLia
 
                                 CompntDevBase dev = (CompntDevBase)(base.ActiveTabPage.Controls[0]);
                                 base.ActiveTabPage.Controls.Remove(dev);
+                                dev.Dispose();
                             }
                             else if (isNewTypeDev.isNewTp() == DevGroupTabPage.Wos5k_SCTE)
                             {
@@ -508,6 +510,7 @@ namespace FenroLia
 
                                 CompntDevBase dev = (CompntDevBase)(base.ActiveTabPage.Controls[0]);
                                 base.ActiveTabPage.Controls.Remove(dev);
+                                dev.Dispose();
                             }
                             else
                             {
@@ -519,6 +522,7 @@ namespace FenroLia
                                     dev.IfHaveActiveTabPage = false;
 
                                     base.ActiveTabPage.Controls.Remove(dev);
+                                    dev.Dispose();
                                 }
                             }
                         }
