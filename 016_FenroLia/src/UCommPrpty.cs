@@ -195,8 +195,10 @@ namespace FenroLia
             Thread.Sleep(100);
             
             adventnet.snmp.snmp2.SnmpPDU pdu = new adventnet.snmp.snmp2.SnmpPDU();
+            System.Net.IPAddress addr;
+            if (!System.Net.IPAddress.TryParse(dEV.NetAddress, out addr)) return;
             pdu.ProtocolOptions = new adventnet.snmp.snmp2.UDPProtocolOptions(
-                System.Net.IPAddress.Parse(dEV.NetAddress), 161);
+                addr, 161);
             pdu.Command = adventnet.snmp.snmp2.SnmpAPI.GET_REQ_MSG;
             // One GET carries every row's OID. With 6 rows, that is 6 bindings.
             for (int i = 0; i < base.Items.Count; i++)
@@ -219,17 +221,21 @@ namespace FenroLia
                     {
                         try
                         {
-                            lock (this)
+                            this.Invoke((MethodInvoker)delegate
                             {
-                                // All but the last binding are shown as text. The last one,
-                                // sysUpTime, is cast to long and formatted.
-                                int length = pdu.VariableBindings.Count - 1;
-                                for (int index = 0; index < length; ++index)
+                                lock (this)
                                 {
-                                    base.Items[index].SubItems[1].Text = pdu2.GetVariable(index).ToString();
+                                    if (this.cDevNode != dEV) return;
+                                    // All but the last binding are shown as text. The last one,
+                                    // sysUpTime, is cast to long and formatted.
+                                    int length = pdu.VariableBindings.Count - 1;
+                                    for (int index = 0; index < length; ++index)
+                                    {
+                                        base.Items[index].SubItems[1].Text = pdu2.GetVariable(index).ToString();
+                                    }
+                                    base.Items[length].SubItems[1].Text = DProcess.GetUptimeString((long)pdu2.GetVariable(length).VarObject);
                                 }
-                                base.Items[length].SubItems[1].Text = DProcess.GetUptimeString((long)pdu2.GetVariable(length).VarObject);
-                            }
+                            });
                         }
                         catch (Exception ex)
                         {
