@@ -281,7 +281,7 @@ namespace quarania.solviza.common
                         return SOLVIZATypes.SolvizaReceJDS;
                     }
                     else if (commonNEModelNumber == "WR8604HA" || commonNEModelNumber == "WR8604G-S"
-                        || commonNEModelNumber == "WR8602G-S" || commonNEModelNumber == "WR8604HC" || pDeviceID == "HC-860")
+                        || commonNEModelNumber == "WR8602G-S" || commonNEModelNumber == "WR8604HC" || commonNEModelNumber == "HC-860")
                     {
                         return SOLVIZATypes.SolvizaPR0WorkStation;
                     }
