@@ -15,12 +15,15 @@ namespace quarania.solviza.common
         }
 
         /// <summary>
-        /// Stores only the parameter array; decreaseValue, modulator and Type are left unset by
+        /// Stores the parameter array, decreaseValue and modulator, and sets Type for
         /// this overload.
         /// </summary>
         public SignalGParam(VarSnmpVar[] infos,string decreaseValue,string modulator)
         {
             this.simpleParamInfos = infos;
+            this.decreaseValue = decreaseValue;
+            this.modulator = modulator;
+            this.Type = SOLVIZATypes.SignalGenarator;
         }
 
         public SignalGParam(string decreaseValue, string modulator)
