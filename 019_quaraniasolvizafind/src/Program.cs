@@ -101,8 +101,8 @@ namespace quarania.solviza.find
         }
 
         /// <summary>
-        /// dB.SBT is never filled here, so dB.SBT.ToString() below and the set call would fail on
-        /// null.
+        /// dB.SBT is filled here from the subnet OID, so dB.SBT.ToString() below and the set call
+        /// have a value.
         /// </summary>
         public static void setIDDDDDD(string destDeviceIP)
         {
@@ -113,6 +113,7 @@ namespace quarania.solviza.find
             {  
                 dB.IP = IPAddress.Parse(ipSetEngne.getNetInfor(destDeviceIP, RWComm, ".1.3.6.1.4.1.17409.1.3.1.3.0"));
                 dB.GW = IPAddress.Parse(ipSetEngne.getNetInfor(destDeviceIP, RWComm, ".1.3.6.1.4.1.17409.1.3.1.19.0"));
+                dB.SBT = IPAddress.Parse(ipSetEngne.getNetInfor(destDeviceIP, RWComm, IpService.subnetOid));
             }
             catch (Exception ex)
             {
