@@ -137,15 +137,24 @@ namespace quarania.solviza.find
         }
 
         /// <summary>
-        /// Runs on the session callback thread, not the UI thread. This works only because Main
-        /// turns off cross-thread checks. Replies that cannot be parsed are dropped without notice.
+        /// Runs on the session callback thread, not the UI thread, so the form update is posted to
+        /// the UI thread. Replies that cannot be parsed are dropped without notice.
         /// </summary>
         private void TestOnlineMessageCallback(SnmpPDU pdu, int requestID)
         {
             try
             {
                 CDevForCMD msg = Searcher.parseSearchResonse(pdu);
-                FSearchView.me.appearOneDevice(msg);
+                FSearchView.me.BeginInvoke((Action)(() =>
+                {
+                    try
+                    {
+                        FSearchView.me.appearOneDevice(msg);
+                    }
+                    catch (Exception)
+                    {
+                    }
+                }));
             }
             catch (Exception ex)
             {
