@@ -84,8 +84,8 @@ namespace fentaRia
             pb = new ParmsBean("heOpTxInputRFMGCAttAAA", String.Empty, heOpTxInputRFMGCAttAAA, new paramInfor(true, 0.1F, "F0", "dB"));
             pb.ParamMibOID = pb.ParamOrignalOID + phyIndex_Mdule;
             cTbInputVariables2222[i] = new VarSnmpVar(pb, oidEndChar, VarSnmpVar.ToValueModes.minThreshold);
-            cTbInputVariables2222[i].maxValue = 0;
-            cTbInputVariables2222[i++].minValue = 100;
+            cTbInputVariables2222[i].maxValue = 100;
+            cTbInputVariables2222[i++].minValue = 0;
 
            this.cTbInputVariables2222[i++] = new VarSnmpVar(new ParmsBean("heOpTxInputRFctrlAAA", heOpTxInputRFctrlAAA + phyIndex_Mdule), oidEndChar, VarSnmpVar.ToValueModes.minThreshold);
 
