@@ -283,9 +283,14 @@ namespace fentaRia {
             }
             IntBackInfo info = new IntBackInfo();
             info.rString1 = "[0，4.0]dB";
-            // The text before the first 'd' is taken as the number, so "2.5dB" sends "2.5". The
-            // text must contain a 'd', or Substring throws.
-            setDBValue(tbxATT.Text.Substring(0,tbxATT.Text.IndexOf('d')), vsp, info.rString1);
+            // The text before the first 'd' is taken as the number, so "2.5dB" sends "2.5". Text
+            // without a 'd' is ignored.
+            int dIndex = tbxATT.Text.IndexOf('d');
+            if (dIndex < 0)
+            {
+                return;
+            }
+            setDBValue(tbxATT.Text.Substring(0,dIndex), vsp, info.rString1);
         }
 
         void appendEn()

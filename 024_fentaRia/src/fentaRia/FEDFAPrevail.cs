@@ -314,8 +314,9 @@ namespace fentaRia
             // This range text is passed to setDBValue along with the value.
             i.rString1 = "[0，4.0]dB";
 
-            // The text must contain a 'd', as in "2.5dB", which yields "2.5". Without one, IndexOf
-            // returns -1 and Substring throws.
+            // The text before the first 'd', as in "2.5dB", yields "2.5". Text without a 'd' is
+            // ignored.
+            if (tbxATT.Text.IndexOf('d') < 0) return;
             setDBValue(tbxATT.Text.Substring(0, tbxATT.Text.IndexOf('d')), vsvar, i.rString1);
         }
         void appendEn()
