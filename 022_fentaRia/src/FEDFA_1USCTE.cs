@@ -105,9 +105,10 @@ namespace fentaRia
         private void reFillMjParam(BaseParam pm)
         {
             int index = 0;
-            // Header fields are filled only when the param Type is EquipSwdmEDFA. Any other type
+            // Header fields are filled only when the param Type is wos4000, the type of the DevParams
+            // that EDFA_1U_SCTESnmp returns. Any other type
             // leaves them unchanged.
-            if (pm.Type == SOLVIZATypes.EquipSwdmEDFA)
+            if (pm.Type == SOLVIZATypes.wos4000)
             {
                 //刷新主页信息栏
                 DevParams mj = (DevParams)pm;
