@@ -106,6 +106,7 @@ namespace fentaRia
                     index = 2; // module channel no
                     this.tbxChanel.Text = dev.majorVars[index].ToDispString(dev.majorVars[index].CurrentVarBind);
 
+                    index = 1; // module temp
                     // The value is read as an integer only when the variable reports type 2.
                     // Otherwise the temperature box's alarm state is left as it was.
                     if (dev.majorVars[index].subSnmpVarS[6].CurrentVarBind.Variable.GetType() == 2)
