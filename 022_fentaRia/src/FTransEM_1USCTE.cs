@@ -89,9 +89,10 @@ namespace fentaRia
         {
             int index = 0;
 
-            // Major values are written only for MACHINE_DEV_TransEM_1U_BDCSCTE; any other type
+            // Major values are written only for wos4000, the type of the DevParams that
+            // TransEM_1U_SCTESnmp returns; any other type
             // leaves the text boxes unchanged.
-            if (pm.Type == SOLVIZATypes.MACHINE_DEV_TransEM_1U_BDCSCTE)
+            if (pm.Type == SOLVIZATypes.wos4000)
             {
                 DevParams p = (DevParams)pm;
                 try
@@ -184,10 +185,10 @@ namespace fentaRia
                 vary2 = item.SubItems[colIndex].Text; 
                 vary2 = vary2.Substring(0, vary2.IndexOf("d"));
                 tempVary = double.Parse(vary2);
-                // Everything before the first 'd' is parsed and shifted, e.g. "50.0dBm" becomes
-                // 50.0 - 108.7 = -58.7, shown as "-58.7dBuv". Text without a 'd' makes Substring
+                // Everything before the first 'd' is parsed and shifted, e.g. "-30.0dBm" becomes
+                // -30.0 + 108.7 = 78.7, shown as "78.7dBuv". Text without a 'd' makes Substring
                 // throw.
-                tempVary = tempVary - 108.7;
+                tempVary = tempVary + 108.7;
                 item.SubItems[colIndex].Text = tempVary.ToString() + "dBuv";
             }
             
