@@ -173,6 +173,7 @@ namespace fentaRia
                 switch (mDel)
                 {
                     case ParamModel.RefreshM:
+                    default:
                         {
                             reqPdu = SnmpEngine.createMajorPDU(thisDev.mNetAddress, majorVarPdu,
                                   thisDev.ROCommunity, snmpVersion);
