@@ -210,14 +210,15 @@ namespace fentaRia
                 setpdu.AddVariableBinding(varBind1);
                 setpdu.AddVariableBinding(varBind3);
                 setpdu.AddVariableBinding(varBind2);
-                // The response is not checked.
-                this.sver.SyncSendSnmpPdu(setpdu);
+                // A missing response or an error status is treated as a failure.
+                SnmpPDU response = this.sver.SyncSendSnmpPdu(setpdu);
+                if (response == null || response.Errstat != 0) throw new Exception("paramSetException,Failed!");
             }
             catch (Exception)
             {
-                // Any failure returns without a signal, including a null argument or an unparsable
-                // device address. The caller cannot tell whether the unit accepted the change.
-                return ;
+                // Any failure is passed on to the caller, including a null argument or an unparsable
+                // device address.
+                throw;
             }
 
         }
