@@ -124,9 +124,9 @@ namespace fentaRia
         public static fentaRiaSnmp me;
         #region 用读取的参数填写自己这个对象
         /// <summary>
-        /// Only the slot model sends requests; any other model builds the result from the values
-        /// already held. On any failure the exception is rethrown and thisDev.Pm keeps its previous
-        /// value.
+        /// The slot and trap models send requests; any other model builds the result from the
+        /// values already held. On any failure the exception is rethrown and thisDev.Pm keeps its
+        /// previous value.
         /// </summary>
         public CDeviceParam getPmWithModelNumber(BaseInfo.paramModel mDel)
         {
@@ -150,6 +150,12 @@ namespace fentaRia
                             pdus = SnmpEngine.creatTablePDU(thisDev.mNetAddress, slotTopodVariables, thisDev.ROCommunity, snmpVersion);
                             slotTopodTableInfo = SnmpEngine.ParseTableVars(pdus, slotTopodTableInfo, sver);
                             #endregion
+                            break;
+                        }
+                    case BaseInfo.paramModel.trapGw:
+                        {
+                            adventnet.snmp.snmp2.SnmpPDU pdus = SnmpEngine.creatTablePDU(thisDev.mNetAddress, trapAddrsVariables, thisDev.ROCommunity, snmpVersion);
+                            trapTableInfo = SnmpEngine.ParseTableVars(pdus, trapTableInfo, sver);
                             break;
                         }
                 }//end switch
