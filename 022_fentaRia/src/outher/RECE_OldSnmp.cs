@@ -39,9 +39,9 @@ namespace outher
             }
             catch (Exception e)
             {
-                // Errors are only printed. tbInfo then keeps the last successful result, or null
-                // if none.
+                // Errors are printed and passed on to the caller, so no parameters are published.
                 Console.WriteLine(e);
+                throw;
             }
             thisDev.Pm = new DevParams(null, tbInfo, null, null);
             return thisDev.Pm;
