@@ -94,7 +94,7 @@ namespace wos4000
             this.majorVarPdu.AddNull(this.mjVariables[varInd++].FullSnmpOid);
 
             varInd = 0;
-            slotTopodVariables[varInd++] = new VariableSnmpVar(new CDataBasePropery.dranorixParmsTableRow(entPhysicalDescr), base.physicalIndex2, VariableSnmpVar.ToValueModes.int32, false);
+            slotTopodVariables[varInd++] = new VariableSnmpVar(new CDataBasePropery.dranorixParmsTableRow(entPhysicalDescr), base.physicalIndex2, VariableSnmpVar.ToValueModes.orig, false);
 
             slotTopodVariables[varInd++] = new VariableSnmpVar(new CDataBasePropery.dranorixParmsTableRow(entPhysicalVendorType), base.physicalIndex2, VariableSnmpVar.ToValueModes.int32, false);
             slotTopodVariables[varInd++] = new VariableSnmpVar(new CDataBasePropery.dranorixParmsTableRow(entPhysicalParentRelPos), base.physicalIndex2, VariableSnmpVar.ToValueModes.int32, false);
@@ -161,7 +161,7 @@ namespace wos4000
 
                         majorPdu = SnmpEngine.creatTablePDU(base.thisDev.mNetAddress,
                                         0, 2, trapAddrsVariables, this.thisDev.ROCommunity, this.snmpVersion);
-                        trapTableInfo = SnmpEngine.ParseTableVars(majorPdu, slotTopodTableInfo, this.sver);
+                        trapTableInfo = SnmpEngine.ParseTableVars(majorPdu, trapTableInfo, this.sver);
 
                         break;
                 }
