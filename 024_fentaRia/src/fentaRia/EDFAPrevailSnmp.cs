@@ -67,7 +67,7 @@ namespace fentaRia
             majorVarPdu.AddNull(mjVariables[index++].FullSnmpOid);
 
 
-            mjVariables[index] = new VariableSnmpVar(new dranorixParmsTableRow(heOpAmpUnitOnOffControl), physicalIndex1, VariableSnmpVar.ToValueModes.FloatTrunc2DivideByTen, true);
+            mjVariables[index] = new VariableSnmpVar(new dranorixParmsTableRow(heOpAmpUnitOnOffControl), physicalIndex1, VariableSnmpVar.ToValueModes.DirectRead, true);
 
             this.paramHashTable.Add("heOpAmpUnitOnOffControl", mjVariables[index]);
 
