@@ -99,6 +99,10 @@ namespace fentaRia
                 int rowNum = this.InputTableInfo.RowNum;
                 vp = SnmpEngine.createStatusParamTablePDU(base.thisDev.mNetAddress, this.cInputVariables, base.thisDev.ROCommunity, base.snmpVersion, rowNum);
                 vpdu = base.sver.SyncSendSnmpPdu(vp);
+                if (vpdu == null)
+                {
+                    throw new Exception("paramGetException,Failed!");
+                }
                 this.InputTableInfo.StatusTableCells = vpdu.VariableBindings;
             }
             // The result is stored on the device as well as returned.
