@@ -79,6 +79,10 @@ namespace fentaRia
 						temprow=DCTableInfo.RowNum;
 					pduSet=SnmpEngine.createStatusParamTablePDU(thisDev.mNetAddress,DCVariables,thisDev.ROCommunity,snmpVersion,temprow);
 					responsePDU=this.sver.SyncSendSnmpPdu(pduSet);
+					if(responsePDU==null)
+					{
+						throw new Exception("paramGetException,Failed!");
+					}
 					DCTableInfo.StatusTableCells=responsePDU.VariableBindings;
 						break;
 					default:
