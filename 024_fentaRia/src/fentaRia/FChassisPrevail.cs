@@ -181,7 +181,15 @@ namespace fentaRia
             }
             if (db.isAuthSuccess)
             {
-                setNetInfo(db.IP, db.SBT, db.GW);
+                // The set throws when the chassis gives no reply or refuses it.
+                try
+                {
+                    setNetInfo(db.IP, db.SBT, db.GW);
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
             }
         }
 

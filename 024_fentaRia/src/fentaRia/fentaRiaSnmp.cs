@@ -221,12 +221,16 @@ namespace fentaRia
                 pdu.AddVariableBinding(varBind0);
                 pdu.AddVariableBinding(varBind2);
                 pdu.AddVariableBinding(varBind1);
-                // Neither the response nor any exception reaches the caller; the method returns
-                // normally either way.
-                sver.SyncSendSnmpPdu(pdu);
+                // A missing response, an error status or any exception is passed on to the caller.
+                SnmpPDU pduResponse = sver.SyncSendSnmpPdu(pdu);
+                if (pduResponse == null || pduResponse.Errstat != 0)
+                {
+                    throw new Exception("paramSetException,Failed!");
+                }
             }
             catch (Exception)
             {
+                throw;
             }
         }
     }
