@@ -136,9 +136,9 @@ namespace fentaRia
             {
                 SnmpPDU requestPdu, resultPdu;
                 int i;
-                // Only the major model sends requests. Any other model leaves the switch without
-                // reading and gets a parameter set built from the values left by the last major
-                // read.
+                // The major, input and output models send requests. Any other model leaves the
+                // switch without reading and gets a parameter set built from the values left by
+                // the last reads.
                 switch (mDel)
                 {
                     case BaseInfo.paramModel.major: //返回主要的点
@@ -174,6 +174,22 @@ namespace fentaRia
                                                               snmpVersion
                                                               );
                         // The previous outputTable is passed in and replaced by the parsed result.
+                        outputTable = SnmpEngine.ParseTableVarsWithoutNext(requestPdu, outputTable, sver);
+                        break;
+                    case BaseInfo.paramModel.input:
+                        requestPdu = SnmpEngine.creatTablePDU(thisDev.mNetAddress,
+                                                              cInputVariables,
+                                                              thisDev.ROCommunity,
+                                                              snmpVersion
+                                                              );
+                        InputTableInfo = SnmpEngine.ParseTableVarsWithoutNext(requestPdu, InputTableInfo, sver);
+                        break;
+                    case BaseInfo.paramModel.output:
+                        requestPdu = SnmpEngine.creatTablePDU(thisDev.mNetAddress,
+                                                              cOutputVariables,
+                                                              thisDev.ROCommunity,
+                                                              snmpVersion
+                                                              );
                         outputTable = SnmpEngine.ParseTableVarsWithoutNext(requestPdu, outputTable, sver);
                         break;
  
