@@ -79,8 +79,8 @@ namespace fentaRia
         }
 
         /// <summary>
-        /// Exceptions are caught and dropped, and the reply is not checked, so the caller gets no
-        /// sign of whether the set was applied.
+        /// Throws when the unit gives no reply or refuses the set, or the request cannot be built
+        /// or sent.
         /// </summary>
         public void setNMSNetInfoForWos400(IPAddress sIP, IPAddress subNet, IPAddress sGw)
         {
@@ -110,10 +110,15 @@ namespace fentaRia
                 thispdu.AddVariableBinding(pdu);
                 thispdu.AddVariableBinding(bind2);
                 thispdu.AddVariableBinding(bind3);
-                base.sver.SyncSendSnmpPdu(thispdu);
+                SnmpPDU response = base.sver.SyncSendSnmpPdu(thispdu);
+                if (response == null || response.Errstat != 0)
+                {
+                    throw new Exception("paramSetException,Failed!");
+                }
             }
             catch (Exception)
             {
+                throw;
             }
         }
 
