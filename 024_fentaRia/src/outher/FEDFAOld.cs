@@ -275,6 +275,7 @@ namespace outher
             intpump.rString1 = "[0，4.0]dB";
             // The text must contain a 'd'. Only the part before the first 'd' is sent, e.g.
             // "2.5dB" gives "2.5".
+            if (tbxATT.Text.IndexOf('d') < 0) return;
             this.setDBValue(tbxATT.Text.Substring(0, tbxATT.Text.IndexOf('d')), v, intpump.rString1);
         }
 
