@@ -298,8 +298,8 @@ namespace fentaRia
                         int[] tempPa = new int[1] { 0 };
                         try
                         {
-                            // Sends ch1 * 5 - 50 as the offset. For example, ch1 = 1 gives -45 and
-                            // ch1 = 21 (the last of the 21 entries) gives 55.
+                            // Sends ch1 * 5 - 50 as the offset. ch1 is the 0-based choice, so the
+                            // first of the 21 entries gives -50 and the last gives 50.
                             tempPa[num] = tempData.ch1 * 5 - 50;
                         }
                         catch (Exception)
