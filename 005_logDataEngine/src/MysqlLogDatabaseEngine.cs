@@ -185,7 +185,7 @@ namespace logDataEngine
             // and delete commands from the adapter's select.
             trapAdapter.UpdateBatchSize = 1;
             MySqlCommandBuilder t = new MySqlCommandBuilder(trapAdapter);
-            // (MySql.Data 8 has no ReturnGeneratedIdentifiers; its builder returns no generated identifiers, as set here before.)
+            // (MySql.Data 8's builder returns no generated identifiers.)
             try
             {
                 trapAdapter.Update(logDataModel, "TrapLogTable");
