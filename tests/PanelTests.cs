@@ -188,8 +188,12 @@ namespace Tests
             using (Panel p = new Panel("127.0.0.92", "CViewWR1082MONU", () => new CViewWR1082MONU()))
             {
                 p.Wait(() => p["textBoxPhyAddr"].Text == "001A2B3C4D5E");
+                // the output level's alarm state (2, red) colours its cell
+                p.Wait(() => ((CTableView)p["cTableViewPort"])[1, 0].BackColor == System.Drawing.Color.Red);
                 p.Shows("textBox4", "120", FnChannels, 240, "240");
                 p.Sets("textBox4_DoubleClick", "textBox4", "30", FnChannels, "30", "300");
+                Assert.Single(DeviceTests.Answering(() => ((Button)p["buttonReset"]).PerformClick(), f => f.DialogResult = DialogResult.Yes));
+                Assert.Equal("1", p.Dev.Get(".1.3.6.1.4.1.17409.1.3.3.1.2.0").ToString());
                 p.Offline(() => p["labelExtraInfo"].Text == "设备下线");
             }
         }

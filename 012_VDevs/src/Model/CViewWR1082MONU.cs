@@ -243,6 +243,7 @@ namespace VDevs.Model
             this.buttonReset.TabIndex = 34;
             this.buttonReset.Text = "重启应答器";
             this.buttonReset.UseVisualStyleBackColor = true;
+            this.buttonReset.Click += new System.EventHandler(this.buttonReset_Click_1);
             // 
             // label14
             // 
@@ -548,7 +549,7 @@ namespace VDevs.Model
                 {
                     continue;
                 }
-                processAlarmTableView(this.cTableViewPort, 3);
+                processAlarmTableView(this.cTableViewPort, 1);
                 this.simpleVarPdu.ProtocolOptions = snmpPDU.ProtocolOptions;
                 this.simpleVarPdu.Community = devRef.ROCommunity;
                 SnmpPDU snmpPDU6 = pduSever.SyncSendSnmpPdu(this.simpleVarPdu);
