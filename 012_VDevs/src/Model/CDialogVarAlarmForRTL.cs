@@ -436,26 +436,42 @@ namespace VDevs.Model
             // An unusable state still re-enables OK, so the dialog is not left with OK disabled.
             if (state == null)
             {
-                buttonOK.Enabled = true;
+                RunOnUi(delegate { buttonOK.Enabled = true; });
                 return;
             }
             if (state.GetType() != typeof(adventnet.snmp.snmp2.SnmpPDU))
             {
-                buttonOK.Enabled = true;
+                RunOnUi(delegate { buttonOK.Enabled = true; });
                 return;
             }
 
             adventnet.snmp.snmp2.SnmpPDU rspdu = CViewDevBase.pduSever.SyncSendSnmpPdu(state as adventnet.snmp.snmp2.SnmpPDU);
-            // A null response means no reply arrived. The dialog stays open and OK is re-enabled
-            // for another try. Any response closes the dialog.
+            // A null response means no reply arrived, and an error status that the agent refused
+            // the set. The dialog stays open and OK is re-enabled for another try. Any other
+            // response closes the dialog.
             if (rspdu == null)
             {
-                this.toolStripStatusLabelMsg.Text = "SNMP通信链路错误，设置失败！";
-                buttonOK.Enabled = true;
+                RunOnUi(delegate { this.toolStripStatusLabelMsg.Text = "SNMP通信链路错误，设置失败！"; buttonOK.Enabled = true; });
+                return;
+            }
+            if (rspdu.Errstat != 0)
+            {
+                RunOnUi(delegate { this.toolStripStatusLabelMsg.Text = "代理返回错误状态：" + rspdu.Errstat.ToString("X2"); buttonOK.Enabled = true; });
                 return;
             }
 
-            this.Close();
+            RunOnUi(delegate { this.Close(); });
+        }
+
+        /// <summary>
+        /// 在界面线程上执行对控件的操作
+        /// </summary>
+        private void RunOnUi(System.Windows.Forms.MethodInvoker action)
+        {
+            if (InvokeRequired)
+                Invoke(action);
+            else
+                action();
         }
 
         private void ThreadPoolCallback(object state)
@@ -487,6 +503,8 @@ namespace VDevs.Model
                 reqpdu.AddNull(AlarmSatOid);
 
                 adventnet.snmp.snmp2.SnmpPDU rspdu = CViewDevBase.pduSever.SyncSendSnmpPdu(reqpdu);
+                RunOnUi(delegate
+                {
                 if (rspdu == null)
                 {
                     this.toolStripStatusLabelMsg.Text = "SNMP通信链路已经断开";
@@ -562,17 +580,22 @@ namespace VDevs.Model
 
                 this.ResumeLayout();
 
-
+                // OK is enabled only after every threshold has been read. Until then the CVarAlarmInfo
+                // fields are still 0, and they are the baseline for deciding what to write.
+                buttonOK.Enabled = true;
+                });
             }
             catch (Exception ex)
             {
-                this.toolStripStatusLabelMsg.Text = ex.Message;
+                try
+                {
+                    RunOnUi(delegate { this.toolStripStatusLabelMsg.Text = ex.Message; });
+                }
+                catch (Exception)
+                {
+                }
                 return;
             }
-
-            // OK is enabled only after every threshold has been read. Until then the CVarAlarmInfo
-            // fields are still 0, and they are the baseline for deciding what to write.
-            buttonOK.Enabled = true;
 
         }
         private void buttonOK_Click(object sender, System.EventArgs e)
