@@ -237,6 +237,7 @@ namespace logDataEngine
             catch (Exception e)
             {
                 log4net.LogManager.GetLogger("prgLog").Info(e + e.Message);
+                throw;
             }
 
         }

@@ -188,7 +188,7 @@ namespace fentaRia
         }
         /// <summary>
         /// Writes IP, gateway and subnet in one SET so the unit gets all three in a single request.
-        /// Errors are caught and dropped; the method returns normally either way.
+        /// A missing response, an error status or any exception is passed on to the caller.
         /// </summary>
         public void setNMSNetInfoForWos400(System.Net.IPAddress sIP, System.Net.IPAddress subNet, System.Net.IPAddress sGw)
         {
@@ -216,10 +216,15 @@ namespace fentaRia
                 varPdu.AddVariableBinding(vb1);
                 varPdu.AddVariableBinding(vb2);
                 varPdu.AddVariableBinding(vb3);
-                sver.SyncSendSnmpPdu(varPdu);
+                adventnet.snmp.snmp2.SnmpPDU response = sver.SyncSendSnmpPdu(varPdu);
+                if (response == null || response.Errstat != 0)
+                {
+                    throw new Exception("paramSetException,Failed!");
+                }
             }
             catch (Exception)
             {
+                throw;
             }
         }
 

@@ -206,7 +206,8 @@ namespace wos4000
 
         /// <summary>
         /// All three values go in one SET PDU, so the device receives the address, gateway and
-        /// subnet in a single request.
+        /// subnet in a single request. A missing response, an error status or any exception is
+        /// passed on to the caller.
         /// </summary>
         public void setNMSNetInfoForWos400(System.Net.IPAddress sIP, System.Net.IPAddress sGw, int subNet)
         {
@@ -238,11 +239,15 @@ namespace wos4000
 
                 pdu.AddVariableBinding(subSnmpVarBind);
 
-                sver.SyncSendSnmpPdu(pdu);
+                SnmpPDU response = sver.SyncSendSnmpPdu(pdu);
+                if (response == null || response.Errstat != 0)
+                {
+                    throw new Exception("paramSetException,Failed!");
+                }
             }
             catch (Exception)
             {
-
+                throw;
             }
         }
 
