@@ -68,6 +68,7 @@ namespace quarania.alarm.mmsg
             allSMSMeeages = new Queue<WiseCommand>();
             ptd = new Thread(devCommandPrccss);
             ptd.Priority = ThreadPriority.AboveNormal;
+            ptd.IsBackground = true;
             ptd.Start();
             // The worker thread starts before me is assigned, so code that reads me may see null
             // briefly after construction begins.

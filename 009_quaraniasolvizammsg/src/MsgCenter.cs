@@ -67,10 +67,10 @@ namespace quarania.solviza.mmsg
             allSMTPMsgs = new Queue<WiseCommand>();
             allSMSMsgs = new Queue<WiseCommand>();
 
-            // The thread is not a background thread, so it keeps the process alive until loop()
-            // returns.
+            // A background thread, so it ends with the process.
             thread = new Thread(new ThreadStart(this.loop));
             thread.Priority = ThreadPriority.Normal;
+            thread.IsBackground = true;
             thread.Start();
 
             me = this;
