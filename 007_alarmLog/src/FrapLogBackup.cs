@@ -58,6 +58,7 @@ namespace alarmLog
         public static object depersisObject(string path)
         {
             IFormatter formatters = new BinaryFormatter();
+            formatters.Binder = new TrapLogRowsBinder();
             try
             {
                 Stream stream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.None);
@@ -82,6 +83,21 @@ namespace alarmLog
             }
 
             
+        }
+
+        /// <summary>
+        /// A backup holds the alarm rows alone (button2_Click_1 writes uLogView.rowList), so no
+        /// other type is read from it.
+        /// </summary>
+        private sealed class TrapLogRowsBinder : SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type type = Type.GetType(typeName + ", " + assemblyName);
+                if (type == typeof(System.Collections.Generic.List<NlogType.dranorixTrapLogTableRow>) || type == typeof(NlogType.dranorixTrapLogTableRow) || type == typeof(TrapLogTypes))
+                    return type;
+                throw new SerializationException("Unexpected type in log backup: " + typeName);
+            }
         }
         private void button2_Click_1(object sender, EventArgs e)
         {
